@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Selvetix.Finance.BusinessFacade.AccountSys;
+using static Selvetix.Finance.BusinessFacade.AccountSys;
 
 namespace Selvetix.Finance.WinUI.Account
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 
 using Selvetix.Finance.WinUI.Framework;
+using Selvetix.Finance.WinUI.Module;
 
 
 

@@ -8,6 +8,7 @@ using Selvetix.Finance.BusinessFacade;
 using static Selvetix.Finance.BusinessFacade.PlanSys;
 using static Selvetix.Finance.BusinessFacade.CateInOutSys;
 using Selvetix.Finance.WinUI.Framework;
+using Selvetix.Finance.WinUI.Module;
 
 namespace Selvetix.Finance.WinUI.Plan
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Selvetix.Finance.BusinessFacade.PlanSys;
+using static Selvetix.Finance.BusinessFacade.PlanSys;
 using Selvetix.Finance.WinUI.Framework;
 using System.Data;
 using Selvetix.Finance.BusinessFacade;

@@ -9,6 +9,7 @@ using Selvetix.Finance.BusinessFacade;
 using Selvetix.Finance.WinUI.Framework;
 using Dundas.Charting.WinControl;
 using System.Timers;
+using Selvetix.Finance.WinUI.Module;
 
 namespace Selvetix.Finance.WinUI.Stat
 {

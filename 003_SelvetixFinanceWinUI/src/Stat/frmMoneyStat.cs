@@ -6,6 +6,7 @@ using System.IO;
 using System.Diagnostics;
 using Selvetix.Finance.BusinessFacade;
 using Selvetix.Finance.WinUI.Framework;
+using Selvetix.Finance.WinUI.Module;
 
 namespace Selvetix.Finance.WinUI.Stat
 {

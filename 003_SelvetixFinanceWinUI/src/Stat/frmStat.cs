@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Selvetix.Finance.WinUI.Module;
 
 namespace Selvetix.Finance.WinUI.Stat
 {

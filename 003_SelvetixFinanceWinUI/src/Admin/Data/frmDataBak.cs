@@ -4,6 +4,7 @@ using System.IO;
 
 using Selvetix.Finance.BusinessFacade;
 using Selvetix.Finance.WinUI.Framework;
+using Selvetix.Finance.WinUI.Module;
 
 namespace Selvetix.Finance.WinUI.Admin.Data
 {

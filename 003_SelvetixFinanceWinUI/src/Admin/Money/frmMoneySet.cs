@@ -4,6 +4,7 @@ using Selvetix.Finance.BusinessFacade;
 using Selvetix.Finance.WinUI.Framework;
 using Timer = System.Timers.Timer;
 using System.Timers;
+using Selvetix.Finance.WinUI.Module;
 
 namespace Selvetix.Finance.WinUI.Admin.Money
 {
