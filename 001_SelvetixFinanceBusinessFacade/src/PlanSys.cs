@@ -68,7 +68,7 @@ namespace Selvetix.Finance.BusinessFacade
             v.Add("cateId", r["CateID"].ToString());
             v.Add("occuPerID", r["OccuPerID"].ToString());
             v.Add("accMainId", r["AccMainID"].ToString());
-            v.Add("accOurId", r["AccOutId"].ToString());
+            v.Add("accOutId", r["AccOutId"].ToString());
             v.Add("planFlag", r["planFlag"].ToString());
             v.Add("pRecType", r["pRecType"].ToString());
             v.Add("updateTime", r["updateTime"].ToString());
@@ -1131,7 +1131,7 @@ namespace Selvetix.Finance.BusinessFacade
             vo.Add("doType", ((int)RecordInfo.emTallyType.还款账户支出).ToString("D"));
 
             String doMess = null;
-            return RecordDAL.bigAssetsPay(new RecordInfo(vo), new RecordInfo(vb), ref doMess);          
+            return RecordDAL.bigAssetsPay(new RecordInfo(vo), new RecordInfo(vb), out doMess);          
         }
         /// <summary>
         /// 债务还款计划
@@ -1265,6 +1265,11 @@ namespace Selvetix.Finance.BusinessFacade
 
             还款计划 = 61
         }
+
+        /// <summary>
+        /// 计划状态（planFlag）
+        /// </summary>
+        public enum emPlanFlag : byte { 执行中 = 0, 停止 = 101, 终止 = 101, 执行完毕 = 201 }
 
 
         #region 收支计划

@@ -122,7 +122,7 @@ namespace Selvetix.Finance.DataAccess {
         /// <summary>
         /// 记下受影响的账户及最早日期
         /// </summary>
-        private static void touch(Dictionary<string, DateTime> m, string accId, DateTime d) {
+        internal static void touch(Dictionary<string, DateTime> m, string accId, DateTime d) {
             DateTime o;
             if (!m.TryGetValue(accId, out o) || d < o) m[accId] = d;
         }
