@@ -90,10 +90,11 @@ namespace Selvetix.Finance.DataAccess {
         }
 
         /// <summary>
-        /// 参数值：日期存为 yyyy-MM-dd HH:mm:ss，null 存为 NULL
+        /// 参数值：日期存为 yyyy-MM-dd HH:mm:ss，null 存为 NULL，decimal 按数值绑定（否则绑定为文本，比较出错）
         /// </summary>
         internal static object toDbValue(object v) {
             if (v == null) return DBNull.Value;
+            if (v is decimal) return (double)(decimal)v;
             if (v is DateTime) return ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             if (v is bool) return (bool)v ? 1 : 0;
             return v;
