@@ -1,0 +1,72 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Selvetix.WinControl;
+using Xunit;
+
+namespace Selvetix.Finance.Tests {
+    /// <summary>
+    /// 金额框的计算器，记事框的查找替换（按用户的键和按钮操作）
+    /// </summary>
+    public class WinControlTests {
+        private class NoteOwner : IRichTextBoxMy {
+            public void save() { }
+        }
+
+        // 控件收到的按键（KeyDown/KeyUp）
+        private static void key(Control c, string onKey, Keys k) {
+            typeof(Control).GetMethod(onKey, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(k) });
+        }
+
+        private static T ctl<T>(Form f, string name) where T : Control {
+            return (T)f.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void CalcPopupTypedExpressionGoesToBoxLeftToRight() {
+            using (Form f = new Form()) {
+                CalcEdit ce = new CalcEdit();
+                f.Controls.Add(ce);
+                f.Show();
+                ce.showNumBar();
+                frmCalcPopup pop = Application.OpenForms.OfType<frmCalcPopup>().Single();
+                // 12 + 3 * 4 回车：无优先级，按顺序得 60
+                foreach (Keys k in new[] { Keys.D1, Keys.D2, Keys.Add, Keys.D3, Keys.Multiply, Keys.D4, Keys.Enter })
+                    key(pop, "OnKeyUp", k);
+                Assert.Equal("60", ce.NumText);
+                Assert.False(pop.Visible);
+            }
+        }
+
+        [Fact]
+        public void SearchFindReplaceAndReplaceAll() {
+            using (Form f = new Form()) {
+                RichTextBoxMy rtxt = new RichTextBoxMy(new NoteOwner());
+                f.Controls.Add(rtxt);
+                f.Show();
+                rtxt.Text = "猫和狗，猫和鱼，猫";
+                key(rtxt, "OnKeyDown", Keys.Control | Keys.F);
+                frmSearch s = Application.OpenForms.OfType<frmSearch>().Single();
+                try {
+                    ctl<TextBox>(s, "txtSearch").Text = "猫";
+                    ctl<Button>(s, "btnSearch").PerformClick();
+                    ctl<Button>(s, "btnSearch").PerformClick();
+                    Assert.Equal(4, rtxt.SelectionStart);
+                    Assert.Equal("猫", rtxt.SelectedText);
+
+                    s.Controls.OfType<ToolStrip>().Single().Items["tsbtnRe"].PerformClick();
+                    ctl<TextBox>(s, "txtReplace").Text = "虎";
+                    ctl<Button>(s, "btnReplace").PerformClick();
+                    Assert.Equal("猫和狗，虎和鱼，猫", rtxt.Text);
+                    Assert.Equal(8, rtxt.SelectionStart);
+
+                    ctl<Button>(s, "btnReplaceAll").PerformClick();
+                    Assert.Equal("虎和狗，虎和鱼，虎", rtxt.Text);
+                    Assert.Equal("共替换 2 处", ctl<Label>(s, "lblMsg").Text);
+                } finally {
+                    s.Close();
+                }
+            }
+        }
+    }
+}
