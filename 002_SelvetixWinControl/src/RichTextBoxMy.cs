@@ -14,6 +14,7 @@ namespace Selvetix.WinControl
         public RichTextBoxMy(IRichTextBoxMy owner)
         {
             this.owner = owner;
+            this.HideSelection = false;   //查找时在查找窗口后仍显示选中内容
         }
 
         /// <summary>
