@@ -156,8 +156,8 @@ namespace Selvetix.Finance.WinUI.Account {
 				if ( this.frmPlan == null )
 				{
 					#region 显示付款计划
-					this.frmPlan = new frmPlanAcc(PlanSys.emPlayType.NapAsset,
-						AccountSys.accType.BigAss,this,this.rbtn0.Checked );
+					this.frmPlan = new frmPlanAcc(PlanSys.emPlayType.还款计划,
+						AccountSys.accType.bigAssets,this,this.rbtn0.Checked );
 					Form thisF = this.FindForm();
 					this.frmPlan.Location = new Point(thisF.Right, thisF.Top);
 					// If the window would pass the primary screen's right edge, it moves to the

@@ -184,7 +184,7 @@ namespace Selvetix.Finance.WinUI.Account
                 if (frmPlan == null)
                 {
                     frmPlan = new Selvetix.Finance.WinUI.Plan.frmPlanAcc(
-                        PlanSys.emPlayType.origin_oweClaims, AccountSys.accType.claims, this, rbtn0.Checked);
+                        PlanSys.emPlayType.收款计划, AccountSys.accType.claims, this, rbtn0.Checked);
                     Form frmAdd = this.FindForm();
                     frmPlan.Location = new Point(frmAdd.Right, frmAdd.Top);
                     // If the window would pass the primary screen's right edge, it is moved to the

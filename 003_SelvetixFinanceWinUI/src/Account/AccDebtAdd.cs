@@ -473,7 +473,7 @@ namespace Selvetix.Finance.WinUI.Account
                 // once, when the window is created.
                 if (this.frmPlan == null)
                 {
-                    this.frmPlan = new Selvetix.Finance.WinUI.Plan.frmPlanAcc(PlanSys.emPlayType.accDebt, AccountSys.accType.debt, this, this.rbtn0.Checked);
+                    this.frmPlan = new Selvetix.Finance.WinUI.Plan.frmPlanAcc(PlanSys.emPlayType.还款计划, AccountSys.accType.debt, this, this.rbtn0.Checked);
                     System.Windows.Forms.Form frm = this.FindForm();
                     frmPlan.Location = new System.Drawing.Point(frm.Right, frm.Top);
                     // Docks the window to the right of the host form, or moves it to the left when

@@ -459,7 +459,7 @@ namespace Selvetix.Finance.WinUI.Account
 			{
 				if(this.frmPlan==null)
 				{
-					frmPlan=new frmPlanAcc(PlanSys.emPlayType.BuyInsue,AccountSys.accType.Insure,this,rbtn0.Checked);
+					frmPlan=new frmPlanAcc(PlanSys.emPlayType.还款计划,AccountSys.accType.insure,this,rbtn0.Checked);
 					Form pForm = this.FindForm();
 					this.frmPlan.Location = new Point(pForm.Right,pForm.Top);
 					// Opens beside the right edge of the form. If that runs past the primary

@@ -94,10 +94,10 @@ namespace Selvetix.Finance.WinUI.Account
             if (Config.IsOk != 11) return;
 
             const int cntLimit = 5; //普及版账户个数限制
-            // This counts accounts with the avail flag. Five or more disables Add, so five blocks
+            // This counts accounts with the 正常 flag. Five or more disables Add, so five blocks
             // a new account and four allows one more. The dialog stays open so it can still be
             // cancelled.
-            if (getAccCount(((int)accFlag.avail).ToString("D")) >= cntLimit)
+            if (getAccCount(((int)accFlag.正常).ToString("D")) >= cntLimit)
             {
                 this.btnAdd.Enabled = false;
 

@@ -72,43 +72,43 @@ namespace Selvetix.Finance.WinUI.Account
             switch (disType)
             {
                 case "moneyAndDeposit":
-                    bindLvUserGroupItem(dv, AccountSys.accType.现金);
-                    bindLvUserGroupItem(dv, AccountSys.accType.存款);
+                    bindLvUserGroupItem(dv, AccountSys.accType.money);
+                    bindLvUserGroupItem(dv, AccountSys.accType.deposit);
                     break;
                 case "money":
-                    bindLvUserGroupItem(dv, AccountSys.accType.现金);
+                    bindLvUserGroupItem(dv, AccountSys.accType.money);
                     break;
                 case "deposit":
-                    bindLvUserGroupItem(dv, AccountSys.accType.存款);
+                    bindLvUserGroupItem(dv, AccountSys.accType.deposit);
                     break;
                 case "bigAssets":
-                    bindLvUserGroupItem(dv, AccountSys.accType.固定资产);
+                    bindLvUserGroupItem(dv, AccountSys.accType.bigAssets);
                     break;
                 case "insure":
-                    bindLvUserGroupItem(dv, AccountSys.accType.保险);
+                    bindLvUserGroupItem(dv, AccountSys.accType.insure);
                     break;
                 case "invest":
-                    bindLvUserGroupItem(dv, AccountSys.accType.投资);
+                    bindLvUserGroupItem(dv, AccountSys.accType.invest);
                     break;
                 case "claims":
-                    bindLvUserGroupItem(dv, AccountSys.accType.债权);
+                    bindLvUserGroupItem(dv, AccountSys.accType.claims);
                     break;
                 case "debt":
-                    bindLvUserGroupItem(dv, AccountSys.accType.债务);
+                    bindLvUserGroupItem(dv, AccountSys.accType.debt);
                     break;
                 case "debtInsureBigAssets":
-                    bindLvUserGroupItem(dv, AccountSys.accType.固定资产);
-                    bindLvUserGroupItem(dv, AccountSys.accType.保险);
-                    bindLvUserGroupItem(dv, AccountSys.accType.债务);
+                    bindLvUserGroupItem(dv, AccountSys.accType.bigAssets);
+                    bindLvUserGroupItem(dv, AccountSys.accType.insure);
+                    bindLvUserGroupItem(dv, AccountSys.accType.debt);
                     break;
                 default:
-                    bindLvUserGroupItem(dv, AccountSys.accType.现金);
-                    bindLvUserGroupItem(dv, AccountSys.accType.存款);
-                    bindLvUserGroupItem(dv, AccountSys.accType.固定资产);
-                    bindLvUserGroupItem(dv, AccountSys.accType.保险);
-                    bindLvUserGroupItem(dv, AccountSys.accType.投资);
-                    bindLvUserGroupItem(dv, AccountSys.accType.债权);
-                    bindLvUserGroupItem(dv, AccountSys.accType.债务);
+                    bindLvUserGroupItem(dv, AccountSys.accType.money);
+                    bindLvUserGroupItem(dv, AccountSys.accType.deposit);
+                    bindLvUserGroupItem(dv, AccountSys.accType.bigAssets);
+                    bindLvUserGroupItem(dv, AccountSys.accType.insure);
+                    bindLvUserGroupItem(dv, AccountSys.accType.invest);
+                    bindLvUserGroupItem(dv, AccountSys.accType.claims);
+                    bindLvUserGroupItem(dv, AccountSys.accType.debt);
                     break;
             }
             // The single DataView is reused for every kind, with its RowFilter overwritten each
@@ -181,7 +181,7 @@ namespace Selvetix.Finance.WinUI.Account
         private void plkClear_Click(object sender, EventArgs e)
         {
             // An empty name with 全部 clears the caller's choice.
-            chkAccSelect.reSetAcc("", AccountSys.accType.全部);
+            chkAccSelect.reSetAcc("", AccountSys.accType.all);
             this.Close();
         }
 
@@ -192,7 +192,7 @@ namespace Selvetix.Finance.WinUI.Account
 
         private void lvUser_Click(object sender, EventArgs e)
         {
-            chkAccSelect.reSetAcc(lvUser.SelectedItems[0].Text, AccountSys.accType.全部);
+            chkAccSelect.reSetAcc(lvUser.SelectedItems[0].Text, AccountSys.accType.all);
             this.Close();
         }
         #endregion

@@ -110,12 +110,12 @@ namespace Selvetix.Finance.WinUI.Account
             tn.ToolTipText = "显示全部账户";
             this.tvAcc.Nodes.Add(tn);
             bindAccT(AccountSys.accType.money);
-            bindAccT(AccountSys.accType.bank);
-            bindAccT(AccountSys.accType.asset);
+            bindAccT(AccountSys.accType.deposit);
+            bindAccT(AccountSys.accType.bigAssets);
             bindAccT(AccountSys.accType.invest);
-            bindAccT(AccountSys.accType.insurance);
-            bindAccT(AccountSys.accType.adebt);
-            bindAccT(AccountSys.accType.pdebt);
+            bindAccT(AccountSys.accType.insure);
+            bindAccT(AccountSys.accType.claims);
+            bindAccT(AccountSys.accType.debt);
         }
         private void bindAccT(AccountSys.accType t)
         {
@@ -138,13 +138,13 @@ namespace Selvetix.Finance.WinUI.Account
         {
             switch (accType)
             {
-                case AccountSys.accType.asset:
+                case AccountSys.accType.bigAssets:
                     this.setDgvColName("总价", "已付");
                     break;
                 case AccountSys.accType.invest:
                     this.setDgvColName("持有数量", "剩仓成本");
                     break;
-                case AccountSys.accType.insurance:
+                case AccountSys.accType.insure:
                     this.setDgvColName("", "已付保费");
                     break;
                 default: this.setDgvColName("", "当前余额");
@@ -152,7 +152,7 @@ namespace Selvetix.Finance.WinUI.Account
             }
             // Only investment and asset accounts show colTotal. That is why the other cases pass
             // an empty header.
-            dvUser.Columns["colTotal"].Visible = (accType == AccountSys.accType.invest || accType == AccountSys.accType.asset);
+            dvUser.Columns["colTotal"].Visible = (accType == AccountSys.accType.invest || accType == AccountSys.accType.bigAssets);
         }
 
         private void setDgvColName(string total, string blan)
@@ -187,16 +187,16 @@ namespace Selvetix.Finance.WinUI.Account
                 case "using":
                     // " and " goes in only when a clause already exists. If no clause is added,
                     // RowFilter stays empty and every row shows.
-                    strFilter.Append(strFilter.Length < 1 ? "" : " and ").Append("accFlag = " + (int)AccountSys.accFlag.nomal);
+                    strFilter.Append(strFilter.Length < 1 ? "" : " and ").Append("accFlag = " + (int)AccountSys.accFlag.正常);
                     break;
                 case "logout":
-                    strFilter.Append(strFilter.Length < 1 ? "" : " and ").Append("accFlag = " + (int)AccountSys.accFlag.logout);
+                    strFilter.Append(strFilter.Length < 1 ? "" : " and ").Append("accFlag = " + (int)AccountSys.accFlag.已注销);
                     break;
                 default:
                     // Any tag other than all, using or logout comes from a bindLogoutAcc item and
                     // holds accYear text. It shows closed accounts whose beginDate, converted to a
                     // string, contains that text.
-                    strFilter.Append(strFilter.Length < 1 ? "" : " and ").Append("accFlag = " + (int)AccountSys.accFlag.logout).Append(" and convert(beginDate,'System.String')  LIKE '*" + disAccType + "*'");
+                    strFilter.Append(strFilter.Length < 1 ? "" : " and ").Append("accFlag = " + (int)AccountSys.accFlag.已注销).Append(" and convert(beginDate,'System.String')  LIKE '*" + disAccType + "*'");
                     break;
             }
             if (selectPerId != "all")
@@ -235,7 +235,7 @@ namespace Selvetix.Finance.WinUI.Account
                     dvUser.Rows[i].Cells[5].Style.SelectionForeColor = Color.Red;
 
                 }
-                if (accFlag != (byte)AccountSys.accFlag.nomal)
+                if (accFlag != (byte)AccountSys.accFlag.正常)
                 {
                     // The name cell's "已销户" tooltip is read back in tBtnEditFlag_Click to choose
                     // the success message, so keep both texts identical.
@@ -257,7 +257,7 @@ namespace Selvetix.Finance.WinUI.Account
         {
             switch (flag)
             {
-                case (byte)AccountSys.accFlag.logout:
+                case (byte)AccountSys.accFlag.已注销:
                     return Resources.acc;
 
                 default:
@@ -577,7 +577,7 @@ namespace Selvetix.Finance.WinUI.Account
 
             lblAcc2.Visible = true;
             lblAcc1.Text = "名称: " + ac.Name;
-            if (accType == AccountSys.accType.bank)
+            if (accType == AccountSys.accType.deposit)
             {
                 lblAcc2.Text = "帐号/卡号: " + ac.AccNO;
             }
@@ -591,7 +591,7 @@ namespace Selvetix.Finance.WinUI.Account
                 lblAcc2.Visible = false;
             }
 
-            lblAcc3.Text = "类型: " + AccountSys.getNameByAccType(accType) + "    状态: " + (ac.AccFlag == (byte)AccountSys.accFlag.nomal?"正常":"已销户");
+            lblAcc3.Text = "类型: " + AccountSys.getNameByAccType(accType) + "    状态: " + (ac.AccFlag == (byte)AccountSys.accFlag.正常?"正常":"已销户");
             lblAcc4.Text = "币种: " + ac.MoneyName;
 
             string accOwner = PerOrgSys.getNameByID(ac.OwnerID);
@@ -601,24 +601,24 @@ namespace Selvetix.Finance.WinUI.Account
                 case AccountSys.accType.money:
                     lblAcc5.Text = "户主: " + accOwner ;
                     break;
-                case AccountSys.accType.bank:
+                case AccountSys.accType.deposit:
                     lblAcc5.Text = "户主: " + accOwner + "    银行机构: " + accOrg;
                     break;
-                case AccountSys.accType.asset:
+                case AccountSys.accType.bigAssets:
                     lblAcc5.Text = "所属人: " + accOwner;
                     break;
                 case AccountSys.accType.invest:
                     lblAcc5.Text = "所属人: " + accOwner + "    相关机构: " + accOrg;
                     break;
-                case AccountSys.accType.adebt:
+                case AccountSys.accType.claims:
                     lblAcc5.Text = "债权人: " + accOwner + "    借款人: " + accOrg;
                     break;
-                case AccountSys.accType.pdebt:
-                    // For pdebt the roles swap: the organization is the creditor and the owner is
+                case AccountSys.accType.debt:
+                    // For debt the roles swap: the organization is the creditor and the owner is
                     // the borrower.
                     lblAcc5.Text = "债权人: " + accOrg + "    借款人: " + accOwner ;
                     break;
-                case AccountSys.accType.insurance:
+                case AccountSys.accType.insure:
                     lblAcc5.Text = "投保人: " + accOwner + "    受益人: " + accOrg;
                     break;
             }
@@ -627,7 +627,7 @@ namespace Selvetix.Finance.WinUI.Account
             toolTip1.SetToolTip(lblAcc7, "");
             switch (accType)
             {
-                case AccountSys.accType.asset:
+                case AccountSys.accType.bigAssets:
                     // Total.Value throws when Total is null, so this branch and the investment
                     // branch need Total set.
                     lblAcc6.Text = "已付: " + Decimal.Round(ac.Balance, 2).ToString() + " 元" + "  总价: " + Decimal.Round(ac.Total.Value, 2).ToString() + " 元";
@@ -646,7 +646,7 @@ namespace Selvetix.Finance.WinUI.Account
                     toolTip1.SetToolTip(lblAcc6, "剩仓成本=总买入价-总卖出价");
                     toolTip1.SetToolTip(lblAcc7, "剩仓均价=剩仓成本/持有数量。\r\n盈亏累计=(卖出平均价-买入平均价)*卖出数量");
                     break;
-                case AccountSys.accType.insurance:
+                case AccountSys.accType.insure:
                     lblAcc6.Text = "已付: " + Decimal.Round(ac.Balance, 2).ToString() + " 元";
                     break;
 
@@ -656,7 +656,7 @@ namespace Selvetix.Finance.WinUI.Account
             }
             switch (accType)
             {
-                case AccountSys.accType.asset:
+                case AccountSys.accType.bigAssets:
                     setChartLend("买入", "卖出");
                     lblAcc4.Text += "  购买日期: " + ac.BeginDate.ToShortDateString();
                     break;
@@ -664,15 +664,15 @@ namespace Selvetix.Finance.WinUI.Account
                     setChartLend("买入", "卖出");
                     lblAcc4.Text += "  开户日期: " + ac.BeginDate.ToShortDateString();
                     break;
-                case AccountSys.accType.insurance:
+                case AccountSys.accType.insure:
                     setChartLend("购入", "调整");
                     lblAcc4.Text += "  购买日期: " + ac.BeginDate.ToShortDateString();
                     break;
-                case AccountSys.accType.adebt:
+                case AccountSys.accType.claims:
                     setChartLend("借出", "归还");
                     lblAcc4.Text += "  借出日期: " + ac.BeginDate.ToShortDateString();
                     break;
-                case AccountSys.accType.pdebt:
+                case AccountSys.accType.debt:
                     setChartLend("借入", "偿还");
                     lblAcc4.Text += "  借入日期: " + ac.BeginDate.ToShortDateString();
                     break;

@@ -426,25 +426,25 @@ namespace Selvetix.Finance.WinUI.Account
             // them. Only bank and fund accounts enable the account number.
             switch (type)
             {
-                case AccountSys.accType.sscj://赛车基金
+                case AccountSys.accType.bigAssets://赛车基金
                     setLab("帐  号", "购买日期", "所属人", "");
                     setCbxDis(false, false, false);
                     break;
-                case AccountSys.accType.outDebt://借出
+                case AccountSys.accType.claims://借出
                     setLab("帐  号", "借出日期", "债权人", "借款人");
                     setCbxDis(false, true, false);
 
                     cbxOtherPer.SelectedID = account.OrganID;
 
                     break;
-                case AccountSys.accType.inDebt://借入
+                case AccountSys.accType.debt://借入
                     setLab("帐  号", "借入日期", "借款人", "债权人");
                     setCbxDis(false, true, false);
 
                     cbxOtherPer.SelectedID = account.OrganID;
 
                     break;
-                case AccountSys.accType.bank://银行账户
+                case AccountSys.accType.deposit://银行账户
                     setLab("帐号/卡号", "开始日期", "户  主", "银行/机构");
                     // Moved left to make room for the longer caption.
                     lblNO.Location = new Point(1, 32);
@@ -455,14 +455,14 @@ namespace Selvetix.Finance.WinUI.Account
 
                     txtAccNO.Enabled = true;
                     break;
-                case AccountSys.accType.insurance://保险单
+                case AccountSys.accType.insure://保险单
                     setLab("帐  号", "购买日期", "投保人", "受益人");
                     setCbxDis(false, false, true);
 
                     cbxFnOther.SelectedID = account.OrganID;
 
                     break;
-                case AccountSys.accType.fund:
+                case AccountSys.accType.invest:
                     setLab("代码/编号", "开户日期", "所属人", "相关机构");
                     setCbxDis(true, false, false);
 

@@ -289,7 +289,7 @@ namespace Selvetix.Finance.WinUI.Account
         /// </summary>
         private void bindLogoutAcc()
         {
-            System.Data.DataView dv = Selvetix.Finance.BusinessFacade.AccountSys.getLogoutAcc(Selvetix.Finance.BusinessFacade.AccountSys.accType.All);
+            System.Data.DataView dv = Selvetix.Finance.BusinessFacade.AccountSys.getLogoutAcc(Selvetix.Finance.BusinessFacade.AccountSys.accType.all);
             ToolStripMenuItem tsmiTemp;
             foreach (DataRowView dr in dv)
             {
@@ -357,13 +357,13 @@ namespace Selvetix.Finance.WinUI.Account
             tnAllCount.ToolTipText = "显示全部账户流水帐";
             this.tvAcc.Nodes.Add(tnAllCount);
 
-            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.CashType, ref allAccInfo));
-            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.DebitCardType, ref allAccInfo));
-            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.ValueCardType, ref allAccInfo));
-            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.StockType, ref allAccInfo));
-            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.InsuranceType, ref allAccInfo));
-            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.BorrowType, ref allAccInfo));
-            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.CreditType, ref allAccInfo));
+            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.money, ref allAccInfo));
+            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.deposit, ref allAccInfo));
+            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.bigAssets, ref allAccInfo));
+            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.invest, ref allAccInfo));
+            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.insure, ref allAccInfo));
+            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.claims, ref allAccInfo));
+            tvAcc.Nodes.Add(getAccTreeNode(AccountSys.accType.debt, ref allAccInfo));
             tvAcc.ResumeLayout();
             allAccInfo.Dispose();
         }
@@ -385,25 +385,25 @@ namespace Selvetix.Finance.WinUI.Account
             switch (disAccType)
             {
                 case "using"://显示使用中账户
-                    v.RowFilter = "accType=" + t.ToString("D") + " and accFlag = " + AccountSys.accFlag.Normal.ToString("D");
+                    v.RowFilter = "accType=" + t.ToString("D") + " and accFlag = " + AccountSys.accFlag.正常.ToString("D");
                     break;
                 case "all"://显示所有账户
                     v.RowFilter = "accType=" + t.ToString("D");
                     break;
                 case "logout"://已注销账户
-                    v.RowFilter = "accType=" + t.ToString("D") + " and accFlag = " + AccountSys.accFlag.Logout.ToString("D");
+                    v.RowFilter = "accType=" + t.ToString("D") + " and accFlag = " + AccountSys.accFlag.已注销.ToString("D");
                     break;
                 default://已注销账户的具体某一年
                     // Any value other than using, all or logout is taken as a year. This keeps
                     // logged-out accounts whose beginDate, converted to text, contains that year
                     // text.
-                    v.RowFilter = "accType=" + t.ToString("D") + " and accFlag = " + AccountSys.accFlag.Logout.ToString("D") +
+                    v.RowFilter = "accType=" + t.ToString("D") + " and accFlag = " + AccountSys.accFlag.已注销.ToString("D") +
                             " and convert(beginDate,'System.String')  LIKE '*" + disAccType + "*'";
                     break;
             }
             foreach (DataRowView dr in v)
             {
-                bool flag = dr["accFlag"].ToString() == AccountSys.accFlag.Normal.ToString("D");
+                bool flag = dr["accFlag"].ToString() == AccountSys.accFlag.正常.ToString("D");
                 string accName = dr["accName"].ToString();
                 // The icon index follows the order of images added in Load: 0 folder, 1 d2, 2 acc.
                 // Logged-out accounts get image 2 and the "(已注销)" suffix.
@@ -451,13 +451,13 @@ namespace Selvetix.Finance.WinUI.Account
                     string lblText = "余额";
                     switch (accType)
                     {
-                        case Selvetix.Finance.BusinessFacade.AccountSys.accType.ValueCardType:
+                        case Selvetix.Finance.BusinessFacade.AccountSys.accType.bigAssets:
                             lblText = "已付";
                             break;
-                        case Selvetix.Finance.BusinessFacade.AccountSys.accType.InsuranceType:
+                        case Selvetix.Finance.BusinessFacade.AccountSys.accType.insure:
                             lblText = "已付保费";
                             break;
-                        case Selvetix.Finance.BusinessFacade.AccountSys.accType.StockType:
+                        case Selvetix.Finance.BusinessFacade.AccountSys.accType.invest:
                             // In stock accounts, Total is shown as the held quantity and Balance
                             // as the remaining cost.
                             lblText = "持有数量：" + accInfo.Total.ToString() + " 剩仓成本";
@@ -481,7 +481,7 @@ namespace Selvetix.Finance.WinUI.Account
                     setInOutMsg();
                     break;
                 default:
-                    setDgvColumnByAccType(Selvetix.Finance.BusinessFacade.AccountSys.accType.All);
+                    setDgvColumnByAccType(Selvetix.Finance.BusinessFacade.AccountSys.accType.all);
                     lblMoneyName.Text = "币种：换算为 " + defMonef;
                     break;
             }
@@ -505,26 +505,26 @@ namespace Selvetix.Finance.WinUI.Account
         {
             switch (accType)
             {
-                case Selvetix.Finance.BusinessFacade.AccountSys.accType.ValueCardType:
+                case Selvetix.Finance.BusinessFacade.AccountSys.accType.bigAssets:
                     setDgvColName("买入", "卖出", "人员");
                     break;
-                case Selvetix.Finance.BusinessFacade.AccountSys.accType.BorrowType:
+                case Selvetix.Finance.BusinessFacade.AccountSys.accType.claims:
                     setDgvColName("借出", "收回", "人员");
                     break;
-                case Selvetix.Finance.BusinessFacade.AccountSys.accType.CreditType:
+                case Selvetix.Finance.BusinessFacade.AccountSys.accType.debt:
                     setDgvColName("借入", "偿还", "人员");
                     break;
-                case Selvetix.Finance.BusinessFacade.AccountSys.accType.InsuranceType:
+                case Selvetix.Finance.BusinessFacade.AccountSys.accType.insure:
                     setDgvColName("支付保费", "调整", "人员");
                     break;
-                case Selvetix.Finance.BusinessFacade.AccountSys.accType.StockType:
+                case Selvetix.Finance.BusinessFacade.AccountSys.accType.invest:
                     setDgvColName("买入总价", "卖出总价", "单价");
                     break;
                 default:
                     setDgvColName("流入", "流出", "人员");
                     break;
             }
-            dgvUser.Columns["colQuantity"].Visible = accType == AccountSys.accType.StockType;
+            dgvUser.Columns["colQuantity"].Visible = accType == AccountSys.accType.invest;
         }
 
         private void setDgvColName(string inName, string outName, string perName)

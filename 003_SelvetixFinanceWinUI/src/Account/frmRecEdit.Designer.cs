@@ -294,7 +294,7 @@ namespace Selvetix.Finance.WinUI.Account
             // 
             // cbxCate
             // 
-            this.cbxCate.CateType = Selvetix.Finance.BusinessFacade.CateInOutSys.emCateType.Inv;
+            this.cbxCate.CateType = Selvetix.Finance.BusinessFacade.CateInOutSys.emCateType.All;
             this.cbxCate.Location = new System.Drawing.Point(330, 49);
             this.cbxCate.Name = "cbxCate";
             this.cbxCate.Size = new System.Drawing.Size(155, 20);

@@ -91,12 +91,12 @@ namespace Selvetix.Finance.WinUI.Account
                     break;
                 case RecordInfo.emTallyType.ClaimsIn:
                     this.setLableAndCateDis("债权账户", "收款账户", "收款金额", false, false, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.Loan.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.claims.ToString();
                     setInfoForTwoAcc();
                     break;
                 case RecordInfo.emTallyType.ClaimsAdd:
                     this.setLableAndCateDis("债权账户", "付款账户", "借出金额", false, true, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.Loan.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.claims.ToString();
                     setInfoForTwoAcc();
                     // Only the two "add" loan entries let the person be changed.
                     // setLableAndCateDis disables cbxPer for all the others.
@@ -104,18 +104,18 @@ namespace Selvetix.Finance.WinUI.Account
                     break;
                 case RecordInfo.emTallyType.DebtOut:
                     this.setLableAndCateDis("债务账户", "付款账户", "偿还金额", false, true, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.Debt.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.debt.ToString();
                     setInfoForTwoAcc();
                     break;
                 case RecordInfo.emTallyType.DebtAdd:
                     this.setLableAndCateDis("债务账户", "入款账户", "借入金额", false, false, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.Debt.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.debt.ToString();
                     setInfoForTwoAcc();
                     cbxPer.Enabled = true;
                     break;
                 case RecordInfo.emTallyType.BigAssetsPay:
                     this.setLableAndCateDis("资产账户", "付款账户", "金    额", false, true, false, true);
-                    cbxAccCurr.SelectType = AccountSys.accType.BigAssets.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.bigAssets.ToString();
                     // Must run before setInfoForTwoAcc, and it reads row 1 directly. The view
                     // therefore needs its linked row at this point.
                     bindCbxCateBigAss();
@@ -123,24 +123,24 @@ namespace Selvetix.Finance.WinUI.Account
                     break;
                 case RecordInfo.emTallyType.BigAssetsOut:
                     this.setLableAndCateDis("资产账户", "收款账户", "卖出价格", false, false, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.BigAssets.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.bigAssets.ToString();
                     setInfoForTwoAcc();
                     break;
                 case RecordInfo.emTallyType.InsureOut:
                     this.setLableAndCateDis("保险账户", "付款账户", "金    额", false, true, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.Insure.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.insure.ToString();
                     setInfoForTwoAcc();
                     break;
                 case RecordInfo.emTallyType.InvestIn:
                     this.setLableAndCateDis("投资账户", "付款账户", "总    价", false, true, true, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.HkInvest.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.invest.ToString();
                     setInfoForTwoAcc();
                     // The quantity comes from the edited entry itself, not from the linked row.
                     this.nudSum.Value = decimal.Parse(_oldView[0]["Quantity"].ToString());
                     break;
                 case RecordInfo.emTallyType.InvestOut:
                     this.setLableAndCateDis("投资账户", "收款账户", "总    价", false, false, true, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.HkInvest.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.invest.ToString();
                     setInfoForTwoAcc();
                     this.nudSum.Value = decimal.Parse(_oldView[0]["Quantity"].ToString());
                     break;
@@ -182,18 +182,18 @@ namespace Selvetix.Finance.WinUI.Account
         /// </summary>
         private void bindCbxCateBigAss()
         {
-            cbxCateOther.Items.Add(CateInOutSys.emCateIDSys.BigAssSold.ToString());
-            cbxCateOther.Items.Add(CateInOutSys.emCateIDSys.USE.ToString());
-            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.EventualSold.ToString());
-            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.Damaged.ToString());
-            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.Stolen.ToString());
+            cbxCateOther.Items.Add(CateInOutSys.emCateIDSys.固定资产一般付款.ToString());
+            cbxCateOther.Items.Add(CateInOutSys.emCateIDSys.贷款偿还.ToString());
+            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.房贷偿还.ToString());
+            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.车贷偿还.ToString());
+            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.其它贷款偿还.ToString());
 
             CateInOutSys.emCateIDSys cid = (CateInOutSys.emCateIDSys)int.Parse(_oldView[1]["CateID"].ToString());
-            if (cid == CateInOutSys.emCateIDSys.USE)
+            if (cid == CateInOutSys.emCateIDSys.贷款偿还)
             {
                 cbxCateOther.SelectedIndex = 1;
             }
-            else if (cid == CateInOutSys.emCateIDSys.BigAssSold)
+            else if (cid == CateInOutSys.emCateIDSys.固定资产一般付款)
             {
                 cbxCateOther.SelectedIndex = 0;
             }
@@ -242,7 +242,7 @@ namespace Selvetix.Finance.WinUI.Account
             this.lblDate.Text = "开户日期";
 
             // Investment accounts also carry an opening quantity, shown in nudSum.
-            if (acc.Type == (int)AccountSys.accType.HkInvest)
+            if (acc.Type == (int)AccountSys.accType.invest)
             {
                 this.nudSum.Visible = this.lblInv.Visible = true;
                 this.nudSum.Value = decimal.Parse(drv["Quantity"].ToString());

@@ -1711,7 +1711,7 @@ namespace Selvetix.Finance.WinUI.Account {
             // 
             // cbxCate
             // 
-            this.cbxCate.CateType = CateInOutSys.emCateType.全部;
+            this.cbxCate.CateType = CateInOutSys.emCateType.All;
             this.cbxCate.Location = new Point(321, 31);
             this.cbxCate.Name = "cbxCate";
             this.cbxCate.Size = new Size(155, 20);
@@ -1995,7 +1995,7 @@ namespace Selvetix.Finance.WinUI.Account {
         }
         
         private void frmTally_Load(object sender, EventArgs e) {
-            cbxCate.CateType = CateInOutSys.emCateType.支出;
+            cbxCate.CateType = CateInOutSys.emCateType.Out;
             lblMsg.Text = "";
             lblMoneyName.Text = "";
             
@@ -2192,11 +2192,11 @@ namespace Selvetix.Finance.WinUI.Account {
             switch (tsmiText) {
                 #region 日常记账
                 case "收  入":
-                    setOutOrIn(CateInOutSys.emCateType.收入);
+                    setOutOrIn(CateInOutSys.emCateType.In);
                     tdBtnTallyType.Image = Properties.Resources.rec_in;
                     break;
                 case "支  出":
-                    setOutOrIn(CateInOutSys.emCateType.支出);
+                    setOutOrIn(CateInOutSys.emCateType.Out);
                     tdBtnTallyType.Image = Properties.Resources.rec_out;
                     break;
                 case "转  账":
@@ -2208,33 +2208,33 @@ namespace Selvetix.Finance.WinUI.Account {
 
                 #region 债权债务
                 case "新建债权-借出":
-                    openAccAdd(AccountSys.accType.债权账户);
+                    openAccAdd(AccountSys.accType.claims);
                     break;
                 case "债权收款":
                     setLableAndCateDis("债权账户", "收款账户", "收款金额", false, false, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.债权账户.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.claims.ToString();
                     rbtnRecType11.Checked = true;
                     tdBtnTallyType.Image = Properties.Resources.claims;
                     break;
                 case "追加债权-借出":
                     setLableAndCateDis("债权账户", "付款账户", "借出金额", false, true, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.债权账户.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.claims.ToString();
                     cbxPer.Enabled = true;
                     rbtnRecType11.Checked = true;
                     tdBtnTallyType.Image = Properties.Resources.claims;
                     break;
                 case "新建债务-借入":
-                    openAccAdd(AccountSys.accType.债务账户);
+                    openAccAdd(AccountSys.accType.debt);
                     break;
                 case "债务偿还":
                     setLableAndCateDis("债务账户", "付款账户", "偿还金额", false, true, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.债务账户.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.debt.ToString();
                     rbtnRecType11.Checked = true;
                     tdBtnTallyType.Image = Properties.Resources.debt;
                     break;
                 case "追加债务-借入":
                     setLableAndCateDis("债务账户", "入款账户", "借入金额", false, false, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.债务账户.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.debt.ToString();
                     cbxPer.Enabled = true;
                     rbtnRecType11.Checked = true;
                     tdBtnTallyType.Image = Properties.Resources.debt;
@@ -2243,35 +2243,35 @@ namespace Selvetix.Finance.WinUI.Account {
 
                 #region 固定资产
                 case "购入固定资产":
-                    openAccAdd(AccountSys.accType.固定资产账户);
+                    openAccAdd(AccountSys.accType.bigAssets);
                     break;
                 case "固定资产付款":
                     setLableAndCateDis("资产账户", "付款账户", "金    额", false, true, false, true);
-                    cbxAccCurr.SelectType = AccountSys.accType.固定资产账户.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.bigAssets.ToString();
                     bindCbxCateBigAss();
                     tdBtnTallyType.Image = Properties.Resources.room;
                     break;
                 case "卖出固定资产":
                     setLableAndCateDis("资产账户", "收款账户", "卖出价格", false, false, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.固定资产账户.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.bigAssets.ToString();
                     tdBtnTallyType.Image = Properties.Resources.room;
                     break;
                 #endregion
 
                 #region 投资
                 case "新建投资账户":
-                    openAccAdd(AccountSys.accType.投资账户);
+                    openAccAdd(AccountSys.accType.invest);
                     break;
                 case "购入投资":
                     setLableAndCateDis("投资账户", "付款账户", "总    价", false, true, true, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.投资账户.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.invest.ToString();
                     txtMoney.setToolTip("包括税费的总支付金额");
                     rbtnRecType0.Enabled = rbtnRecType11.Enabled = false;
                     tdBtnTallyType.Image = Properties.Resources.invest;
                     break;
                 case "卖出投资":
                     setLableAndCateDis("投资账户", "收款账户", "总    价", false, false, true, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.投资账户.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.invest.ToString();
                     txtMoney.setToolTip("扣除税费后的总收入金额");
                     rbtnRecType0.Enabled = rbtnRecType11.Enabled = false;
                     tdBtnTallyType.Image = Properties.Resources.invest;
@@ -2280,11 +2280,11 @@ namespace Selvetix.Finance.WinUI.Account {
 
                 #region 保险
                 case "购入保险":
-                    openAccAdd(AccountSys.accType.保险账户);
+                    openAccAdd(AccountSys.accType.insure);
                     break;
                 case "支付保险费":
                     setLableAndCateDis("保险账户", "付款账户", "金    额", false, true, false, false);
-                    cbxAccCurr.SelectType = AccountSys.accType.保险账户.ToString();
+                    cbxAccCurr.SelectType = AccountSys.accType.insure.ToString();
                     tdBtnTallyType.Image = Properties.Resources.insure;
                     break;
                 #endregion
@@ -2294,16 +2294,16 @@ namespace Selvetix.Finance.WinUI.Account {
 
         private void bindCbxCateBigAss() {
             if (cbxCateOther.Items.Count > 0) { return; }
-            cbxCateOther.Items.Add(CateInOutSys.emCateIDSys.折旧费用.ToString());
-            cbxCateOther.Items.Add(CateInOutSys.emCateIDSys.固定资产.ToString());
-            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.固定资产增加.ToString());
-            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.固定资产维修.ToString());
-            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.固定资产折旧.ToString());
+            cbxCateOther.Items.Add(CateInOutSys.emCateIDSys.固定资产一般付款.ToString());
+            cbxCateOther.Items.Add(CateInOutSys.emCateIDSys.贷款偿还.ToString());
+            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.房贷偿还.ToString());
+            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.车贷偿还.ToString());
+            cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.其它贷款偿还.ToString());
             cbxCateOther.SelectedIndex = 0;
         }
 
         private void setOutOrIn(CateInOutSys.emCateType cateType) {
-            setLableAndCateDis("当前账户", "收支分类", "金    额", true, cateType == CateInOutSys.emCateType.收入, false, false);
+            setLableAndCateDis("当前账户", "收支分类", "金    额", true, cateType == CateInOutSys.emCateType.In, false, false);
             cbxAccCurr.SelectType = "moneyAndDeposit";
             cbxCate.setCateNameID("", new CateIDAndParentID());
             cbxCate.CateType = cateType;
@@ -2344,7 +2344,7 @@ namespace Selvetix.Finance.WinUI.Account {
             frm.Left = rect.Left + (rect.Width - frm.Width) / 2;
             frm.Top = rect.Top + (rect.Height - frm.Height) / 2;
             frm.ShowDialog(this);
-            setOutOrIn(CateInOutSys.emCateType.支出);
+            setOutOrIn(CateInOutSys.emCateType.Out);
         }
         public void reSetAcc(string accName, AccountSys.accType addType) {
             bindCateStat();
@@ -2988,25 +2988,25 @@ namespace Selvetix.Finance.WinUI.Account {
             string balance = acc.Balance.ToString("F2");
             switch ((AccountSys.accType)acc.Type) {
                 #region 固定资产
-                case AccountSys.accType.固定资产账户:
+                case AccountSys.accType.bigAssets:
                     setLeftAccCurrLbl("所属人：" + perName, "币  种：" + acc.MoneyName, "总  价：" + acc.Total.Value.ToString("F2"), "已  付：" + balance);
                     break;
                 #endregion
                 #region 投资
-                case AccountSys.accType.保险账户:
+                case AccountSys.accType.insure:
                     setLeftAccCurrLbl("投保人：" + perName, "收益人：" + PerOrgSys.getNameByID(acc.OrganID), "币  种：" + acc.MoneyName, "已  付：" + balance);
                     break;
-                case AccountSys.accType.投资账户:
+                case AccountSys.accType.invest:
                     toolTip1.SetToolTip(lblLeftCurrAcc3, "剩仓成本=总买入价-总卖出价");
                     setLeftAccCurrLbl("币  种：" + acc.MoneyName, "持有量：" + acc.Total.ToString(),
                         "剩仓成本：" + balance, "保本单价：" + (acc.Total == 0 ? "持有量为 0" : (acc.Balance / acc.Total).Value.ToString("F2") + "+卖出税费"));
                     break;
                 #endregion
                 #region 债务债权
-                case AccountSys.accType.债权账户:
+                case AccountSys.accType.claims:
                     setLeftAccCurrLbl("债权人：" + perName, "借款人：" + PerOrgSys.getNameByID(acc.OrganID), "币  种：" + acc.MoneyName, "余  额：" + balance);
                     break;
-                case AccountSys.accType.债务账户:
+                case AccountSys.accType.debt:
                     setLeftAccCurrLbl("借款人：" + perName, "债权人：" + PerOrgSys.getNameByID(acc.OrganID), "币  种：" + acc.MoneyName, "余  额：" + balance);
                     break;
                 #endregion
@@ -3346,7 +3346,7 @@ namespace Selvetix.Finance.WinUI.Account {
 
         //预算统计（明细）
         private void lblToBudget_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            frmBudgetAdmin frm = new frmBudgetAdmin(cbxCate.CateID, tdBtnTallyType.Text == "收  入" ? CateInOutSys.emCateType.收入 : CateInOutSys.emCateType.支出);
+            frmBudgetAdmin frm = new frmBudgetAdmin(cbxCate.CateID, tdBtnTallyType.Text == "收  入" ? CateInOutSys.emCateType.In : CateInOutSys.emCateType.Out);
             frm.Size = Program.mainFrm.Size;
             frm.TopLevel = false;
             frm.Parent = Program.mainFrm.panMain;

@@ -95,11 +95,11 @@ namespace Selvetix.Finance.WinUI.Framework
         {
             switch (t)
             {
-                case PerOrgSys.emPerOrgType.方:
+                case PerOrgSys.emPerOrgType.familyPer:
                     return "家庭成员";
-                case PerOrgSys.emPerOrgType.机构:
+                case PerOrgSys.emPerOrgType.org:
                     return "银行/机构";
-                case PerOrgSys.emPerOrgType.其他:
+                case PerOrgSys.emPerOrgType.otherPer:
                     return "来往人员/单位";
                 default:
                     return "";

@@ -52,8 +52,8 @@ namespace Selvetix.Finance.WinUI.Plan
             string s1;
             switch (planType)
             {
-                case emPlayType.Payee: s1 = "收款"; break;
-                case emPlayType.Repay: s1 = "还款"; break;
+                case emPlayType.收款计划: s1 = "收款"; break;
+                case emPlayType.还款计划: s1 = "还款"; break;
                 default: s1 = "收入"; break;
             }
             // The dialog caption and three labels all take their wording from the plan type.
@@ -80,23 +80,23 @@ namespace Selvetix.Finance.WinUI.Plan
         {
             switch (_accType)
             {
-                case accType.Credit:
-                    cbxCate.Items.Add(emCateIDSys.Loan.ToString());
-                    cbxCate.Items.Add(emCateIDSys.Repay.ToString());
-                    cbxCate.Items.Add(" - " + emCateIDSys.RePayCapital.ToString());
-                    cbxCate.Items.Add(" - " + emCateIDSys.RePayInterest.ToString());
-                    cbxCate.Items.Add(" - " + emCateIDSys.RePayFees.ToString());
+                case accType.bigAssets:
+                    cbxCate.Items.Add(emCateIDSys.固定资产一般付款.ToString());
+                    cbxCate.Items.Add(emCateIDSys.贷款偿还.ToString());
+                    cbxCate.Items.Add(" - " + emCateIDSys.房贷偿还.ToString());
+                    cbxCate.Items.Add(" - " + emCateIDSys.车贷偿还.ToString());
+                    cbxCate.Items.Add(" - " + emCateIDSys.其它贷款偿还.ToString());
                     break;
-                case accType.Invest:
-                    cbxCate.Items.Add(emCateIDSys.Investment.ToString());
+                case accType.insure:
+                    cbxCate.Items.Add(emCateIDSys.保险费支付.ToString());
                     cbxCate.Enabled = false;
                     break;
-                case accType.Debt:
-                    cbxCate.Items.Add(emCateIDSys.DebtBorrow.ToString());
+                case accType.debt:
+                    cbxCate.Items.Add(emCateIDSys.债务偿还.ToString());
                     cbxCate.Enabled = false;
                     break;
-                case accType.Ious:
-                    cbxCate.Items.Add(emCateIDSys.IousEarn.ToString());
+                case accType.claims:
+                    cbxCate.Items.Add(emCateIDSys.债权收款.ToString());
                     cbxCate.Enabled = false;
                     break;
                 default:

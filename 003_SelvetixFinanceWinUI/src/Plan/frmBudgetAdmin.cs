@@ -338,8 +338,8 @@ namespace Selvetix.Finance.WinUI.Plan
             {
                 Comm.addProBar();
                 string cateId = drv["cateId"].ToString();
-                // The system categories Inter and LoanInter get no statistics row.
-                if (cateId == ((int)emCateIDSys.Inter).ToString("D") || cateId == ((int)emCateIDSys.LoanInter).ToString("D"))
+                // The system categories 转账 and 贷款偿还 get no statistics row.
+                if (cateId == ((int)emCateIDSys.转账).ToString("D") || cateId == ((int)emCateIDSys.贷款偿还).ToString("D"))
                     continue;//需要过滤挪用料和内部专用分类
 
                 this.bindCateLeaveOne(v, cateId, drv["cateName"].ToString(), isIn);

@@ -285,7 +285,7 @@ namespace Selvetix.Finance.WinUI.Plan
             // 
             // cbxCate
             // 
-            this.cbxCate.CateType = Selvetix.Finance.BusinessFacade.CateInOutSys.emCateType.all;
+            this.cbxCate.CateType = Selvetix.Finance.BusinessFacade.CateInOutSys.emCateType.All;
             this.cbxCate.Location = new System.Drawing.Point(314, 21);
             this.cbxCate.Name = "cbxCate";
             this.cbxCate.Size = new System.Drawing.Size(163, 20);

@@ -119,28 +119,28 @@ namespace Selvetix.Finance.WinUI.Plan
             //账务
             switch (this.planType)
             {
-                case PlanSys.emPlayType.Recur:
+                case PlanSys.emPlayType.收入计划:
                     this.setCateByEdit(p.CateID);
-                    goto case PlanSys.emPlayType.Remind;
-                case PlanSys.emPlayType.Recur1:
+                    goto case PlanSys.emPlayType.普通提醒;
+                case PlanSys.emPlayType.支出计划:
                     this.setCateByEdit(p.CateID);
-                    goto case PlanSys.emPlayType.Remind;
-                case PlanSys.emPlayType.Recur2:
+                    goto case PlanSys.emPlayType.普通提醒;
+                case PlanSys.emPlayType.转账计划:
                     this.setOutAccByEdit(p.AccOutID);
-                    goto case PlanSys.emPlayType.Remind;
-                case PlanSys.emPlayType.Recur3:
+                    goto case PlanSys.emPlayType.普通提醒;
+                case PlanSys.emPlayType.收款计划:
                     this.setOutAccByEdit(p.AccOutID);
-                    goto case PlanSys.emPlayType.Remind;
-                case PlanSys.emPlayType.Recur4:
+                    goto case PlanSys.emPlayType.普通提醒;
+                case PlanSys.emPlayType.还款计划:
                     this.setOutAccByEdit(p.AccOutID);
                     this.setCateByEdit(p.CateID);
-                    goto case PlanSys.emPlayType.Remind;
+                    goto case PlanSys.emPlayType.普通提醒;
                 default:
                     throw new Exception("no the plan type");
-                case PlanSys.emPlayType.Remind:
-                case PlanSys.emPlayType.Backup:
-                case PlanSys.emPlayType.Overdue:
-                    if (this.planType == PlanSys.emPlayType.Remind)
+                case PlanSys.emPlayType.普通提醒:
+                case PlanSys.emPlayType.账户余额高于提醒:
+                case PlanSys.emPlayType.账户余额低于提醒:
+                    if (this.planType == PlanSys.emPlayType.普通提醒)
                     {
                         break;
                     }
@@ -178,28 +178,28 @@ namespace Selvetix.Finance.WinUI.Plan
         {
             switch (this.planType)
             {
-                case PlanSys.emPlayType.Remind:
+                case PlanSys.emPlayType.普通提醒:
                     this.setRemind(false, false);
                     break;
-                case PlanSys.emPlayType.Overdue:
+                case PlanSys.emPlayType.账户余额低于提醒:
                     this.setRemind(true, true);
                     break;
-                case PlanSys.emPlayType.Backup:
+                case PlanSys.emPlayType.账户余额高于提醒:
                     this.setRemind(true, false);
                     break;
-                case PlanSys.emPlayType.Recur:
+                case PlanSys.emPlayType.收入计划:
                     this.setInOut(true);
                     break;
-                case PlanSys.emPlayType.Recur1:
+                case PlanSys.emPlayType.支出计划:
                     this.setInOut(false);
                     break;
-                case PlanSys.emPlayType.Recur2:
+                case PlanSys.emPlayType.转账计划:
                     this.setTrans();
                     break;
-                case PlanSys.emPlayType.Recur3:
+                case PlanSys.emPlayType.收款计划:
                     this.setInOrOutMoney(true);
                     break;
-                case PlanSys.emPlayType.Recur4:
+                case PlanSys.emPlayType.还款计划:
                     this.setInOrOutMoney(false);
                     break;
                 default:
@@ -208,8 +208,8 @@ namespace Selvetix.Finance.WinUI.Plan
         }
 
         /// <summary>
-        /// isAcc marks a balance alert, with Overdue as a minimum and Backup as a maximum. These
-        /// alerts disable the time group and the person box. Remind alone disables the whole
+        /// isAcc marks a balance alert, with 账户余额低于提醒 as a minimum and 账户余额高于提醒 as a maximum. These
+        /// alerts disable the time group and the person box. 普通提醒 alone disables the whole
         /// account group.
         /// </summary>
         private void setRemind(bool isAcc, bool isMin)
@@ -234,7 +234,7 @@ namespace Selvetix.Finance.WinUI.Plan
         private void setInOut(bool isIn)
         {
             this.lblAcc.Text = "收支账户";
-            this.cbxCate.CateType = isIn ? CateInOutSys.emCateType.incom : CateInOutSys.emCateType.outlay;
+            this.cbxCate.CateType = isIn ? CateInOutSys.emCateType.In : CateInOutSys.emCateType.Out;
         }
 
         private void setTrans()
@@ -264,11 +264,11 @@ namespace Selvetix.Finance.WinUI.Plan
                 this.cbxAccMain.SelectType = "debtInsureBigAssets";
 
                 this.cbxPer.Visible = false;
-                // For Recur4 the person box is hidden, the category box moves into its slot, and
+                // For 还款计划 the person box is hidden, the category box moves into its slot, and
                 // the person label is reused for the category.
                 this.cbxCate.Location = this.cbxPer.Location;
                 this.lblPer.Text = "支出分类";
-                this.cbxCate.CateType = CateInOutSys.emCateType.outlayAccount;
+                this.cbxCate.CateType = CateInOutSys.emCateType.Repay;
             }
             this.cbxAccOther.Visible = true;
         }
@@ -293,20 +293,20 @@ namespace Selvetix.Finance.WinUI.Plan
 
             switch (this.planType)
             {
-                case PlanSys.emPlayType.Recur:
-                    // For Recur and Recur1 the person defaults to the account owner, and the user
+                case PlanSys.emPlayType.收入计划:
+                    // For 收入计划 and 支出计划 the person defaults to the account owner, and the user
                     // can still change it.
                     this.cbxPer.SelectedName = PerOrgSys.getNameByID(this.accCurr.OwnerPerID);
                     break;
-                case PlanSys.emPlayType.Recur1:
+                case PlanSys.emPlayType.支出计划:
                     this.cbxPer.SelectedName = PerOrgSys.getNameByID(this.accCurr.OwnerPerID);
                     break;
-                case PlanSys.emPlayType.Recur3:
-                    // For Recur3 the category is always 共有债务_明细科目新增. Its member name is sent as
+                case PlanSys.emPlayType.收款计划:
+                    // For 收款计划 the category is always 债权收款. Its member name is sent as
                     // the text, its numeric value as the ID, and "0" as the parent.
-                    this.cbxCate.setCateNameID(CateInOutSys.emCateIDSys.共有债务_明细科目新增.ToString(), new CateIDAndParentID(CateInOutSys.emCateIDSys.共有债务_明细科目新增.ToString("D"), "0"));
+                    this.cbxCate.setCateNameID(CateInOutSys.emCateIDSys.债权收款.ToString(), new CateIDAndParentID(CateInOutSys.emCateIDSys.债权收款.ToString("D"), "0"));
                     break;
-                case PlanSys.emPlayType.Recur4:
+                case PlanSys.emPlayType.还款计划:
                     this.setOutMoneyCate();
                     break;
             }
@@ -314,7 +314,7 @@ namespace Selvetix.Finance.WinUI.Plan
 
         /// <summary>
         /// The category follows the chosen account's type. Debt and reimbursement accounts lock it.
-        /// An insurance account preselects one but leaves the list open to outlayAccount
+        /// An insurance account preselects one but leaves the list open to Repay
         /// categories. Other account types leave the category untouched.
         /// </summary>
         private void setOutMoneyCate()
@@ -322,18 +322,18 @@ namespace Selvetix.Finance.WinUI.Plan
             AccountInfo acc = AccountSys.getByID(this.accCurr.ID);
             switch ((AccountSys.accType)acc.Type)
             {
-                case AccountSys.accType.debtAccount:
+                case AccountSys.accType.debt:
                     this.cbxCate.Enabled = false;
-                    this.cbxCate.setCateNameID(CateInOutSys.emCateIDSys.共有债务_明细科目还进.ToString(), new CateIDAndParentID(CateInOutSys.emCateIDSys.共有债务_明细科目还进.ToString("D"), "0"));
+                    this.cbxCate.setCateNameID(CateInOutSys.emCateIDSys.债务偿还.ToString(), new CateIDAndParentID(CateInOutSys.emCateIDSys.债务偿还.ToString("D"), "0"));
                     break;
-                case AccountSys.accType.insureAccount:
+                case AccountSys.accType.insure:
                     this.cbxCate.Enabled = true;
-                    this.cbxCate.setCateNameID(CateInOutSys.emCateIDSys.使用保险账户.ToString(), new CateIDAndParentID(CateInOutSys.emCateIDSys.使用保险账户.ToString("D"), "0"));
-                    this.cbxCate.CateType = CateInOutSys.emCateType.outlayAccount;
+                    this.cbxCate.setCateNameID(CateInOutSys.emCateIDSys.保险费支付.ToString(), new CateIDAndParentID(CateInOutSys.emCateIDSys.保险费支付.ToString("D"), "0"));
+                    this.cbxCate.CateType = CateInOutSys.emCateType.Repay;
                     break;
-                case AccountSys.accType.expendDocAccount:
+                case AccountSys.accType.bigAssets:
                     this.cbxCate.Enabled = false;
-                    this.cbxCate.setCateNameID(CateInOutSys.emCateIDSys.报销账户报销.ToString(), new CateIDAndParentID(CateInOutSys.emCateIDSys.报销账户报销.ToString("D"), "0"));
+                    this.cbxCate.setCateNameID(CateInOutSys.emCateIDSys.固定资产一般付款.ToString(), new CateIDAndParentID(CateInOutSys.emCateIDSys.固定资产一般付款.ToString("D"), "0"));
                     break;
             }
         }
@@ -453,28 +453,28 @@ namespace Selvetix.Finance.WinUI.Plan
             NameValueCollection nv;
             switch (this.planType)
             {
-                case PlanSys.emPlayType.Remind:
+                case PlanSys.emPlayType.普通提醒:
                     nv = this.addRemind();
                     break;
-                case PlanSys.emPlayType.Overdue:
+                case PlanSys.emPlayType.账户余额低于提醒:
                     nv = this.addRemind();
                     break;
-                case PlanSys.emPlayType.Backup:
+                case PlanSys.emPlayType.账户余额高于提醒:
                     nv = this.addRemind();
                     break;
-                case PlanSys.emPlayType.Recur:
+                case PlanSys.emPlayType.收入计划:
                     nv = this.addInOut();
                     break;
-                case PlanSys.emPlayType.Recur1:
+                case PlanSys.emPlayType.支出计划:
                     nv = this.addInOut();
                     break;
-                case PlanSys.emPlayType.Recur2:
+                case PlanSys.emPlayType.转账计划:
                     nv = this.addTrans();
                     break;
-                case PlanSys.emPlayType.Recur3:
+                case PlanSys.emPlayType.收款计划:
                     nv = this.addTrans();
                     break;
-                case PlanSys.emPlayType.Recur4:
+                case PlanSys.emPlayType.还款计划:
                     nv = this.addTrans();
                     break;
                 default:
@@ -535,7 +535,7 @@ namespace Selvetix.Finance.WinUI.Plan
             if (!this.validName(name)) return null;
 
             //money
-            bool isAccTimeOut = this.planType == PlanSys.emPlayType.Remind;
+            bool isAccTimeOut = this.planType == PlanSys.emPlayType.普通提醒;
             string money = ctxtMoney.NumText.Trim();
             if (!isAccTimeOut)
             {
@@ -621,8 +621,8 @@ namespace Selvetix.Finance.WinUI.Plan
             nv.Add("accMainId", accCurr.ID);
             nv.Add("accOutId", accOther.ID);
             nv.Add("autoDo", chkboxAuto.Checked.ToString());
-            // Recur2 hides the category and skips its check, so it sends an empty category.
-            nv.Add("cateId", this.planType == PlanSys.emPlayType.Recur2 ? "" : this.cbxCate.CateID);
+            // 转账计划 hides the category and skips its check, so it sends an empty category.
+            nv.Add("cateId", this.planType == PlanSys.emPlayType.转账计划 ? "" : this.cbxCate.CateID);
             nv.Add("pRecType", this.rbtnRecType0.Checked ? "0" : "11");
             return nv;
         }
@@ -647,8 +647,8 @@ namespace Selvetix.Finance.WinUI.Plan
                 return false;
             }
 
-            // Recur2 has no category, so only the other types must pick one.
-            if (this.planType != PlanSys.emPlayType.Recur2 && this.cbxCate.CateID == "")
+            // 转账计划 has no category, so only the other types must pick one.
+            if (this.planType != PlanSys.emPlayType.转账计划 && this.cbxCate.CateID == "")
             {
                 this.cbxCate.showCateSelect();
                 return false;

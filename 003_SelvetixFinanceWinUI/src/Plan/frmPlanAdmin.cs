@@ -279,20 +279,20 @@ namespace Selvetix.Finance.WinUI.Plan
             s.AppendLine("建立/修改：" + p.UpdateTime.ToShortDateString() + "     已生成：" + p.DoSum.ToString() + "次     最后执行：" + (p.DoDate == null ? "" : p.DoDate.Value.ToShortDateString()) + "\r");
             switch(t)
             {
-                case emPlayType.账户提醒1:
+                case emPlayType.账户余额低于提醒:
                     s.AppendLine(getAccMsg(true, p));
                     break;
-                case emPlayType.账户提醒2:
+                case emPlayType.账户余额高于提醒:
                     s.AppendLine(getAccMsg(false, p));
                     break;
-                case emPlayType.收入记录:
+                case emPlayType.支出计划:
                     s.AppendLine(inOrOutMsg(false, p));
                     break;
-                case emPlayType.支出记录:
+                case emPlayType.收入计划:
                     s.AppendLine(inOrOutMsg(true, p));
                     break;
                 // This type adds no account line.
-                case emPlayType.个别账户支出:
+                case emPlayType.普通提醒:
                     break;
                 // Every type not listed above goes through getTrans, which reads both AccMainID
                 // and AccOutID.
@@ -328,13 +328,13 @@ namespace Selvetix.Finance.WinUI.Plan
             System.Text.StringBuilder m = new System.Text.StringBuilder();
             switch ((emPlayType)p.PlanType)
             { 
-                case emPlayType.转账1:
+                case emPlayType.转账计划:
                     m.AppendLine("转入账户：" + acc.Name + "     转出账户：" + acc2.Name);
                     break;
-                case emPlayType.转账2:
+                case emPlayType.收款计划:
                     m.AppendLine("转入账户：" + acc.Name + "     债权账户：" + acc2.Name);
                     break;
-                case emPlayType.转账3:
+                case emPlayType.还款计划:
                     m.AppendLine("债务账户：" + acc.Name + "     付款账户：" + acc2.Name);
                     break;
             }

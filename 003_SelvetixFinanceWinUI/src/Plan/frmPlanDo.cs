@@ -163,23 +163,23 @@ namespace Selvetix.Finance.WinUI.Plan {
             // The three reminder types only acknowledge, so the Do button caption changes. Every
             // other type falls to default and is shown as a two-account transfer.
             switch (planType) {
-                case emPlayType.记事提醒:
+                case emPlayType.普通提醒:
                     btnDo.Text = "知道了";
                     sb.AppendLine(getDatemsg());
                     break;
-                case emPlayType.账户最小余额提醒:
+                case emPlayType.账户余额低于提醒:
                     btnDo.Text = "知道了";
                     sb.AppendLine(getAccMsg(true));
                     break;
-                case emPlayType.账户最大余额提醒:
+                case emPlayType.账户余额高于提醒:
                     btnDo.Text = "知道了";
                     sb.AppendLine(getAccMsg(false));
                     break;
-                case emPlayType.生成支出:
+                case emPlayType.支出计划:
                     sb.AppendLine(inOrOutMsg(false));
                     sb.AppendLine(getDatemsg());
                     break;
-                case emPlayType.生成收入:
+                case emPlayType.收入计划:
                     sb.AppendLine(inOrOutMsg(true));
                     sb.AppendLine(getDatemsg());
                     break;
@@ -239,15 +239,15 @@ namespace Selvetix.Finance.WinUI.Plan {
             // Only the account labels differ between these cases. Any other type reaching here
             // gets the amount lines only.
             switch (planType) {
-                case emPlayType.转账:
+                case emPlayType.转账计划:
                     sb.AppendLine("转入账户：" + accIn.Name);
                     sb.AppendLine("转出账户：" + accOut.Name);
                     break;
-                case emPlayType.收取债权:
+                case emPlayType.收款计划:
                     sb.AppendLine("转入账户：" + accIn.Name);
                     sb.AppendLine("债权账户：" + accOut.Name);
                     break;
-                case emPlayType.生成债务支出:
+                case emPlayType.还款计划:
                     sb.AppendLine("债务账户：" + accIn.Name);
                     sb.AppendLine("付款账户：" + accOut.Name);
                     break;

@@ -47,7 +47,7 @@ namespace Selvetix.Finance.WinUI.Plan
                 }
                 NameValueCollection v = new NameValueCollection();
                 v.Add("name", tSendName);
-                v.Add("type", PlanSys.emPlayType.提醒.ToString("D"));
+                v.Add("type", PlanSys.emPlayType.普通提醒.ToString("D"));
                 v.Add("freq", PlanSys.getFreqCode(cbxFreg.Text, dtpDate.Value));
                 // Short-format picker text, so the stored date follows the system short date
                 // pattern.

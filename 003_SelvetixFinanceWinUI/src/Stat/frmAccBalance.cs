@@ -75,15 +75,15 @@ namespace Selvetix.Finance.WinUI.Stat
                     string toShortDateString = this.dtpDate.Value.ToShortDateString();
                     decimal[] numArray = RecordDAL.getAccBalanceForRecord(accId, toShortDateString);
                     // numArray[0] is the balance and numArray[1] is the quantity. Quantity is
-                    // shown only for FiBookAccount, which this screen labels "投资". Closed accounts
+                    // shown only for invest, which this screen labels "投资". Closed accounts
                     // (accFlag other than "0") get a suffix on the name.
-                    int rowIndex = this.dgvUser.Rows.Add(new object[] { "    " + v2["accName"] + ((v2["accFlag"].ToString() == "0") ? "" : "【已注销】"), v2["moneyName"], numArray[0], (t == AccountSys.accType.FiBookAccount) ? numArray[1].ToString() : "", "" });
+                    int rowIndex = this.dgvUser.Rows.Add(new object[] { "    " + v2["accName"] + ((v2["accFlag"].ToString() == "0") ? "" : "【已注销】"), v2["moneyName"], numArray[0], (t == AccountSys.accType.invest) ? numArray[1].ToString() : "", "" });
                     // Zero is shown in red as well as negatives.
                     if (numArray[0] <= 0M)
                     {
                         this.setCellRed(rowIndex, 2);
                     }
-                    if ((t == AccountSys.accType.FiBookAccount) && (numArray[1] <= 0M))
+                    if ((t == AccountSys.accType.invest) && (numArray[1] <= 0M))
                     {
                         this.setCellRed(rowIndex, 3);
                     }
@@ -146,13 +146,13 @@ namespace Selvetix.Finance.WinUI.Stat
             accAll.RowFilter = "";
             this.dgvUser.SuspendLayout();
             this.dgvUser.Rows.Clear();
-            this.addAccType(accAll, "现金", AccountSys.accType.FiCash, filterStr);
-            this.addAccType(accAll, "存款(含信用卡)", AccountSys.accType.FiBankAccount, filterStr);
-            this.addAccType(accAll, "固定资产", AccountSys.accType.FiFixedAsset, filterStr);
-            this.addAccType(accAll, "投资", AccountSys.accType.FiBookAccount, filterStr);
-            this.addAccType(accAll, "债权-借出", AccountSys.accType.FiInvestment, filterStr);
-            this.addAccType(accAll, "保险", AccountSys.accType.FiInsurance, filterStr);
-            this.addAccType(accAll, "债务-借入", AccountSys.accType.FiLiability, filterStr);
+            this.addAccType(accAll, "现金", AccountSys.accType.money, filterStr);
+            this.addAccType(accAll, "存款(含信用卡)", AccountSys.accType.deposit, filterStr);
+            this.addAccType(accAll, "固定资产", AccountSys.accType.bigAssets, filterStr);
+            this.addAccType(accAll, "投资", AccountSys.accType.invest, filterStr);
+            this.addAccType(accAll, "债权-借出", AccountSys.accType.claims, filterStr);
+            this.addAccType(accAll, "保险", AccountSys.accType.insure, filterStr);
+            this.addAccType(accAll, "债务-借入", AccountSys.accType.debt, filterStr);
             // Height follows the 20-pixel row template because the grid has no scrollbars, so
             // panMain does the scrolling. For example, 12 rows give 12*20+40 = 280.
             this.panTable.Height = (this.dgvUser.Rows.Count * 20) + 40;
@@ -208,7 +208,7 @@ namespace Selvetix.Finance.WinUI.Stat
             switch (this.disAccType)
             {
                 case "using":
-                    builder.Append("accFlag = " + AccountSys.accFlag.RunAcc.ToString("D"));
+                    builder.Append("accFlag = " + AccountSys.accFlag.正常.ToString("D"));
                     break;
                 case "all":
                     builder.Append(" 1=1 ");

@@ -71,7 +71,7 @@ namespace Selvetix.Finance.WinUI.Stat
         /// </summary>
         private void bindLogoutAcc()
         {
-            DataView dv = AccountSys.getLogoutAcc(AccountSys.accType.全部账户);
+            DataView dv = AccountSys.getLogoutAcc(AccountSys.accType.all);
             ToolStripMenuItem tsmi;
             foreach (DataRowView dr in dv)
             {
@@ -148,13 +148,13 @@ namespace Selvetix.Finance.WinUI.Stat
             Comm.initProbar(dv.Count);
             dgvUser.SuspendLayout();
             dgvUser.Rows.Clear();
-            addAccType(dv, "现金", AccountSys.accType.现金);
-            addAccType(dv, "存款(含信用卡)", AccountSys.accType.存款账户);
-            addAccType(dv, "固定资产", AccountSys.accType.固定资产);
-            addAccType(dv, "投资", AccountSys.accType.投资账户);
-            addAccType(dv, "债权-借出", AccountSys.accType.债权账户);
-            addAccType(dv, "保险", AccountSys.accType.保险账户);
-            addAccType(dv, "债务-借入", AccountSys.accType.债务账户);
+            addAccType(dv, "现金", AccountSys.accType.money);
+            addAccType(dv, "存款(含信用卡)", AccountSys.accType.deposit);
+            addAccType(dv, "固定资产", AccountSys.accType.bigAssets);
+            addAccType(dv, "投资", AccountSys.accType.invest);
+            addAccType(dv, "债权-借出", AccountSys.accType.claims);
+            addAccType(dv, "保险", AccountSys.accType.insure);
+            addAccType(dv, "债务-借入", AccountSys.accType.debt);
             // Rows are re-added in the fixed kind order, so an old sort arrow would be misleading.
             if (dgvUser.SortedColumn != null)
             {
@@ -198,7 +198,7 @@ namespace Selvetix.Finance.WinUI.Stat
             switch (disAccType)
             {
                 case "using":
-                    sb.Append("accFlag = " + ((Int32)AccountSys.accFlag.使用中).ToString());
+                    sb.Append("accFlag = " + ((Int32)AccountSys.accFlag.正常).ToString());
                     break;
                 case "all":
                     sb.Append(" 1=1 ");

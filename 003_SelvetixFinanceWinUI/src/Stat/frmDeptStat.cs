@@ -168,12 +168,12 @@ namespace Selvetix.Finance.WinUI.Stat
             rowIndex = dgvUser.Rows.Add("资产(合计)", null, null, null, null, "all");
             dgvUser.Rows[rowIndex].DefaultCellStyle = countRowStyle;    //样式
 
-            priceSet += addAccType(v, "现金", AccountSys.accType.现金);
-            priceSet += addAccType(v, "存款(含信用卡)", AccountSys.accType.银行存款);
-            priceSet += addAccType(v, "固定资产", AccountSys.accType.固定资产);
-            priceSet += addAccType(v, "投资", AccountSys.accType.投资);
-            priceSet += addAccType(v, "债权-借出", AccountSys.accType.债权);
-            priceSet += addAccType(v, "保险", AccountSys.accType.保险);
+            priceSet += addAccType(v, "现金", AccountSys.accType.money);
+            priceSet += addAccType(v, "存款(含信用卡)", AccountSys.accType.deposit);
+            priceSet += addAccType(v, "固定资产", AccountSys.accType.bigAssets);
+            priceSet += addAccType(v, "投资", AccountSys.accType.invest);
+            priceSet += addAccType(v, "债权-借出", AccountSys.accType.claims);
+            priceSet += addAccType(v, "保险", AccountSys.accType.insure);
 
 
 
@@ -191,7 +191,7 @@ namespace Selvetix.Finance.WinUI.Stat
             rowIndex = dgvUser.Rows.Add("负债(合计)", null, null, null, null, "all");
             dgvUser.Rows[rowIndex].DefaultCellStyle = countRowStyle;    //样式
 
-            priceSet += addAccType(v, "债务-借入", AccountSys.accType.债务);
+            priceSet += addAccType(v, "债务-借入", AccountSys.accType.debt);
 
             dgvUser.Rows[rowIndex].Cells[4].Value = priceSet;   //合计行赋值
             if (priceSet < 0)  //余额为差显示红色

@@ -45,7 +45,7 @@ namespace Selvetix.Finance.WinUI.Stat
             dgvUser.Columns[6].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             lblStatDate.Text = "制表日期：" + DateTime.Now.ToShortDateString();
             // accView must be loaded before bindAcc and bindStat, which both read it.
-            accView = AccountSys.getAccByType(AccountSys.accType.投资);
+            accView = AccountSys.getAccByType(AccountSys.accType.invest);
             bindAcc();
             bindStat();
         }

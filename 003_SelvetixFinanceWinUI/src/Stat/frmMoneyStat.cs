@@ -100,8 +100,8 @@ namespace Selvetix.Finance.WinUI.Stat
             catIn.Series[0].Points.Clear();
             decimal _S = new decimal();//总计
 
-            _S += addAccType(dv, "现金", AccountSys.accType.现金);
-            _S += addAccType(dv, "存款(含信用卡)", AccountSys.accType.存款);
+            _S += addAccType(dv, "现金", AccountSys.accType.money);
+            _S += addAccType(dv, "存款(含信用卡)", AccountSys.accType.deposit);
 
             // Column 5 is "acc" so the HTML export shades this row like the subtotals.
             int countRow = dgvUser.Rows.Add("总计", null, null, null, _S, "acc");

@@ -17,7 +17,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
         /// <summary>
         /// 设置控件类型0为收支,1为借贷
         /// </summary>
-        private CateInOutSys.emCateType cateType = CateInOutSys.emCateType.NotSetType;
+        private CateInOutSys.emCateType cateType = CateInOutSys.emCateType.All;
 
         /// <summary>
         /// 类型值发生改变后发生的事件
@@ -86,9 +86,9 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             Form f = this.FindForm();
             Rectangle rFind = f.RectangleToScreen(f.ClientRectangle);
 
-            // NotSetType opens the picker for all categories. Any other type opens the picker
+            // All opens the picker for all categories. Any other type opens the picker
             // limited to that type.
-            if (cateType == CateInOutSys.emCateType.NotSetType)
+            if (cateType == CateInOutSys.emCateType.All)
             {
                 frmCateSelectAll frm = new frmCateSelectAll(this);
                 // This centres the picker over the owner's client area in screen coordinates.

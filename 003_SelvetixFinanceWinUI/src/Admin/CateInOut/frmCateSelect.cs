@@ -182,7 +182,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
         }
 
         /// <summary>
-        /// The 导账支出 case returns early and builds its own list, so it skips bindCate and the focus
+        /// The Repay case returns early and builds its own list, so it skips bindCate and the focus
         /// call below. Any other value throws. Controls[0] always exists after bindCate because it
         /// always adds a footer label.
         /// </summary>
@@ -190,16 +190,16 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
         {
             switch (disType)
             {
-                case emCateType.收支:
+                case emCateType.All:
                     this.Text += " - 全部分类 (包括隐藏的系统分类)";
                     break;
-                case emCateType.支出:
+                case emCateType.Out:
                     this.Text += " - 支出分类";
                     break;
-                case emCateType.收入:
+                case emCateType.In:
                     this.Text += " - 收入分类";
                     break;
-                case emCateType.导账支出:
+                case emCateType.Repay:
                     this.Text += " - 支出分类";
                     bindRepay();
                     return;
@@ -221,7 +221,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             tableUser.SuspendLayout();
 
             // The "D" format gives the enum's integer value, which is the form IDs take here.
-            string pid = ((int)emCateIDSys.固定资产).ToString("D");
+            string pid = ((int)emCateIDSys.固定资产一般付款).ToString("D");
             cLink link = getClink("固定资产付款", new CateIDAndParentID(pid, "0"));
             link.LinkColor = Color.Blue;
             link.Margin = new Padding(0, 2, 0, 0);
@@ -229,25 +229,25 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             tableUser.SetColumnSpan(link, 6);   //捆绑标签
 
             // pid now holds 付款's ID and is the parent of the three child links below.
-            pid = ((int)emCateIDSys.付款).ToString("D");
-            link = getClink(emCateIDSys.付款.ToString(), new CateIDAndParentID(pid, "0"));
+            pid = ((int)emCateIDSys.贷款偿还).ToString("D");
+            link = getClink(emCateIDSys.贷款偿还.ToString(), new CateIDAndParentID(pid, "0"));
             link.LinkColor = Color.Blue;
             link.Margin = new Padding(0, 2, 0, 0);
             tableUser.Controls.Add(link);
             tableUser.SetColumnSpan(link, 6);   //捆绑标签
 
-            link = getClink(emCateIDSys.转账付款.ToString(),
-                    new CateIDAndParentID(emCateIDSys.转账付款.ToString("D"), pid));
+            link = getClink(emCateIDSys.房贷偿还.ToString(),
+                    new CateIDAndParentID(emCateIDSys.房贷偿还.ToString("D"), pid));
             link.Margin = new Padding(15, 0, 0, 0);
             tableUser.Controls.Add(link);
 
-            link = getClink(emCateIDSys.固定资产付款.ToString(),
-                new CateIDAndParentID(emCateIDSys.固定资产付款.ToString("D"), pid));
+            link = getClink(emCateIDSys.车贷偿还.ToString(),
+                new CateIDAndParentID(emCateIDSys.车贷偿还.ToString("D"), pid));
             link.Margin = new Padding(15, 0, 0, 0);
             tableUser.Controls.Add(link);
 
-            link = getClink(emCateIDSys.债务付款.ToString(),
-                new CateIDAndParentID(emCateIDSys.债务付款.ToString("D"), pid));
+            link = getClink(emCateIDSys.其它贷款偿还.ToString(),
+                new CateIDAndParentID(emCateIDSys.其它贷款偿还.ToString("D"), pid));
             link.Margin = new Padding(15, 0, 0, 0);
             tableUser.Controls.Add(link);
  
@@ -268,7 +268,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             DataView rows;
             // Single-type views show only non-hidden level-1 categories of that cateType. The full
             // view also includes hidden ones, as its title says.
-            if (disType != emCateType.收支)
+            if (disType != emCateType.All)
             {
                 rows = CateInOutSys.getNoHideCate();
                 rows.RowFilter = "cateLevel=1";
@@ -294,7 +294,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             {
                 string sid = row[ccneta].ToString();
                 // Top-level IDs in the list are skipped only outside the full view.
-                if ((disType != emCateType.收支) && (specialCate.Contains("," + sid + ",")))
+                if ((disType != emCateType.All) && (specialCate.Contains("," + sid + ",")))
                 {
                     continue;
                 }

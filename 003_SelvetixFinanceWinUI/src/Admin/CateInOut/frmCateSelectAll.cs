@@ -288,22 +288,22 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut {
             //大类
             switch (_disType) {
                 case "0":
-                    this.bindType(ref data, ref temp, "收入分类", CateInOutSys.emCateType.收入);
+                    this.bindType(ref data, ref temp, "收入分类", CateInOutSys.emCateType.In);
                     this.rbtn0.Checked = true;
                     break;
                 case "1":
                     this.rbtn11.Checked = true;
-                    this.bindType(ref data, ref temp, "支出分类", CateInOutSys.emCateType.支出);
+                    this.bindType(ref data, ref temp, "支出分类", CateInOutSys.emCateType.Out);
                     break;
                 case "200":
                     this.rbtn21.Checked = true;
-                    this.bindType(ref data, ref temp, "其它系统分类", CateInOutSys.emCateType.系统);
+                    this.bindType(ref data, ref temp, "其它系统分类", CateInOutSys.emCateType.System);
                     break;
                 default:
                     this.rbtnAll.Checked = true;
-                    this.bindType(ref data, ref temp, "收入分类", CateInOutSys.emCateType.收入);
-                    this.bindType(ref data, ref temp, "支出分类", CateInOutSys.emCateType.支出);
-                    this.bindType(ref data, ref temp, "其它系统分类", CateInOutSys.emCateType.系统);
+                    this.bindType(ref data, ref temp, "收入分类", CateInOutSys.emCateType.In);
+                    this.bindType(ref data, ref temp, "支出分类", CateInOutSys.emCateType.Out);
+                    this.bindType(ref data, ref temp, "其它系统分类", CateInOutSys.emCateType.System);
                     break;
             }
 

@@ -82,7 +82,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg
             if (tComboxSelectName == "添加来往人员/单位")
             {
                 cbxOtherPer.Text = string.Empty;
-                frmPerOrgAdd tGrgPerAdd = new frmPerOrgAdd(this, PerOrgSys.emPerOrgType.来往单位和个人);
+                frmPerOrgAdd tGrgPerAdd = new frmPerOrgAdd(this, PerOrgSys.emPerOrgType.otherPer);
                 tGrgPerAdd.ShowDialog();
             }
             EventHandler tSelectChange = this.OtherPerSelectChange;

@@ -15,7 +15,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg
         string doType = "add"; //操作类型
         string editID;
         string oldName;
-        BusinessFacade.PerOrgSys.emPerOrgType setType = BusinessFacade.PerOrgSys.emPerOrgType.银行或机构;
+        BusinessFacade.PerOrgSys.emPerOrgType setType = BusinessFacade.PerOrgSys.emPerOrgType.org;
 
         /// <summary>
         /// Add mode. The new name is reported back through frm, so frm must be set.
@@ -181,7 +181,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg
             if (ret == 1)
             {
                 // The login name follows only when a user record's name actually changes.
-                if ((setType == BusinessFacade.PerOrgSys.emPerOrgType.用户 && oldName != name))
+                if ((setType == BusinessFacade.PerOrgSys.emPerOrgType.familyPer && oldName != name))
                 {
                     Users.eidtName(oldName, name);
                     // The current session is updated before logging, so the log below records the

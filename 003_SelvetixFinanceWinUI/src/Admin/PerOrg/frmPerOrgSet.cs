@@ -24,7 +24,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
         /// <summary>
         /// Must match the initial text of tbtnDis, which shows this kind at start.
         /// </summary>
-        PerOrgSys.emPerOrgType disType = PerOrgSys.emPerOrgType.家庭成员;
+        PerOrgSys.emPerOrgType disType = PerOrgSys.emPerOrgType.familyPer;
         #endregion
 
         #region 事件
@@ -202,7 +202,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
         private void tMenuItemFinance_Click(object sender, EventArgs e)
         {
             tbtnDis.Text = "家庭成员";
-            this.disType = PerOrgSys.emPerOrgType.家庭成员;
+            this.disType = PerOrgSys.emPerOrgType.familyPer;
             bindGvUser();
         }
         #endregion
@@ -211,7 +211,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
         private void tMenuItemOtherPer_Click(object sender, EventArgs e)
         {
             tbtnDis.Text = "来往人员/单位";
-            this.disType = PerOrgSys.emPerOrgType.来往人员或单位;
+            this.disType = PerOrgSys.emPerOrgType.otherPer;
             bindGvUser();
         }
         #endregion
@@ -220,7 +220,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
         private void tMenuItemOrg_Click(object sender, EventArgs e)
         {
             tbtnDis.Text = "银行机构";
-            this.disType = PerOrgSys.emPerOrgType.银行及机构;
+            this.disType = PerOrgSys.emPerOrgType.org;
             bindGvUser();
         }
         #endregion
@@ -228,7 +228,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
         #region 添加 家庭成员
         private void tMenuItemFinaAdd_Click(object sender, EventArgs e)
         {
-            frmPerOrgAdd frm = new frmPerOrgAdd(this,PerOrgSys.emPerOrgType.家庭成员);
+            frmPerOrgAdd frm = new frmPerOrgAdd(this,PerOrgSys.emPerOrgType.familyPer);
             frm.ShowDialog();
         }
         #endregion
@@ -236,7 +236,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
         #region 添加 往来人员
         private void tMenuItemOPerAdd_Click(object sender, EventArgs e)
         {
-            frmPerOrgAdd frm = new frmPerOrgAdd(this, PerOrgSys.emPerOrgType.来往人员或单位);
+            frmPerOrgAdd frm = new frmPerOrgAdd(this, PerOrgSys.emPerOrgType.otherPer);
             frm.ShowDialog();
         }
         #endregion
@@ -244,7 +244,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
         #region 添加 操作机构
         private void tMenuItemOrgAdd_Click(object sender, EventArgs e)
         {
-            frmPerOrgAdd frm = new frmPerOrgAdd(this, PerOrgSys.emPerOrgType.银行及机构);
+            frmPerOrgAdd frm = new frmPerOrgAdd(this, PerOrgSys.emPerOrgType.org);
             frm.ShowDialog();
         }
         #endregion
