@@ -99,7 +99,7 @@ namespace Selvetix.Finance.WinUI.Account
             nameValue.Add("outRemark", cbxTransferAcc.AccountName+" --> "+accName);
 
 
-            string accID = new AccClaimsSys().create(nameValue, plan, ref errMsg);
+            string accID = new AccClaimsSys().create(nameValue, plan, out errMsg);
 
             //验证结果
             switch (accID)

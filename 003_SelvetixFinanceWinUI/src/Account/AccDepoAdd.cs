@@ -422,7 +422,7 @@ namespace Selvetix.Finance.WinUI.Account
             property.Add("outRemark", this.cbxTransferAcc.AccountName + " --> " + name);
             
             AccountSys sys = new AccDepositSys();
-            string rtn = sys.create(property, plan, ref errMsg);
+            string rtn = sys.create(property, plan, out errMsg);
             // "-1" means failure and "-2" means the name is taken. Any other value counts as
             // success.
             switch (rtn)

@@ -669,7 +669,7 @@ namespace Selvetix.Finance.WinUI.Account
             // The row index is taken before deletion so the same position can be reselected after
             // reloading. The check at the end skips it when the list got shorter.
             int curRowIndex = dr.Index;
-            if (TallySys.delRecord(dv, ref ret))
+            if (TallySys.delRecord(dv, out ret))
             {
                 //记录日志
                 BusinessFacade.LogSys.logAdd("删除财务记录:：" + dr.Cells["colDate"].Value.ToString() + dr.Cells["colCate"].Value.ToString()

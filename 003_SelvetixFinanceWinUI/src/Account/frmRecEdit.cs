@@ -426,7 +426,7 @@ namespace Selvetix.Finance.WinUI.Account
 
             string errInfo = null;
 
-            if (TallySys.inEdit(_oldView, p, ref errInfo))
+            if (TallySys.inEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改收入记录：" + cbxCate.CateName + "，至 " + cbxAccCurr.AccountName + "。金额：" + money, Config.UserName);
                 return true;
@@ -459,7 +459,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("remark", Comm.chkStr(this.txtRemark.Text.Trim()));
 
             string errInfo = null;
-            if (TallySys.outEdit(_oldView, p, ref errInfo))
+            if (TallySys.outEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改支出记录：" + cbxCate.CateName + "，从 " + cbxAccCurr.AccountName + "。金额：" + money, Config.UserName);
                 return true;
@@ -529,7 +529,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("remark", Comm.chkStr(this.txtRemark.Text.Trim()));
 
             string errInfo = null;
-            if (TallySys.createAccEdit(_oldView, p, ref errInfo))
+            if (TallySys.createAccEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改开户记录：" + cbxAccCurr.AccountName, Config.UserName);
                 return true;
@@ -565,7 +565,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("remark", Comm.chkStr(this.txtRemark.Text.Trim()));
 
             string errInfo = null;
-            if (TallySys.transEdit(_oldView, p, ref errInfo))
+            if (TallySys.transEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改转账记录：" + cbxOtherAcc.AccountName + " 至 " + cbxAccCurr.AccountName + "。金额：" + acc1In, Config.UserName);
                 return true;
@@ -601,7 +601,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("remark", Comm.chkStr(this.txtRemark.Text.Trim()));
 
             string errInfo = null;
-            if (TallySys.claimsInEdit(_oldView, p, ref errInfo))
+            if (TallySys.claimsInEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改债权收款记录：" + cbxAccCurr.AccountName + " 至 " + cbxOtherAcc.AccountName + "。金额：" + claimsOut, Config.UserName);
                 return true;
@@ -635,7 +635,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("remark", Comm.chkStr(this.txtRemark.Text.Trim()));
 
             string errInfo = null;
-            if (TallySys.claimsAddEdit(_oldView, p, ref errInfo))
+            if (TallySys.claimsAddEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改债权追加记录：" + cbxAccCurr.AccountName + " 付款：" + cbxOtherAcc.AccountName + "。金额：" + claimsIn, Config.UserName);
                 return true;
@@ -670,7 +670,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("remark", Comm.chkStr(this.txtRemark.Text.Trim()));
 
             string errInfo = null;
-            if (TallySys.debtOutEdit(_oldView, p, ref errInfo))
+            if (TallySys.debtOutEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改债务偿还记录：" + cbxAccCurr.AccountName + " 从 " + cbxOtherAcc.AccountName + "。金额：" + debtOut, Config.UserName);
                 return true;
@@ -705,7 +705,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("remark", Comm.chkStr(this.txtRemark.Text.Trim()));
 
             string errInfo = null;
-            if (TallySys.debtAddEdit(_oldView, p, ref errInfo))
+            if (TallySys.debtAddEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改债务追加记录：" + cbxAccCurr.AccountName + " 入款：" + cbxOtherAcc.AccountName + "。金额：" + dept, Config.UserName);
                 return true;
@@ -743,7 +743,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("cateId", ((CateInOutSys.emCateIDSys)Enum.Parse(typeof(CateInOutSys.emCateIDSys), cbxCateOther.Text.Replace(" - ", ""))).ToString("D"));
 
             string errInfo = null;
-            if (TallySys.bigAssetsPayEdit(_oldView, p, ref errInfo))
+            if (TallySys.bigAssetsPayEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改固定资产分期付款记录：" + cbxAccCurr.AccountName + " 从 " + cbxOtherAcc.AccountName + "。金额：" + bigAssetsIn, Config.UserName);
                 return true;
@@ -778,7 +778,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("remark", Comm.chkStr(this.txtRemark.Text.Trim()));
 
             string errInfo = null;
-            if (TallySys.bigAssetsOutEdit(_oldView, p, ref errInfo))
+            if (TallySys.bigAssetsOutEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改固定资产卖出记录：" + cbxAccCurr.AccountName + " 至 " + cbxOtherAcc.AccountName + "。金额：" + bigAssetsOut, Config.UserName);
                 return true;
@@ -811,7 +811,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("remark", Comm.chkStr(this.txtRemark.Text.Trim()));
 
             string errInfo = null;
-            if (TallySys.insureOutEdit(_oldView, p, ref errInfo))
+            if (TallySys.insureOutEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改支付保险费记录：" + cbxAccCurr.AccountName + " 从 " + cbxOtherAcc.AccountName + "。金额：" + insureOut, Config.UserName);
                 return true;
@@ -848,7 +848,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("remark", Comm.chkStr(this.txtRemark.Text.Trim()));
 
             string errInfo = null;
-            if (TallySys.investInEdit(_oldView, p, ref errInfo))
+            if (TallySys.investInEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改买入投资记录：" + cbxAccCurr.AccountName +
                     " 从 " + cbxOtherAcc.AccountName + " 。数量：" + sum + ";金额：" + investIn, Config.UserName);
@@ -885,7 +885,7 @@ namespace Selvetix.Finance.WinUI.Account
             p.Add("remark", Comm.chkStr(this.txtRemark.Text.Trim()));
 
             string errInfo = null;
-            if (TallySys.investOutEdit(_oldView, p, ref errInfo))
+            if (TallySys.investOutEdit(_oldView, p, out errInfo))
             {
                 LogSys.logAdd("修改卖出投资记录：" + cbxAccCurr.AccountName +
                     " 至 " + cbxOtherAcc.AccountName + " 。数量：" + sum + ";金额：" + investOut, Config.UserName);

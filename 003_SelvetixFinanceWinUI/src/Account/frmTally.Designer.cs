@@ -2468,7 +2468,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", rbtnRecType0.Checked ? ((int)RecordInfo.emRecType.常规收支).ToString() : ((int)RecordInfo.emRecType.偶然发生).ToString());
 
             string retMsg = null;
-            if (TallySys.inAcc(nv, ref retMsg)) {
+            if (TallySys.inAcc(nv, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("添加收入：" + cbxCate.CateName + "，至 " + cbxAccCurr.AccountName + "。金额：" + moneyNum, Config.UserName);
                 setMsg("添加成功 " + tallyNum.ToString() + " 笔", false);
@@ -2496,7 +2496,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", rbtnRecType0.Checked ? ((int)RecordInfo.emRecType.常规收支).ToString() : ((int)RecordInfo.emRecType.偶然发生).ToString());
 
             string retMsg = null;
-            if (TallySys.outAcc(nv, ref retMsg)) {
+            if (TallySys.outAcc(nv, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("添加支出：" + cbxCate.CateName + "，从 " + cbxAccCurr.AccountName + "。金额：" + moneyNum, Config.UserName);
                 setMsg("添加成功 " + tallyNum.ToString() + " 笔", false);
@@ -2524,7 +2524,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", rbtnRecType0.Checked ? ((int)RecordInfo.emRecType.常规收支).ToString() : ((int)RecordInfo.emRecType.偶然发生).ToString());
 
             string retMsg = null;
-            if (TallySys.transAcc(nv, ref retMsg)) {
+            if (TallySys.transAcc(nv, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("转账：" + cbxOtherAcc.AccountName + " 至 "
                     + cbxAccCurr.AccountName + "。金额：" + moneyNum, Config.UserName);
@@ -2553,7 +2553,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", rbtnRecType0.Checked ? ((int)RecordInfo.emRecType.常规收支).ToString() : ((int)RecordInfo.emRecType.偶然发生).ToString());
 
             string retMsg = null;
-            if (TallySys.claimsIn(nv, cbxClose.Checked, ref retMsg)) {
+            if (TallySys.claimsIn(nv, cbxClose.Checked, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("债权收款：" + cbxAccCurr.AccountName + " 至 "
                     + cbxOtherAcc.AccountName + "。金额：" + moneyNum, Config.UserName);
@@ -2582,7 +2582,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", rbtnRecType0.Checked ? ((int)RecordInfo.emRecType.常规收支).ToString() : ((int)RecordInfo.emRecType.偶然发生).ToString());
 
             string retMsg = null;
-            if (TallySys.claimsAdd(nv, ref retMsg)) {
+            if (TallySys.claimsAdd(nv, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("追加债权：" + cbxAccCurr.AccountName + " 付款："
                     + cbxOtherAcc.AccountName + "。金额：" + moneyNum, Config.UserName);
@@ -2611,7 +2611,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", rbtnRecType0.Checked ? ((int)RecordInfo.emRecType.常规收支).ToString() : ((int)RecordInfo.emRecType.偶然发生).ToString());
 
             string retMsg = null;
-            if (TallySys.debtOut(nv, cbxClose.Checked, ref retMsg)) {
+            if (TallySys.debtOut(nv, cbxClose.Checked, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("债务偿还：" + cbxAccCurr.AccountName + " 从 "
                     + cbxOtherAcc.AccountName + "。金额：" + moneyNum, Config.UserName);
@@ -2640,7 +2640,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", rbtnRecType0.Checked ? ((int)RecordInfo.emRecType.常规收支).ToString() : ((int)RecordInfo.emRecType.偶然发生).ToString());
 
             string retMsg = null;
-            if (TallySys.debtAdd(nv, ref retMsg)) {
+            if (TallySys.debtAdd(nv, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("追加债务：" + cbxAccCurr.AccountName + " 入款："
                     + cbxOtherAcc.AccountName + "。金额：" + moneyNum, Config.UserName);
@@ -2670,7 +2670,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", rbtnRecType0.Checked ? ((int)RecordInfo.emRecType.常规收支).ToString() : ((int)RecordInfo.emRecType.偶然发生).ToString());
 
             string retMsg = null;
-            if (TallySys.bigAssetsPay(nv, ref retMsg)) {
+            if (TallySys.bigAssetsPay(nv, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("固定资产分期付款：" + cbxAccCurr.AccountName + " 从 "
                     + cbxOtherAcc.AccountName + "。金额：" + moneyNum, Config.UserName);
@@ -2700,7 +2700,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", rbtnRecType0.Checked ? ((int)RecordInfo.emRecType.常规收支).ToString() : ((int)RecordInfo.emRecType.偶然发生).ToString());
 
             string retMsg = null;
-            if (TallySys.bigAssetsOut(nv, ref retMsg)) {
+            if (TallySys.bigAssetsOut(nv, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("固定资产卖出：" + cbxAccCurr.AccountName + " 至 "
                     + cbxOtherAcc.AccountName + "。金额：" + moneyNum, Config.UserName);
@@ -2729,7 +2729,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", rbtnRecType0.Checked ? ((int)RecordInfo.emRecType.常规收支).ToString() : ((int)RecordInfo.emRecType.偶然发生).ToString());
 
             string retMsg = null;
-            if (TallySys.insureOut(nv, ref retMsg)) {
+            if (TallySys.insureOut(nv, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("支付保险费：" + cbxAccCurr.AccountName + " 从 "
                     + cbxOtherAcc.AccountName + "。金额：" + moneyNum, Config.UserName);
@@ -2760,7 +2760,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", ((int)RecordInfo.emRecType.不生成记录).ToString());
 
             string retMsg = null;
-            if (TallySys.investIn(nv, ref retMsg)) {
+            if (TallySys.investIn(nv, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("买入投资：" + cbxAccCurr.AccountName + " 从 "
                     + cbxOtherAcc.AccountName + " 。数量：" + nums
@@ -2792,7 +2792,7 @@ namespace Selvetix.Finance.WinUI.Account {
             nv.Add("recType", ((int)RecordInfo.emRecType.不生成记录).ToString());
 
             string retMsg = null;
-            if (TallySys.investOut(nv, cbxClose.Checked, ref retMsg)) {
+            if (TallySys.investOut(nv, cbxClose.Checked, out retMsg)) {
                 tallyNum += 1;
                 LogSys.logAdd("卖出投资：" + cbxAccCurr.AccountName + " 至 "
                     + cbxOtherAcc.AccountName + " 。数量：" + nums

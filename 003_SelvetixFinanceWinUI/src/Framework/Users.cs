@@ -94,7 +94,7 @@ namespace Selvetix.Finance.WinUI.Framework
                 paraAccInfo.Add("inRemark", accName);
                 paraAccInfo.Add("outAccID", "");
                 paraAccInfo.Add("outRemark", "");
-                new AccMoneySys().create(paraAccInfo, null, ref accName);
+                new AccMoneySys().create(paraAccInfo, null, out accName);
                 return true;
             }
         }
