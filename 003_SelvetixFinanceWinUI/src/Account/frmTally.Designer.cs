@@ -3144,7 +3144,7 @@ namespace Selvetix.Finance.WinUI.Account {
                 lnkLeftPerDeposit.LinkColor = arrDm[1] > 0 ? Color.Black : Color.Red;
                 panLeftPer.ResumeLayout();
             }
-            catch (OleDbException oe) {
+            catch (System.Data.Common.DbException oe) {
                 Comm.winMsg(this, "提取选定人员提示信息发送错误！(这并不影响您正常记账)。\r\n" + oe.Message, MessageBoxIcon.Warning);
             }
         }

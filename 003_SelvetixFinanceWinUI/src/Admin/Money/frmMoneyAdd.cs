@@ -214,7 +214,7 @@ namespace Selvetix.Finance.WinUI.Admin.Money
             Panel panel2 = new Panel();
             panel.SuspendLayout();
             box.SuspendLayout();
-            box2.BeginInit();
+            ((ISupportInitialize)box2).BeginInit();
             panel2.SuspendLayout();
             base.SuspendLayout();
             label.AutoSize = true;
@@ -401,7 +401,7 @@ namespace Selvetix.Finance.WinUI.Admin.Money
             panel.ResumeLayout(false);
             box.ResumeLayout(false);
             box.PerformLayout();
-            box2.EndInit();
+            ((ISupportInitialize)box2).EndInit();
             panel2.ResumeLayout(false);
             panel2.PerformLayout();
             base.ResumeLayout(false);
