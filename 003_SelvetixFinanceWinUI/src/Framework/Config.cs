@@ -52,6 +52,8 @@ namespace Selvetix.Finance.WinUI.Framework
                 if (xDoc == null)
                 {
                     XmlDocument doc = new XmlDocument();
+                    // 保留原有格式，空的项保存后仍为空
+                    doc.PreserveWhitespace = true;
                     doc.Load(filePath);
                     xDoc = doc;
                 }
