@@ -29,12 +29,13 @@ namespace Selvetix.Finance.Tests {
                 f.Controls.Add(ce);
                 f.Show();
                 ce.showNumBar();
-                frmCalcPopup pop = Application.OpenForms.OfType<frmCalcPopup>().Single();
+                frmCalcPopup pop = Application.OpenForms.OfType<frmCalcPopup>().Last();
                 // 12 + 3 * 4 回车：无优先级，按顺序得 60
                 foreach (Keys k in new[] { Keys.D1, Keys.D2, Keys.Add, Keys.D3, Keys.Multiply, Keys.D4, Keys.Enter })
                     key(pop, "OnKeyUp", k);
                 Assert.Equal("60", ce.NumText);
                 Assert.False(pop.Visible);
+                pop.Dispose();
             }
         }
 
@@ -46,7 +47,7 @@ namespace Selvetix.Finance.Tests {
                 f.Show();
                 rtxt.Text = "猫和狗，猫和鱼，猫";
                 key(rtxt, "OnKeyDown", Keys.Control | Keys.F);
-                frmSearch s = Application.OpenForms.OfType<frmSearch>().Single();
+                frmSearch s = Application.OpenForms.OfType<frmSearch>().Last();
                 try {
                     ctl<TextBox>(s, "txtSearch").Text = "猫";
                     ctl<Button>(s, "btnSearch").PerformClick();
