@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+
+namespace Selvetix.Finance.WinUI.Stat
+{
+    internal sealed partial class frmMoneyStatFm : Form
+    {
+        string _perId;
+        string _perName;
+        public frmMoneyStatFm(string perId, string perName)
+        {
+            InitializeComponent();
+            _perId = perId;
+            _perName = perName;
+            this.Text = "可用资金表 " + this.ProductName;
+        }
+
+        /// <summary>
+        /// The 1x1 button is the form's CancelButton, so Esc closes the dialog.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void frmMoneyStatFm_Load(object sender, EventArgs e)
+        {
+            frmMoneyStat frm = new frmMoneyStat(_perId, _perName);
+            frm.Size = panMain.Size;
+            // A form cannot be placed inside a panel while TopLevel is true.
+            frm.TopLevel = false;
+            frm.Dock = DockStyle.Fill;
+            frm.Parent = panMain;
+            frm.Show();
+        }
+    }
+}
