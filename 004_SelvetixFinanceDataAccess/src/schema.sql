@@ -195,6 +195,6 @@ INSERT INTO tbCateType (cateId, cateName, parentID, cateType, cateLevel, sortNO,
 INSERT INTO tbMoneyType (MoneyName, Rate, ab, IsDef, sortNO, UpdateTime) VALUES
 ('人民币', 100, 'RMB', 1, 1, datetime('now','localtime'));
 
--- 安装时预置的家庭成员，与 Config.xml 中预置的用户同名；初始设置时改为用户的姓名（Users.eidtNameByInitPer → perNameEdit）
+-- 安装时预置的家庭成员，与 Config.xml 中预置的用户同名；初始设置时改为用户的姓名（Users.eidtNameByInitPer → perNameEdit）；IsSys=1：系统用户，不能删除（AdminDAL.perOrgDelByID 返回 -3）
 INSERT INTO tbPerOrg (PerOrgID, PerOrgName, PerOrgType, Remark, sortNO, IsSys, CreateTime, UpdateTime) VALUES
-('1', '初始用户', 0, '', 1, 0, datetime('now','localtime'), datetime('now','localtime'));
+('1', '初始用户', 0, '', 1, 1, datetime('now','localtime'), datetime('now','localtime'));
