@@ -133,14 +133,9 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
 
         private CateInfo getCate(string name)
         {
-            CateInfo c = isAdd ? new CateInfo() : CateInOutSys.cateGetByID(editId);
-            string pid = this.cbxParent.SelectedValue.ToString();
-            c.Name = name;
-            c.ParentID = pid;
-            c.CateLevel = pid == "0" ? 1 : 2;
-            c.CateType = (int)(this.rbtIn.Checked ? CateInOutSys.emCateType.In : CateInOutSys.emCateType.Out);
-            c.Remark = Comm.chkStr(this.txtRemark.Text.Trim());
-            return c;
+            // 新增时ID为空；上级为 "0" 即一级分类
+            return new CateInfo(isAdd ? "" : editId, name, this.cbxParent.SelectedValue.ToString(),
+                (int)(this.rbtIn.Checked ? CateInOutSys.emCateType.In : CateInOutSys.emCateType.Out), Comm.chkStr(this.txtRemark.Text.Trim()));
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
