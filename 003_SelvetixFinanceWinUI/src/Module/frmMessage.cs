@@ -69,7 +69,12 @@ namespace Selvetix.Finance.WinUI.Module
 
         private void frmMessage_Load(object sender, EventArgs e)
         {
-            // 窗体大小随消息文字变化
+            // 窗体大小随消息文字变化，超过380宽时折行
+            using (Graphics g = lblMsg.CreateGraphics())
+            {
+                SizeF sz = g.MeasureString(lblMsg.Text, lblMsg.Font, 380);
+                lblMsg.Size = new Size((int)Math.Ceiling(sz.Width) + 2, (int)Math.Ceiling(sz.Height) + 2);
+            }
             int w = Math.Max(lblMsg.Right + 20, 250);
             int h = Math.Max(lblMsg.Bottom, picIcon.Bottom) + 50;
             this.ClientSize = new Size(w, h);
@@ -96,9 +101,7 @@ namespace Selvetix.Finance.WinUI.Module
             // 
             // lblMsg
             // 
-            this.lblMsg.AutoSize = true;
             this.lblMsg.Location = new Point(60, 22);
-            this.lblMsg.MaximumSize = new Size(380, 0);
             this.lblMsg.Name = "lblMsg";
             this.lblMsg.Size = new Size(23, 12);
             this.lblMsg.TabIndex = 1;
