@@ -42,6 +42,7 @@ namespace Selvetix.Finance.WinUI.Admin
             // splitContainer1
             // 
             splitContainer1.Dock = DockStyle.Fill;
+            splitContainer1.FixedPanel = FixedPanel.Panel1;
             splitContainer1.Panel1.Controls.Add(this.tvSet);
             splitContainer1.Panel1.Controls.Add(panel1);
             splitContainer1.Panel2.BackColor = Color.White;
