@@ -427,7 +427,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg
             this.dvUser.Name = "dvUser";
             this.dvUser.ReadOnly = true;
             this.dvUser.RowHeadersVisible = false;
-            this.dvUser.RowTemplate.Height = 18;
+            this.dvUser.RowTemplate.Height = 20;
             this.dvUser.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dvUser.Size = new System.Drawing.Size(580, 309);
             this.dvUser.TabIndex = 6;
