@@ -195,7 +195,7 @@ namespace Selvetix.Finance.WinUI.Stat
             // toolStrip1
             // 
             this.toolStrip1.AutoSize = false;
-            this.toolStrip1.BackColor = System.Drawing.Color.Transparent;
+            this.toolStrip1.BackColor = System.Drawing.Color.WhiteSmoke;
             this.toolStrip1.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStrip1.Font = new System.Drawing.Font("宋体", 9F);
             this.toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
@@ -716,7 +716,7 @@ namespace Selvetix.Finance.WinUI.Stat
             this.dgvM.Name = "dgvM";
             this.dgvM.ReadOnly = true;
             this.dgvM.RowHeadersVisible = false;
-            this.dgvM.RowTemplate.Height = 18;
+            this.dgvM.RowTemplate.Height = 20;
             this.dgvM.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvM.Size = new System.Drawing.Size(683, 91);
             this.dgvM.TabIndex = 2;
@@ -732,7 +732,7 @@ namespace Selvetix.Finance.WinUI.Stat
             this.colDate.HeaderText = "日期";
             this.colDate.Name = "colDate";
             this.colDate.ReadOnly = true;
-            this.colDate.Width = 75;
+            this.colDate.Width = 80;
             // 
             // colCateM
             // 

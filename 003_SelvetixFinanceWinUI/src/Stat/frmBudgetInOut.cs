@@ -229,7 +229,7 @@ namespace Selvetix.Finance.WinUI.Stat
         /// </summary>
         private void setTitel()
         {
-            lblTitle.Text = (selectPerId == "all" ? "" : tsdbPer.Text + " ") + tsdbType.Text + " 收支预算对比表 " +
+            lblTitle.Text = tsdbPer.Text + " " + tsdbType.Text + " 收支预算对比表 " +
                 selectDate[0].ToShortDateString() + " - " + selectDate[1].ToShortDateString();
             lblTitle.Left = (panTitle.Width - lblTitle.Width) / 2;
         }

@@ -220,7 +220,7 @@ namespace Selvetix.Finance.WinUI.Stat
         /// </summary>
         private void setTitel()
         {
-            lblTitle.Text = (selectPerId == "all" ? "" : tsdbPer.Text + " ") + tsdbType.Text + " 年收支对比表 " +
+            lblTitle.Text = tsdbPer.Text + " " + tsdbType.Text + " 年收支对比表 " +
                 (selectYear - 1).ToString() + " - " + selectYear.ToString() + "年";
             lblTitle.Left = (panTitle.Width - lblTitle.Width) / 2;
         }
