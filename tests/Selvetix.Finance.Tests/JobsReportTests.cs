@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Specialized;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using AdvancedDataGridView;
+using Dundas.Charting.WinControl;
+using Selvetix.Finance.BusinessFacade;
+using Selvetix.Finance.DataAccess;
+using Selvetix.Finance.WinUI;
+using Selvetix.Finance.WinUI.Framework;
+using Selvetix.Finance.WinUI.Stat;
+using Xunit;
+
+namespace Selvetix.Finance.Tests {
+    /// <summary>
+    /// 第一版就有的统计报表（日常收支表、账户日余额表、月收支对比、资产负债表、账户统计表、债权债务表、可用资金表、
+    /// 投资交易清单、月收支图）及打印、导出：经窗体，新数据库，记录按记账的方式录入，都在 2024 年 3 月
+    /// </summary>
+    public class JobsReportTests {
+        private static readonly DateTime[] march = { new DateTime(2024, 3, 1), new DateTime(2024, 3, 31, 23, 59, 59) };
+        private readonly string a, d, u, li, meal, breakfast, salary;
+
+        public JobsReportTests() {
+            DAHelper.DbFile = Path.Combine(Path.GetTempPath(), "job8-" + Guid.NewGuid().ToString("N"), "finbase.dbk");
+            AccountSys.reSetAccAll();
+            CateInOutSys.setCateAll();
+            PerOrgSys.setOrgPerAll();
+            MoneyTypeSys.setMoneyAll();
+            // 报表写状态栏和进度条：只给主窗口这两个控件
+            if (Program.mainFrm == null || Program.mainFrm.pbarMain == null) {
+                frmMain m = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
+                GC.SuppressFinalize(m);
+                m.lblTopMsg = new Label();
+                m.pbarMain = new ProgressBar();
+                Program.mainFrm = m;
+            }
+            // 家庭成员李四，分类 支出 餐饮-早餐、收入 工资，货币 美元（100 美元 = 700 人民币）
+            li = PerOrgSys.add(new PerOrgInfo("", "李四", 0, ""));
+            meal = CateInOutSys.add(new CateInfo("", "餐饮", "0", 0, ""));
+            breakfast = CateInOutSys.add(new CateInfo("", "早餐", meal, 0, ""));
+            salary = CateInOutSys.add(new CateInfo("", "工资", "0", 1, ""));
+            Assert.Equal(1, MoneyTypeSys.add("美元", "USD", 700));
+            // 账户：现金 a（初始用户）1000，存款 d（李四）2000，美元现金 u（初始用户）10
+            a = acc(new AccMoneySys(), "name", "现金", "ownerID", "1", "moneyName", "人民币", "balance", "1000", "beginDate", "2024-01-01");
+            d = acc(new AccDepositSys(), "name", "存款", "accMO", "6222", "ownerID", li, "organID", "", "moneyName", "人民币", "balance", "2000",
+                "beginDate", "2024-01-02", "outAccID", "");
+            u = acc(new AccMoneySys(), "name", "美元现金", "ownerID", "1", "moneyName", "美元", "balance", "10", "beginDate", "2024-01-03");
+            // 3 月：工资 5000 入 a；a 付早餐 30（初始用户），d 付餐饮 70（李四，偶然）
+            tally(TallySys.inAcc, "inAccID", a, "moneyName", "人民币", "money", "5000", "cateId1", salary, "cateId2", "", "occuPerId", "1", "recType", "0");
+            tally(TallySys.outAcc, "outAccID", a, "moneyName", "人民币", "money", "30", "cateId1", meal, "cateId2", breakfast, "occuPerId", "1", "recType", "0");
+            tally(TallySys.outAcc, "outAccID", d, "moneyName", "人民币", "money", "70", "cateId1", meal, "cateId2", "", "occuPerId", li, "recType", "11");
+        }
+
+        #region 录入与读取
+        private static NameValueCollection nv(params string[] kv) {
+            NameValueCollection v = new NameValueCollection();
+            for (int i = 0; i < kv.Length; i += 2) v.Add(kv[i], kv[i + 1]);
+            return v;
+        }
+
+        private static string acc(AccountSys s, params string[] kv) {
+            string msg, id = s.create(nv(kv.Concat(new[] { "remark", "", "recType", "0" }).ToArray()), null, out msg);
+            Assert.True(id.Length > 3, msg);
+            return id;
+        }
+
+        private delegate bool Tally(NameValueCollection v, out string msg);
+
+        private static void tally(Tally f, params string[] kv) {
+            tallyOn("2024-03-05", f, kv);
+        }
+
+        private static void tallyOn(string date, Tally f, params string[] kv) {
+            string msg;
+            Assert.True(f(nv(kv.Concat(new[] { "occuDate", date, "remark", "r" }).ToArray()), out msg), msg);
+        }
+
+        /// <summary>
+        /// 投资账户股票（初始用户）：3 月 10 日从现金买入 100 股 1000 元，20 日卖出 40 股得 600 元（isClose 时全部卖出并注销）
+        /// </summary>
+        private string stock(bool isClose = false) {
+            string i = acc(new AccInvestSys(), "name", "股票", "ownerID", "1", "moneyName", "人民币", "balance", "0", "num", "0", "beginDate", "2024-01-04");
+            tallyOn("2024-03-10", TallySys.investIn, "investAccID", i, "outAccID", a, "investIn", "1000", "investMoneyName", "人民币", "out", "1000",
+                "outMoneyName", "人民币", "sum", "100", "occuPerId", "1");
+            string msg;
+            Assert.True(TallySys.investOut(nv("investAccID", i, "inAccID", a, "investOut", isClose ? "1200" : "600", "investMoneyName", "人民币",
+                "in", isClose ? "1200" : "600", "inMoneyName", "人民币", "sum", isClose ? "100" : "40", "occuDate", "2024-03-20", "occuPerId", "1", "remark", "卖"),
+                isClose, out msg), msg);
+            return i;
+        }
+
+        private static T get<T>(object f, string name) {
+            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        private static object call(object f, string method, params object[] args) {
+            return f.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
+        }
+
+        /// <summary>
+        /// 像统计窗口那样按类名建报表并显示
+        /// </summary>
+        private static Form open(string name) {
+            Form f = Comm.CreatForm("Selvetix.Finance.WinUI.Stat." + name);
+            f.Show();
+            return f;
+        }
+
+        /// <summary>
+        /// 一行各单元格的显示值
+        /// </summary>
+        private static string[] row(DataGridViewRow r, int n) {
+            return Enumerable.Range(0, n).Select(c => (r.Cells[c].FormattedValue ?? "").ToString().Trim()).ToArray();
+        }
+
+        private static string[][] rows(DataGridView g, int n) {
+            return g.Rows.Cast<DataGridViewRow>().Select(r => row(r, n)).ToArray();
+        }
+
+        /// <summary>
+        /// 在工具栏按钮或右键菜单中点一项
+        /// </summary>
+        private static void pick(object f, string menu, string text) {
+            object m = get<object>(f, menu);
+            ToolStripItemCollection items = m is ToolStripDropDownItem ? ((ToolStripDropDownItem)m).DropDownItems : ((ToolStrip)m).Items;
+            items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
+        }
+
+        /// <summary>
+        /// 图上每个点：标签和值
+        /// </summary>
+        private static string[] points(Chart c, int series = 0) {
+            FieldInfo y = typeof(DataPoint).GetField("YValues", BindingFlags.NonPublic | BindingFlags.Instance);
+            return c.Series[series].Points.Select(p => p.AxisLabel + "=" + ((double[])y.GetValue(p))[0]).ToArray();
+        }
+
+        /// <summary>
+        /// 像用户那样在图上点一下：在图中找到点 i 所在的位置，再发出鼠标抬起
+        /// </summary>
+        private static void clickPoint(object f, Chart c, string handler, int i) {
+            for (int y = 0; y < c.Height; y += 4)
+                for (int x = 0; x < c.Width; x += 4) {
+                    HitTestResult r = c.HitTest(x, y);
+                    if (r.ChartElementType == ChartElementType.DataPoint && r.PointIndex == i) {
+                        call(f, handler, c, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                        return;
+                    }
+                }
+            Assert.True(false, "图上找不到点 " + i);
+        }
+
+        /// <summary>
+        /// 模态窗口出现后交给 act 处理（确认框点确定，修改窗口改金额后保存）
+        /// </summary>
+        private static Timer onDialog(Action<Form> act) {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) act(f);
+            };
+            t.Start();
+            return t;
+        }
+
+        private static void confirm(Form f) {
+            f.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// 修改记录窗口：金额改为 money 后保存
+        /// </summary>
+        private static Action<Form> editMoney(string money) {
+            return f => {
+                if (f is Selvetix.Finance.WinUI.Account.frmRecEdit) {
+                    get<Selvetix.WinControl.CalcEdit>(f, "txtMoney").NumText = money;
+                    call(f, "btnOK_Click", null, EventArgs.Empty);
+                } else f.Close();
+            };
+        }
+
+        /// <summary>
+        /// 选中明细表中第 i 行，像右键那样
+        /// </summary>
+        private static void select(DataGridView g, int i) {
+            g.ClearSelection();
+            g.Rows[i].Selected = true;
+        }
+        #endregion
+
+        [Fact]
+        public void StatInOutTreeChartsFiltersAndRecordsBehindAFigure() {
+            using (Form f = open("frmStatInOut")) {
+                ((Selvetix.Finance.WinUI.Module.IDateSelect)f).selectDateCallBack(march);
+                TreeGridView g = get<TreeGridView>(f, "dgvUser");
+                Assert.Equal(new[] {
+                    new[] { "收入(合计)", "5,000.00", "" }, new[] { "工资(合计)", "5,000.00", "100%" },
+                    new[] { "支出(合计)", "100.00", "" }, new[] { "餐饮(合计)", "100.00", "100%" },
+                    new[] { "收支差额(合计)", "4900.00", "" } }, rows(g, 3));
+                // 展开：二级分类早餐 30
+                call(f, "picOpen_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "- 早餐", "30.00", "30%" }, row(g.Rows[4], 3));
+                Assert.Equal(new[] { "工资5,000.00=5000" }, points(get<Chart>(f, "catIn")));
+                Assert.Equal(new[] { "餐饮100.00=100" }, points(get<Chart>(f, "catOut")));
+                // 人员李四、偶然：只有餐饮 70；含借贷：借入 900 计入收入
+                pick(f, "tsdbPer", "李四");
+                Assert.Equal(new[] { "支出(合计)", "70.00", "" }, row(g.Rows[1], 3));
+                pick(f, "tsdbPer", "全部人员");
+                pick(f, "tsdbType", "偶然");
+                Assert.Equal(new[] { "收支差额(合计)", "-70.00", "" }, row(g.Rows[g.Rows.Count - 1], 3));
+                pick(f, "tsdbType", "全部");
+                // 图上点餐饮：列出它的两笔记录
+                get<RadioButton>(f, "rbtnChart").Checked = true;
+                clickPoint(f, get<Chart>(f, "catOut"), "catIn_MouseUp", 0);
+                DataGridView m = get<DataGridView>(f, "dgvM");
+                Assert.False(get<SplitContainer>(f, "sct").Panel2Collapsed);
+                Assert.Equal(new[] { "30.00", "70.00" }, m.Rows.Cast<DataGridViewRow>().Select(r => row(r, 5)[4]).OrderBy(x => x).ToArray());
+                // 表上点支出合计的金额，把李四的 70 改为 90，再删去早餐 30
+                get<RadioButton>(f, "rbtnTable").Checked = true;
+                call(f, "dgvUser_CellContentClick", g, new DataGridViewCellEventArgs(1, 2));
+                Assert.Equal(2, m.Rows.Count);
+                select(m, m.Rows.Cast<DataGridViewRow>().First(r => row(r, 5)[4] == "70.00").Index);
+                using (onDialog(editMoney("90")))
+                    call(f, "edit");
+                Assert.Equal(new[] { "支出(合计)", "120.00", "" }, row(g.Rows[2], 3));
+                call(f, "dgvUser_CellContentClick", g, new DataGridViewCellEventArgs(1, 2));
+                select(m, m.Rows.Cast<DataGridViewRow>().First(r => row(r, 5)[4] == "30.00").Index);
+                using (onDialog(confirm))
+                    call(f, "del");
+                Assert.Equal(new[] { "支出(合计)", "90.00", "" }, row(g.Rows[2], 3));
+                Assert.Equal(2000m - 90m, AccountSys.getByID(d).Balance);
+            }
+        }
+
+        [Fact]
+        public void AccBalanceOnAChosenDayByOwnerAndStatus() {
+            stock(true);
+            using (Form f = open("frmAccBalance")) {
+                DataGridView g = get<DataGridView>(f, "dgvUser");
+                get<DateTimePicker>(f, "dtpDate").Value = new DateTime(2024, 3, 15);
+                Assert.Equal(new[] {
+                    new[] { "现金", "", "", "" }, new[] { "现金", "人民币", "4,970.00", "" }, new[] { "美元现金", "美元", "10.00", "" },
+                    new[] { "存款(含信用卡)", "", "", "" }, new[] { "存款", "人民币", "1,930.00", "" } }, rows(g, 4));
+                pick(f, "tsddbLogout", "已注销2024年账户");
+                Assert.Equal(new[] { new[] { "投资", "", "", "" }, new[] { "股票【已注销】", "人民币", "1,000.00", "100" } }, rows(g, 4));
+                pick(f, "tsddbLogout", "使用中账户");
+                get<DateTimePicker>(f, "dtpDate").Value = new DateTime(2024, 3, 4);
+                Assert.Equal(new[] { "现金", "人民币", "1,000.00", "" }, row(g.Rows[1], 4));
+                pick(f, "tsdbPer", "李四");
+                Assert.Equal(new[] { new[] { "存款(含信用卡)", "", "", "" }, new[] { "存款", "人民币", "2,000.00", "" } }, rows(g, 4));
+            }
+        }
+
+        /// <summary>
+        /// 借入 900 到现金（3 月 5 日，初始用户）
+        /// </summary>
+        private void debt() {
+            string db = acc(new AccDebtSys(), "name", "借入", "ownerID", "1", "otherID", "", "moneyName", "人民币", "balance", "0", "beginDate", "2024-01-02");
+            tally(TallySys.debtAdd, "debtAccID", db, "inAccID", a, "dept", "900", "debtMoneyName", "人民币", "in", "900", "inMoneyName", "人民币",
+                "occuPerId", "1", "recType", "0");
+        }
+
+        [Fact]
+        public void InOutMonthChartStepsMonthsAndOpensItsTable() {
+            debt();
+            using (frmInOutMonth f = new frmInOutMonth(Comm.getDateStart_End("6nM", new DateTime(2024, 5, 15)))) {
+                f.Show();
+                Chart c = get<Chart>(f, "chart1");
+                Assert.Equal(new[] { "2023-12月=0", "2024-1月=0", "2024-2月=0", "2024-3月=5000", "2024-4月=0", "2024-5月=0" }, points(c, 0));
+                Assert.Equal("2024-3月=100", points(c, 1)[3]);
+                pick(f, "cmsPer", "李四");
+                Assert.Equal("2024-3月=70", points(c, 1)[3]);
+                Assert.StartsWith("李四 月收支对比图", c.Titles["Title1"].Text);
+                pick(f, "cmsPer", "全部人员");
+                get<CheckBox>(f, "chkDebt").Checked = true;
+                Assert.Equal("2024-3月=5900", points(c, 0)[3]);
+                call(f, "btnLeft_Click", null, EventArgs.Empty);
+                Assert.Equal("2023-11月=0", points(c, 0)[0]);
+                Assert.Equal("2024-3月=5900", points(c, 0)[4]);
+                // 打开统计表：表在今年，往前翻到 2024 年
+                call(f, "打开统计表ToolStripMenuItem_Click", null, EventArgs.Empty);
+                using (Form fm = Application.OpenForms.OfType<frmMonthCompFm>().Single()) {
+                    frmInOutMonthComp t = fm.Controls.Find("panMain", false)[0].Controls.OfType<frmInOutMonthComp>().Single();
+                    for (int y = DateTime.Now.Year; y > 2024; y--) call(t, "tsbtnPre_Click", null, EventArgs.Empty);
+                    DataGridView g = get<DataGridView>(t, "dgvUser");
+                    Assert.Equal(13, g.Rows.Count);
+                    Assert.Equal(new[] { "3月", "5,900.00", "100.00", "5,800.00" }, row(g.Rows[2], 4));
+                    Assert.Equal(new[] { "合计", "5,900.00", "100.00", "5,800.00" }, row(g.Rows[12], 4));
+                    pick(t, "tsdbType", "偶然");
+                    Assert.Equal(new[] { "3月", "0.00", "70.00", "-70.00" }, row(g.Rows[2], 4));
+                }
+            }
+        }
+    }
+}
