@@ -377,7 +377,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
         {
             LinkLabel tlink = (LinkLabel)sender;
             cbxSelect.bindCateAfterAdd(tlink.Text, (CateIDAndParentID)tlink.Tag);
-            Close();
+            BeginInvoke(new MethodInvoker(Close));//点击处理完后再关闭，Mono 的 LinkLabel 在 Click 之后仍要用到此标签
         }
 
         /// <summary>

@@ -416,7 +416,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut {
             LinkLabel l = (LinkLabel)sender;
 
             this.cbxSelect.bindCateAfterAdd(l.Text, (CateIDAndParentID)l.Tag);
-            this.Close();
+            this.BeginInvoke(new MethodInvoker(this.Close));//点击处理完后再关闭，Mono 的 LinkLabel 在 Click 之后仍要用到此标签
         }
         #endregion
 
