@@ -77,6 +77,8 @@ namespace Selvetix.Finance.Tests {
         private static void tallyOn(string date, Tally f, params string[] kv) {
             string msg;
             Assert.True(f(nv(kv.Concat(new[] { "occuDate", date, "remark", "r" }).ToArray()), out msg), msg);
+            // 记账保存后刷新底部的统计，重读账户
+            StatSys.perAccBalanceStat("all");
         }
 
         /// <summary>
@@ -291,6 +293,114 @@ namespace Selvetix.Finance.Tests {
                     pick(t, "tsdbType", "偶然");
                     Assert.Equal(new[] { "3月", "0.00", "70.00", "-70.00" }, row(g.Rows[2], 4));
                 }
+            }
+        }
+
+        /// <summary>
+        /// 借出 400 给来往人员王五（3 月 5 日，从现金）
+        /// </summary>
+        private void claims() {
+            string w = PerOrgSys.add(new PerOrgInfo("", "王五", 51, ""));
+            string cl = acc(new AccClaimsSys(), "name", "借出", "ownerID", "1", "otherID", w, "moneyName", "人民币", "balance", "0", "beginDate", "2024-01-02");
+            tally(TallySys.claimsAdd, "outAccID", a, "claimsAccID", cl, "out", "400", "outMoneyName", "人民币", "claimsIn", "400", "claimsMoneyName", "人民币",
+                "occuPerId", "1", "recType", "0");
+        }
+
+        /// <summary>
+        /// 在窗口（资产负债、可用资金、债权债务的弹出窗口）的 panMain 中找到报表
+        /// </summary>
+        private static T inner<T>(Form fm) where T : Form {
+            fm.Show();
+            return fm.Controls.Find("panMain", false)[0].Controls.OfType<T>().Single();
+        }
+
+        [Fact]
+        public void DeptStatConvertsToMainCurrencyAndChartsAssetsAndDebts() {
+            stock();
+            claims();
+            debt();
+            // 记账的“资产”链接弹出的窗口
+            using (Form fm = new frmDebtStatFm("all", "全部人员")) {
+                frmDeptStat f = inner<frmDeptStat>(fm);
+                DataGridView g = get<DataGridView>(f, "dgvUser");
+                // 现金 1000 + 5000 - 30 + 900 - 400 - 1000 + 600 = 6070；美元 10 = 人民币 70；股票 1000 - 600 = 400
+                Assert.Equal(new[] {
+                    new[] { "资产(合计)", "", "", "", "8,870.00" }, new[] { "现金(合计)", "", "", "", "6,140.00" },
+                    new[] { "- 现金", "初始用户", "人民币", "6,070.00", "6,070.00" }, new[] { "- 美元现金", "初始用户", "美元", "10.00", "70.00" },
+                    new[] { "存款(含信用卡)(合计)", "", "", "", "1,930.00" }, new[] { "- 存款", "李四", "人民币", "1,930.00", "1,930.00" },
+                    new[] { "固定资产(合计)", "", "", "", "0.00" },
+                    new[] { "投资(合计)", "", "", "", "400.00" }, new[] { "- 股票", "初始用户", "人民币", "400.00", "400.00" },
+                    new[] { "债权-借出(合计)", "", "", "", "400.00" }, new[] { "- 借出", "初始用户", "人民币", "400.00", "400.00" },
+                    new[] { "保险(合计)", "", "", "", "0.00" },
+                    new[] { "负债(合计)", "", "", "", "900.00" }, new[] { "债务-借入(合计)", "", "", "", "900.00" },
+                    new[] { "- 借入", "初始用户", "人民币", "900.00", "900.00" } }, rows(g, 5));
+                Assert.Equal(new[] { "现金6,140.00=6140", "存款(含信用卡)1,930.00=1930", "投资400.00=400", "债权-借出400.00=400", "固定资产0.00=0", "保险0.00=0" },
+                    points(get<Chart>(f, "catIn")));
+                Assert.Equal(new[] { "债务-借入900.00=900" }, points(get<Chart>(f, "catOut")));
+                pick(f, "tsdbPer", "李四");
+                Assert.Equal(new[] { "资产(合计)", "", "", "", "1,930.00" }, row(g.Rows[0], 5));
+                Assert.Equal(new[] { "负债(合计)", "", "", "", "0.00" }, row(g.Rows[g.Rows.Count - 2], 5));
+            }
+        }
+
+        [Fact]
+        public void MoneyStatListsCashAndDepositsOfTheOwner() {
+            claims();
+            using (Form fm = new frmMoneyStatFm("all", "全部人员")) {
+                frmMoneyStat f = inner<frmMoneyStat>(fm);
+                DataGridView g = get<DataGridView>(f, "dgvUser");
+                Assert.Equal(new[] {
+                    new[] { "现金(合计)", "", "", "", "5,640.00" },
+                    new[] { "现金", "初始用户", "人民币", "5,570.00", "5,570.00" }, new[] { "美元现金", "初始用户", "美元", "10.00", "70.00" },
+                    new[] { "存款(含信用卡)(合计)", "", "", "", "1,930.00" }, new[] { "存款", "李四", "人民币", "1,930.00", "1,930.00" },
+                    new[] { "总计", "", "", "", "7,570.00" } }, rows(g, 5));
+                Assert.Equal(new[] { "现金5,570.00=5570", "存款1,930.00=1930", "美元现金70.00=70" }, points(get<Chart>(f, "catIn")));
+                pick(f, "tsdbPer", "初始用户");
+                Assert.Equal(new[] { "总计", "", "", "", "5,640.00" }, row(g.Rows[g.Rows.Count - 1], 5));
+                Assert.Equal("初始用户 可用资金表", get<Label>(f, "lblTitle").Text);
+            }
+        }
+
+        [Fact]
+        public void ClaimsDebtListsBothSidesWithTheOtherParty() {
+            claims();
+            debt();
+            using (Form fm = new frmClaimsDebtFm("all", "全部人员")) {
+                frmClaimsDebt f = inner<frmClaimsDebt>(fm);
+                DataGridView g = get<DataGridView>(f, "dgvUser");
+                Assert.Equal(new[] {
+                    new[] { "债权-借出(合计)", "", "", "", "", "400.00" }, new[] { "- 借出", "初始用户", "王五", "人民币", "400.00", "400.00" },
+                    new[] { "债务-借入(合计)", "", "", "", "", "900.00" }, new[] { "- 借入", "初始用户", "", "人民币", "900.00", "900.00" } }, rows(g, 6));
+                pick(f, "tsdbPer", "李四");
+                Assert.Equal(new[] { "债权-借出(合计)", "", "", "", "", "0.00" }, row(g.Rows[0], 6));
+            }
+        }
+
+        [Fact]
+        public void AccStatSumsThePeriodPerAccountAndEditsItsRecords() {
+            claims();
+            using (Form f = open("frmAccStat")) {
+                ((Selvetix.Finance.WinUI.Module.IDateSelect)f).selectDateCallBack(march);
+                DataGridView g = get<DataGridView>(f, "dgvUser");
+                Assert.Equal(new[] {
+                    new[] { "现金", "", "", "", "" }, new[] { "现金", "人民币", "5,000.00", "430.00", "5,570.00" }, new[] { "美元现金", "美元", "", "", "10.00" },
+                    new[] { "存款(含信用卡)", "", "", "", "" }, new[] { "存款", "人民币", "", "70.00", "1,930.00" },
+                    new[] { "债权-借出", "", "", "", "" }, new[] { "借出", "人民币", "400.00", "", "400.00" } }, rows(g, 5));
+                // 点现金的支出：早餐 30、借出 400；把早餐改为 50，再删去
+                call(f, "dgvUser_CellContentClick", g, new DataGridViewCellEventArgs(3, 1));
+                DataGridView m = get<DataGridView>(f, "dgvM");
+                Assert.Equal(new[] { "30.00", "400.00" }, m.Rows.Cast<DataGridViewRow>().Select(r => row(r, 5)[4]).OrderBy(x => x.Length).ToArray());
+                select(m, m.Rows.Cast<DataGridViewRow>().First(r => row(r, 5)[4] == "30.00").Index);
+                using (onDialog(editMoney("50")))
+                    call(f, "edit");
+                Assert.Equal(new[] { "现金", "人民币", "5,000.00", "450.00", "5,550.00" }, row(g.Rows[1], 5));
+                call(f, "dgvUser_CellContentClick", g, new DataGridViewCellEventArgs(3, 1));
+                select(m, m.Rows.Cast<DataGridViewRow>().First(r => row(r, 5)[4] == "50.00").Index);
+                using (onDialog(confirm))
+                    call(f, "del");
+                Assert.Equal(new[] { "现金", "人民币", "5,000.00", "400.00", "5,600.00" }, row(g.Rows[1], 5));
+                pick(f, "tsdbPer", "李四");
+                Assert.Equal(2, g.Rows.Count);
             }
         }
     }
