@@ -69,7 +69,7 @@ namespace Selvetix.Finance.WinUI.Account
 
             bindCate(drv["CateID"].ToString());
             // 原分类、全部金额作为第一笔，再添加其它各笔
-            this.dgvSplit.Rows.Add(drv["CateID"].ToString(), money.ToString(), drv["Remark"].ToString());
+            this.dgvSplit.Rows.Add(getCateRow("id", drv["CateID"].ToString())["name"].ToString(), money.ToString(), drv["Remark"].ToString());
             setLeft();
         }
 
@@ -104,14 +104,31 @@ namespace Selvetix.Finance.WinUI.Account
             dv.Dispose();
             dvChild.Dispose();
             // 原分类不在列表中（如系统分类）时也加入，以便第一笔保持原分类
-            if (cateList.Select("id='" + oldCateId + "'").Length < 1)
+            if (getCateRow("id", oldCateId) == null)
             {
                 CateInfo c = CateInOutSys.cateGetByID(oldCateId);
                 cateList.Rows.Add(oldCateId, c.Name, c.ParentID);
             }
-            this.colCate.DisplayMember = "name";
-            this.colCate.ValueMember = "id";
-            this.colCate.DataSource = cateList;
+            // 单元格的值用分类名称（名称不重复），保存时再换成ID
+            foreach (DataRow r in cateList.Rows)
+            {
+                this.colCate.Items.Add(r["name"].ToString());
+            }
+        }
+
+        /// <summary>
+        /// 按列表中的名称或ID找分类
+        /// </summary>
+        private DataRow getCateRow(string col, string value)
+        {
+            foreach (DataRow r in cateList.Rows)
+            {
+                if (r[col].ToString() == value)
+                {
+                    return r;
+                }
+            }
+            return null;
         }
 
         /// <summary>
@@ -217,8 +234,9 @@ namespace Selvetix.Finance.WinUI.Account
         private NameValueCollection getPara(DataGridViewRow row)
         {
             DataRowView drv = _oldView[0];
-            string cateId = row.Cells[0].Value.ToString();
-            string pid = cateList.Select("id='" + cateId + "'")[0]["pid"].ToString();
+            DataRow cate = getCateRow("name", row.Cells[0].Value.ToString());
+            string cateId = cate["id"].ToString();
+            string pid = cate["pid"].ToString();
             NameValueCollection p = new NameValueCollection();
             p.Add(isIn ? "inAccID" : "outAccID", drv["AccID"].ToString());
             // 一级分类只填 cateId1；二级分类的父分类在 cateId1，本分类在 cateId2
