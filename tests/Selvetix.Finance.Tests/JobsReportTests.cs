@@ -92,6 +92,7 @@ namespace Selvetix.Finance.Tests {
             Assert.True(TallySys.investOut(nv("investAccID", i, "inAccID", a, "investOut", isClose ? "1200" : "600", "investMoneyName", "人民币",
                 "in", isClose ? "1200" : "600", "inMoneyName", "人民币", "sum", isClose ? "100" : "40", "occuDate", "2024-03-20", "occuPerId", "1", "remark", "卖"),
                 isClose, out msg), msg);
+            StatSys.perAccBalanceStat("all");
             return i;
         }
 
@@ -143,11 +144,12 @@ namespace Selvetix.Finance.Tests {
         /// <summary>
         /// 像用户那样在图上点一下：在图中找到点 i 所在的位置，再发出鼠标抬起
         /// </summary>
-        private static void clickPoint(object f, Chart c, string handler, int i) {
+        private static void clickPoint(object f, Chart c, string handler, int i, string down = null) {
             for (int y = 0; y < c.Height; y += 4)
                 for (int x = 0; x < c.Width; x += 4) {
                     HitTestResult r = c.HitTest(x, y);
                     if (r.ChartElementType == ChartElementType.DataPoint && r.PointIndex == i) {
+                        if (down != null) call(f, down, c, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
                         call(f, handler, c, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
                         return;
                     }
@@ -402,6 +404,101 @@ namespace Selvetix.Finance.Tests {
                 pick(f, "tsdbPer", "李四");
                 Assert.Equal(2, g.Rows.Count);
             }
+        }
+
+        [Fact]
+        public void InvBuyListPricesTradesWithProfitAndEditsThem() {
+            string i = stock();
+            acc(new AccInvestSys(), "name", "基金", "ownerID", "1", "moneyName", "人民币", "balance", "0", "num", "0", "beginDate", "2024-01-05");
+            using (Form f = open("frmInvBuyList")) {
+                ((Selvetix.Finance.WinUI.Module.IDateSelect)f).selectDateCallBack(march);
+                pick(f, "tsbtnAcc", "股票");
+                DataGridView g = get<DataGridView>(f, "dgvUser");
+                string d10 = new DateTime(2024, 3, 10).ToString("d"), d20 = new DateTime(2024, 3, 20).ToString("d");
+                // 买入均价 1000 / 100 = 10，卖出 40 股 600 元：单价 15，盈亏 (15 - 10) * 40 = 200
+                Assert.Equal(new[] {
+                    new[] { "股票(人民币)", "", "", "", "", "", "" },
+                    new[] { d10, "买入", "100", "1,000.00", "10.00", "", "r" }, new[] { d20, "卖出", "40", "600.00", "15.00", "200.00", "卖" },
+                    new[] { "账户小计：", "", "60", "400.00", "", "200.00", "" }, new[] { "合计(人民币)：", "", "", "", "", "200.00", "" } }, rows(g, 7));
+                Assert.Equal(new[] { "=10", "=15" }, points(get<Chart>(f, "chart1")));
+                // 卖出改为 800 元：盈亏 (20 - 10) * 40 = 400；再删去卖出
+                select(g, 2);
+                using (onDialog(editMoney("800")))
+                    call(f, "edit");
+                Assert.Equal(new[] { d20, "卖出", "40", "800.00", "20.00", "400.00", "卖" }, row(g.Rows[2], 7));
+                select(g, 2);
+                using (onDialog(confirm))
+                    call(f, "del");
+                Assert.Equal(new[] { "账户小计：", "", "100", "1,000.00", "", "0.00", "" }, row(g.Rows[2], 7));
+                Assert.Equal(100m, AccountSys.getByID(i).Total);
+                // 全部投资：基金没有交易，只有账户行和小计
+                pick(f, "tsbtnAcc", "全部投资");
+                Assert.Equal(new[] { "基金(人民币)", "账户小计：", "合计(人民币)：" }, rows(g, 1).Skip(3).Select(r => r[0]).ToArray());
+            }
+        }
+
+        [Fact]
+        public void InOutChartPiesAMonthAndOpensCategoriesRecordsAndTable() {
+            using (frmInOutChart f = new frmInOutChart(Comm.getDateStart_End("nM", new DateTime(2024, 3, 5)), "all", false, "all")) {
+                f.Show();
+                Chart c = get<Chart>(f, "chart1");
+                Assert.Equal(new[] { "餐饮 100.00=100" }, points(c));
+                Assert.Equal("全部人员 全部 支出  100.00 元    2024年03月", c.Titles[0].Text);
+                // 点饼块：餐饮及其二级分类；点合计金额：两笔记录
+                clickPoint(f, c, "chart1_MouseUp", 0, "chart1_MouseDown");
+                DataGridView g = get<DataGridView>(f, "dgvUser");
+                Assert.Equal(new[] { new[] { "餐饮(合计)", "100.00" }, new[] { "- 早餐", "30.00" } }, rows(g, 2));
+                call(f, "dgvUser_CellContentClick", g, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(new[] { "30.00", "70.00" }, rows(get<DataGridView>(f, "dgvList"), 4).Select(r => r[3]).ToArray());
+                get<ComboBox>(f, "cbxPer").SelectedValue = li;
+                Assert.Equal("李四 全部 支出  70.00 元    2024年03月", c.Titles[0].Text);
+                get<ComboBox>(f, "cbxPer").SelectedValue = "all";
+                call(f, "lnkInOrOut_LinkClicked", null, null);
+                Assert.Equal(new[] { "工资 5,000.00=5000" }, points(c));
+                call(f, "btnLeft_Click", null, EventArgs.Empty);
+                Assert.Empty(points(c));
+                Assert.EndsWith("0.00 元    2024年02月", c.Titles[0].Text);
+                // 查看统计表：日常收支表，人员与收支类型同图
+                get<ComboBox>(f, "cbxPer").SelectedValue = li;
+                call(f, "查看统计表ToolStripMenuItem_Click", null, EventArgs.Empty);
+                using (Form fm = Application.OpenForms.OfType<frmInOrOutStat>().Single()) {
+                    frmStatInOut t = inner<frmStatInOut>(fm);
+                    Assert.StartsWith("李四 全部 收支统计表", get<Label>(t, "lblTitle").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void PrintAndExportWriteTheReportsHtml() {
+            stock();
+            string dir = Path.Combine(Path.GetTempPath(), "job8-out-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            // 程序启动时建的 temp 目录；用浏览器打开 .htm 在这里没有程序可用
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "temp"));
+            string[][] reports = {
+                new[] { "Stat.frmStatInOut", "收支统计表", "5,000.00" }, new[] { "Stat.frmAccBalance", "账户余额表", "5,570.00" },
+                new[] { "Stat.frmDeptStat", "资产负债表", "5,570.00" }, new[] { "Stat.frmAccStat", "账户统计表", "5,570.00" },
+                new[] { "Stat.frmMoneyStat", "可用资金表", "5,570.00" }, new[] { "Stat.frmInvBuyList", "投资交易清单", "1,000.00" },
+                new[] { "Account.frmListRecord", "流水帐", "1,100.00" } };
+            foreach (string[] r in reports)
+                using (Form f = Comm.CreatForm("Selvetix.Finance.WinUI." + r[0])) {
+                    f.Show();
+                    if (f is Selvetix.Finance.WinUI.Module.IDateSelect) ((Selvetix.Finance.WinUI.Module.IDateSelect)f).selectDateCallBack(march);
+                    string print = Path.Combine(Application.StartupPath, "temp", r[1] + DateTime.Now.ToString("yyyyMMdd") + ".htm");
+                    File.Delete(print);
+                    try {
+                        call(f, "tsBtnPrint_Click", null, EventArgs.Empty);
+                    } catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) {
+                    }
+                    string html = File.ReadAllText(print);
+                    Assert.True(html.Contains(r[2]), r[0] + " " + html);
+                    File.Delete(print);
+                    get<FolderBrowserDialog>(f, "fbdOut").SelectedPath = dir;
+                    using (onDialog(confirm))
+                        call(f, "excelToolStripMenuItem_Click", null, EventArgs.Empty);
+                    string xls = Directory.GetFiles(dir, r[1] + "*.xls").Single();
+                    Assert.Contains(r[2], File.ReadAllText(xls));
+                }
         }
     }
 }
