@@ -166,9 +166,9 @@ namespace Selvetix.Finance.WinUI.Stat
             this.panel2.Controls.Add(this.lblDate);
             this.panel2.Controls.Add(this.toolStrip1);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Right;
-            this.panel2.Location = new System.Drawing.Point(283, 0);
+            this.panel2.Location = new System.Drawing.Point(203, 0);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(400, 26);
+            this.panel2.Size = new System.Drawing.Size(480, 26);
             this.panel2.TabIndex = 1;
             // 
             // chkIncDebt
@@ -732,7 +732,7 @@ namespace Selvetix.Finance.WinUI.Stat
             this.colDate.HeaderText = "日期";
             this.colDate.Name = "colDate";
             this.colDate.ReadOnly = true;
-            this.colDate.Width = 80;
+            this.colDate.Width = 85;
             // 
             // colCateM
             // 

@@ -664,7 +664,7 @@ namespace Selvetix.Finance.WinUI.Stat
             this.colDate.HeaderText = "日期";
             this.colDate.Name = "colDate";
             this.colDate.ReadOnly = true;
-            this.colDate.Width = 80;
+            this.colDate.Width = 85;
             // 
             // colCateM
             // 
