@@ -500,5 +500,40 @@ namespace Selvetix.Finance.Tests {
                     Assert.Contains(r[2], File.ReadAllText(xls));
                 }
         }
+
+        [Fact]
+        public void PeriodsStartOnTheRightDayAtMonthEndsAndOnSunday() {
+            // 记账的“月收支对比”在 7 月 31 日打开：2 月至 7 月
+            using (frmInOutMonth f = new frmInOutMonth(Comm.getDateStart_End("6nM", new DateTime(2024, 7, 31)))) {
+                f.Show();
+                Assert.Equal(new[] { "2024-2月", "2024-3月", "2024-4月", "2024-5月", "2024-6月", "2024-7月" },
+                    points(get<Chart>(f, "chart1")).Select(p => p.Substring(0, p.IndexOf('='))).ToArray());
+            }
+            // 报表的“本季度”在 5 月 31 日为 4 月至 6 月；“本周”在星期日为这一周的周一至周日
+            Assert.Equal(new DateTime(2024, 4, 1), Comm.getDateStart_End("nG", new DateTime(2024, 5, 31))[0]);
+            Assert.Equal(new[] { new DateTime(2024, 3, 4), new DateTime(2024, 3, 10, 23, 59, 59) }, Comm.getDateStart_End("nW", new DateTime(2024, 3, 10)));
+            Assert.Equal(new DateTime(2024, 2, 26), Comm.getDateStart_End("oW", new DateTime(2024, 3, 10))[0]);
+        }
+
+        [Fact]
+        public void DeptStatShowsBalancesEditedInAnotherReport() {
+            using (Form s = Comm.CreatForm("Selvetix.Finance.WinUI.Stat.frmStat")) {
+                s.Tag = "frmAccStat";
+                s.Show();
+                Control pan = s.Controls.Find("panMain", true)[0];
+                Form f = pan.Controls.OfType<frmAccStat>().Single();
+                ((Selvetix.Finance.WinUI.Module.IDateSelect)f).selectDateCallBack(march);
+                // 账户统计表中把早餐 30 改为 50，再打开资产负债表
+                call(f, "dgvUser_CellContentClick", get<DataGridView>(f, "dgvUser"), new DataGridViewCellEventArgs(3, 1));
+                DataGridView m = get<DataGridView>(f, "dgvM");
+                select(m, m.Rows.Cast<DataGridViewRow>().First(r => row(r, 5)[4] == "30.00").Index);
+                using (onDialog(editMoney("50")))
+                    call(f, "edit");
+                TreeView tv = get<TreeView>(s, "tvStat");
+                tv.SelectedNode = tv.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "资产负债表");
+                frmDeptStat d = pan.Controls.OfType<frmDeptStat>().Single();
+                Assert.Equal(new[] { "- 现金", "初始用户", "人民币", "5,950.00", "5,950.00" }, row(get<DataGridView>(d, "dgvUser").Rows[2], 5));
+            }
+        }
     }
 }

@@ -33,11 +33,11 @@ namespace Selvetix.Finance.WinUI.Framework
                     dt[1] = getTimeStartOrEnd(n.AddDays(-1), false);
                     break;
                 case "nW":
-                    dt[0] = getTimeStartOrEnd(n.AddDays(1 - Convert.ToInt32(n.DayOfWeek.ToString("d"))), true);
+                    dt[0] = getTimeStartOrEnd(n.AddDays(-((Convert.ToInt32(n.DayOfWeek.ToString("d")) + 6) % 7)), true);
                     dt[1] = getTimeStartOrEnd(dt[0].AddDays(6), false);
                     break;
                 case "oW":
-                    dt[0] = getTimeStartOrEnd(n.AddDays(1 - Convert.ToInt32(n.DayOfWeek.ToString("d"))).AddDays(-7), true);
+                    dt[0] = getTimeStartOrEnd(n.AddDays(-((Convert.ToInt32(n.DayOfWeek.ToString("d")) + 6) % 7)).AddDays(-7), true);
                     dt[1] = getTimeStartOrEnd(dt[0].AddDays(6), false);
                     break;
                 case "nM":
@@ -49,7 +49,7 @@ namespace Selvetix.Finance.WinUI.Framework
                     dt[1] = getTimeStartOrEnd(dt[0].AddMonths(1).AddDays(-1), false);
                     break;
                 case "nG":
-                    dt[0] = getTimeStartOrEnd(n.AddMonths(-((n.Month-1)%3)).AddDays(1 - n.Day), true);
+                    dt[0] = getTimeStartOrEnd(n.AddDays(1 - n.Day).AddMonths(-((n.Month-1)%3)), true);
                     dt[1] = getTimeStartOrEnd(dt[0].AddMonths(3).AddDays(-1), false);
                     break;
                 case "nY":
@@ -57,7 +57,7 @@ namespace Selvetix.Finance.WinUI.Framework
                     dt[1] = getTimeStartOrEnd(new DateTime(n.Year + 1,1,1).AddDays(-1), false);
                     break;
                 case "6nM":
-                    dt[0] = getTimeStartOrEnd(n.AddMonths(-5).AddDays(-(n.Day - 1)), true);
+                    dt[0] = getTimeStartOrEnd(n.AddDays(-(n.Day - 1)).AddMonths(-5), true);
                     dt[1] = getTimeStartOrEnd(dt[0].AddMonths(6).AddDays(-1), false);
                     break;
                 case "1W":

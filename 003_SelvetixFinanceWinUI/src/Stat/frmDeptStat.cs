@@ -121,6 +121,7 @@ namespace Selvetix.Finance.WinUI.Stat
             Application.DoEvents();
 
             setTitel();    //输出标题
+            AccountSys.reSetAccAll();    //重读账户余额
             DataView dvAcc = AccountSys.getAccAll(); //读取全部账户
 
             Comm.initProbar(dvAcc.Count);
