@@ -1329,7 +1329,7 @@ namespace Selvetix.Finance.WinUI.Account
             dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dvUser.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
             this.dvUser.RowHeadersVisible = false;
-            this.dvUser.RowTemplate.Height = 18;
+            this.dvUser.RowTemplate.Height = 20;
             this.dvUser.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dvUser.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dvUser.Size = new System.Drawing.Size(668, 295);

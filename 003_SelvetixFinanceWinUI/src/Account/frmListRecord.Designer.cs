@@ -398,7 +398,7 @@ namespace Selvetix.Finance.WinUI.Account
             this.dgvUser.Name = "dgvUser";
             this.dgvUser.ReadOnly = true;
             this.dgvUser.RowHeadersVisible = false;
-            this.dgvUser.RowTemplate.Height = 18;
+            this.dgvUser.RowTemplate.Height = 20;
             this.dgvUser.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvUser.Size = new System.Drawing.Size(650, 382);
             this.dgvUser.TabIndex = 4;

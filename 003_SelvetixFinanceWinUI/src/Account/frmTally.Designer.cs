@@ -603,7 +603,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.dgvPlan.Name = "dgvPlan";
             this.dgvPlan.ReadOnly = true;
             this.dgvPlan.RowHeadersVisible = false;
-            this.dgvPlan.RowTemplate.Height = 18;
+            this.dgvPlan.RowTemplate.Height = 20;
             this.dgvPlan.ScrollBars = ScrollBars.Vertical;
             this.dgvPlan.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvPlan.Size = new Size(314, 93);

@@ -834,7 +834,7 @@ namespace Selvetix.Finance.WinUI.Stat
             this.dgvM.Name = "dgvM";
             this.dgvM.ReadOnly = true;
             this.dgvM.RowHeadersVisible = false;
-            this.dgvM.RowTemplate.Height = 18;
+            this.dgvM.RowTemplate.Height = 20;
             this.dgvM.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvM.Size = new System.Drawing.Size(683, 91);
             this.dgvM.TabIndex = 2;

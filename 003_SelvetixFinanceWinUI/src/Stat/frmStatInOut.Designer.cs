@@ -916,7 +916,7 @@ namespace Selvetix.Finance.WinUI.Stat
             this.dgvM.Name = "dgvM";
             this.dgvM.ReadOnly = true;
             this.dgvM.RowHeadersVisible = false;
-            this.dgvM.RowTemplate.Height = 18;
+            this.dgvM.RowTemplate.Height = 20;
             this.dgvM.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvM.Size = new System.Drawing.Size(704, 96);
             this.dgvM.TabIndex = 1;
