@@ -91,16 +91,17 @@ namespace Selvetix.Finance.WinUI.Stat
             // toolStrip1
             // 
             toolStrip1.AutoSize = false;
-            toolStrip1.BackColor = System.Drawing.Color.Transparent;
-            toolStrip1.Dock = System.Windows.Forms.DockStyle.Right;
+            toolStrip1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            toolStrip1.BackColor = System.Drawing.Color.WhiteSmoke;
+            toolStrip1.Dock = System.Windows.Forms.DockStyle.None;
             toolStrip1.Font = new System.Drawing.Font("宋体", 9F);
             toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsdbPer});
-            toolStrip1.Location = new System.Drawing.Point(560, 0);
+            toolStrip1.Location = new System.Drawing.Point(560, 1);
             toolStrip1.Name = "toolStrip1";
             toolStrip1.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
-            toolStrip1.Size = new System.Drawing.Size(90, 26);
+            toolStrip1.Size = new System.Drawing.Size(90, 25);
             toolStrip1.TabIndex = 2;
             // 
             // tsdbPer

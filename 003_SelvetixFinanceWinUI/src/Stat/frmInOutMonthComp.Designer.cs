@@ -100,8 +100,9 @@ namespace Selvetix.Finance.WinUI.Stat
             // toolStrip1
             // 
             toolStrip1.AutoSize = false;
-            toolStrip1.BackColor = System.Drawing.Color.Transparent;
-            toolStrip1.Dock = System.Windows.Forms.DockStyle.Right;
+            toolStrip1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            toolStrip1.BackColor = System.Drawing.Color.WhiteSmoke;
+            toolStrip1.Dock = System.Windows.Forms.DockStyle.None;
             toolStrip1.Font = new System.Drawing.Font("宋体", 9F);
             toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -111,10 +112,10 @@ namespace Selvetix.Finance.WinUI.Stat
             toolStripSeparator1,
             this.tsdbPer,
             this.tsdbType});
-            toolStrip1.Location = new System.Drawing.Point(330, 0);
+            toolStrip1.Location = new System.Drawing.Point(330, 1);
             toolStrip1.Name = "toolStrip1";
             toolStrip1.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
-            toolStrip1.Size = new System.Drawing.Size(320, 26);
+            toolStrip1.Size = new System.Drawing.Size(320, 25);
             toolStrip1.TabIndex = 2;
             // 
             // tsdbPer
@@ -176,6 +177,7 @@ namespace Selvetix.Finance.WinUI.Stat
             // 
             // chkDebt
             // 
+            this.chkDebt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.chkDebt.AutoSize = true;
             this.chkDebt.Location = new System.Drawing.Point(290, 6);
             this.chkDebt.Name = "chkDebt";
