@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Selvetix.Finance.BusinessFacade;
+using Selvetix.Finance.DataAccess;
+using Selvetix.Finance.WinUI;
+using Selvetix.Finance.WinUI.Admin;
+using Selvetix.Finance.WinUI.Admin.CateInOut;
+using Selvetix.Finance.WinUI.Admin.Money;
+using Selvetix.Finance.WinUI.Admin.PerOrg;
+using Selvetix.Finance.WinUI.Framework;
+using Selvetix.Finance.WinUI.Module;
+using Xunit;
+
+namespace Selvetix.Finance.Tests {
+    /// <summary>
+    /// 管理、设置、数据与注册：经 管理 ▸ 系统管理（Admin.frmSet）中的页面及程序自己的窗体。
+    /// 备份、恢复、导入用程序目录下的 data\finbase.dbk，所以数据库放在 Application.StartupPath\data（测试后删除）
+    /// </summary>
+    public class JobsAdminTests : IDisposable {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "job9-" + Guid.NewGuid().ToString("N"));
+        private readonly string dataDir = Path.Combine(Application.StartupPath, "data");
+        private readonly string configFile = Config.FilePath;
+        private readonly frmMain mainFrm = Program.mainFrm;
+        /// <summary>
+        /// 出现过的消息框的文字
+        /// </summary>
+        private readonly List<string> msgs = new List<string>();
+        /// <summary>
+        /// 依次交给出现的其它模态窗口（对话框）去做的操作
+        /// </summary>
+        private readonly Queue<Action<Form>> steps = new Queue<Action<Form>>();
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly Timer timer = new Timer { Interval = 50 };
+
+        public JobsAdminTests() {
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.xml"), Path.Combine(dir, "Config.xml"));
+            Config.FilePath = Path.Combine(dir, "Config.xml");
+            Config.UserName = "初始用户";
+            Config.BakPath = dir;
+            newDb();
+            frmMain m = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
+            GC.SuppressFinalize(m);
+            m.lblTopMsg = new Label();
+            m.pbarMain = new ProgressBar();
+            Program.mainFrm = m;
+            // 模态窗口出现时：消息框记下文字后关闭，确认框答“确定”，其它窗口做下一步操作
+            timer.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToArray()) {
+                    if (f is frmMessage) {
+                        msgs.Add(get<Label>(f, "lblMsg").Text);
+                        f.DialogResult = DialogResult.OK;
+                    } else if (f.GetType().Name == "MessageBoxForm") {
+                        msgs.Add((string)get<object>(f, "msgbox_text"));
+                        f.Close();
+                    } else if (steps.Count > 0) {
+                        // 在 Tick 之外做，其中再出现的消息框才能由下次 Tick 处理
+                        Action<Form> step = steps.Dequeue();
+                        f.BeginInvoke((MethodInvoker)(() => { step(f); if (f.Visible) f.Close(); }));
+                    } else {
+                        msgs.Add("未料到的窗口 " + f.GetType().Name);
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() {
+            timer.Dispose();
+            Config.FilePath = configFile;
+            Program.mainFrm = mainFrm;
+            Directory.Delete(dataDir, true);
+        }
+
+        private void newDb() {
+            Directory.CreateDirectory(dataDir);
+            File.Delete(Path.Combine(dataDir, "finbase.dbk"));
+            DAHelper.DbFile = Path.Combine(dataDir, "finbase.dbk");
+            AccountSys.reSetAccAll();
+            CateInOutSys.setCateAll();
+            PerOrgSys.setOrgPerAll();
+            MoneyTypeSys.setMoneyAll();
+        }
+
+        private static T get<T>(object o, string name) {
+            for (Type t = o.GetType(); t != null; t = t.BaseType) {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        private static void click(object o, string handler) {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        private static NameValueCollection nv(params string[] kv) {
+            NameValueCollection v = new NameValueCollection();
+            for (int i = 0; i < kv.Length; i += 2) v.Add(kv[i], kv[i + 1]);
+            return v;
+        }
+
+        private static string cash(string name, string money = "人民币") {
+            string msg;
+            string id = new AccMoneySys().create(nv("name", name, "ownerID", "1", "moneyName", money, "balance", "100", "beginDate", "2024-01-01"), null, out msg);
+            Assert.True(id.Length > 3, msg);
+            return id;
+        }
+
+        private static void spend(string acc, string cateId, string per = "1") {
+            string msg;
+            Assert.True(TallySys.outAcc(nv("outAccID", acc, "moneyName", "人民币", "money", "20", "cateId1", cateId, "cateId2", "",
+                "occuDate", "2024-03-01", "occuPerId", per, "remark", "r", "recType", "0"), out msg), msg);
+        }
+
+        /// <summary>
+        /// 在系统管理中打开一页
+        /// </summary>
+        private static T page<T>(frmSet s) where T : Form {
+            s.Show();
+            return (T)get<Panel>(s, "panMain").Controls[0];
+        }
+
+        private static string[] col(DataGridView g, string name) {
+            return g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[name].Value.ToString()).ToArray();
+        }
+
+        private static string id(DataGridView g, string name) {
+            return g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["colName"].Value.ToString().Trim() == name).Cells["colID"].Value.ToString();
+        }
+
+        private static void select(DataGridView g, string name) {
+            g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["colName"].Value.ToString().Trim() == name).Selected = true;
+        }
+
+        private void expectMsg(string text) {
+            Assert.True(msgs.Any(m => m.Contains(text)), "没有消息“" + text + "”：" + string.Join(" | ", msgs));
+            msgs.Clear();
+        }
+
+        [Fact]
+        public void CategoriesAddEditReorderRefuseDeleteAndMerge() {
+            using (frmSet s = new frmSet { Tag = "CateInOut.frmCateSet" }) {
+                frmCateSet p = page<frmCateSet>(s);
+                DataGridView g = get<DataGridView>(p, "dvUser");
+                foreach (string name in new[] { "餐饮", "交通", "餐饮" }) {
+                    steps.Enqueue(f => { get<TextBox>(f, "txtName").Text = name; click(f, "btnAdd_Click"); });
+                    get<ToolStripButton>(p, "tbtnAdd").PerformClick();
+                }
+                expectMsg("已有此名称分类");
+                Assert.Equal(new[] { "餐饮", "交通" }, col(g, "colName"));
+                Assert.Equal(new[] { "支出", "支出" }, col(g, "colType"));
+                select(g, "交通");
+                steps.Enqueue(f => { get<TextBox>(f, "txtName").Text = "出行"; click(f, "btnAdd_Click"); });
+                get<ToolStripButton>(p, "tbtnEdit").PerformClick();
+                get<ToolStripButton>(p, "tbtnDown").PerformClick();
+                Assert.Equal(new[] { "出行", "餐饮" }, col(g, "colName"));
+                string food = id(g, "餐饮"), trip = id(g, "出行");
+                spend(cash("现金"), food);
+                // 系统分类、已使用的分类不能删除
+                get<CheckBox>(p, "chkSysdis").Checked = true;
+                select(g, "其它支出");
+                get<ToolStripButton>(p, "tbtnDel").PerformClick();
+                expectMsg("系统分类，禁止删除");
+                select(g, "餐饮");
+                get<ToolStripButton>(p, "tbtnDel").PerformClick();
+                expectMsg("已使用，禁止删除");
+                // 合并：餐饮的记录归到出行，餐饮不再有
+                steps.Enqueue(f => {
+                    get<ComboBox>(f, "cbxCateOld").SelectedValue = food;
+                    get<ComboBox>(f, "cbxCateTo").SelectedValue = trip;
+                    click(f, "btnOk_Click");
+                });
+                get<ToolStripButton>(p, "tsbtnUnite").PerformClick();
+                Assert.DoesNotContain("餐饮", col(g, "colName"));
+                Assert.Equal(trip, TallySys.getRecByDateForUpdateTime(DateTime.MinValue).Cast<DataRowView>().Single(r => r["RecOut"] != DBNull.Value && r["CateID1"].ToString() != "-11")["CateID1"].ToString());
+                steps.Enqueue(f => { get<TextBox>(f, "txtName").Text = "杂项"; click(f, "btnAdd_Click"); });
+                get<ToolStripButton>(p, "tbtnAdd").PerformClick();
+                select(g, "杂项");
+                get<ToolStripButton>(p, "tbtnDel").PerformClick();
+                expectMsg("确定删除分类 杂项");
+                Assert.DoesNotContain("杂项", col(g, "colName"));
+                Assert.False(CateInOutSys.isHaveCateByName("杂项"));
+            }
+        }
+    }
+}
