@@ -78,6 +78,10 @@ namespace Selvetix.Finance.Tests {
                 .Invoke(f, new object[] { null, new DataGridViewCellEventArgs(col, rowIndex) });
         }
 
+        private static string html(Form f) {
+            return (string)f.GetType().GetMethod("getHtml", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+        }
+
         [Fact]
         public void InOutYearComparesMonthsWithTheYearBefore() {
             inOut(true, "2023-03-10", "500", "-101");
@@ -120,6 +124,8 @@ namespace Selvetix.Finance.Tests {
                 Assert.Contains(new[] { "餐饮", "200.00", "150.00", "50.00", "75.0 %" }, rows);
                 Assert.Contains(new[] { "其它支出", "100.00", "130.00", "-30.00", "130.0 %" }, rows);
                 Assert.Contains(new[] { "收入(合计)", "0.00", "0.00", "0.00", "" }, rows);
+                // 打印、导出的网页
+                Assert.Contains("<td align='left'>&nbsp;&nbsp;&nbsp;&nbsp;餐饮</td><td>200.00</td><td>150.00</td><td>50.00</td><td>75.0 %</td>", html(f));
             }
         }
 
@@ -140,6 +146,7 @@ namespace Selvetix.Finance.Tests {
                 // 开户 100 份 3000 与买入 100 份 4000：平均 35；卖出 50 份 2500，盈亏 2500-35×50
                 Assert.Equal(new[] { "股票", "人民币", "150", "35.00", "5,250.00", "7,000.00", "2,500.00", "750.00" }, row(g, 0, 8));
                 Assert.Equal(new[] { "合计(人民币)", "", "", "", "5,250.00", "7,000.00", "2,500.00", "750.00" }, row(g, 1, 8));
+                Assert.Contains("<td>150</td><td>35.00</td><td>5,250.00</td><td>7,000.00</td><td>2,500.00</td><td>750.00</td>", html(f));
                 clickCell(f, 6, 0);
                 DataGridView m = get<DataGridView>(f, "dgvM");
                 Assert.Equal(new[] { "卖出", "50", "2,500.00", "50.00" }, Enumerable.Range(1, 4).Select(c => m.Rows[0].Cells[c].FormattedValue.ToString()).ToArray());
