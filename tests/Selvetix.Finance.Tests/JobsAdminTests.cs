@@ -191,5 +191,89 @@ namespace Selvetix.Finance.Tests {
                 Assert.False(CateInOutSys.isHaveCateByName("杂项"));
             }
         }
+        [Fact]
+        public void PeopleAddEditReorderRefuseDeleteAndMerge() {
+            using (frmSet s = new frmSet { Tag = "PerOrg.frmPerOrgSet" }) {
+                frmPerOrgSet p = page<frmPerOrgSet>(s);
+                DataGridView g = get<DataGridView>(p, "dvUser");
+                Assert.Equal(new[] { "初始用户" }, col(g, "colName"));
+                foreach (string name in new[] { "李四", "王五", "李四" }) {
+                    steps.Enqueue(f => { get<TextBox>(f, "txtName").Text = name; click(f, "btnAdd_Click"); });
+                    get<ToolStripMenuItem>(p, "tMenuItemFinaAdd").PerformClick();
+                }
+                expectMsg("已有此名称人员或单位");
+                Assert.Equal(new[] { "初始用户", "李四", "王五" }, col(g, "colName"));
+                select(g, "王五");
+                steps.Enqueue(f => { get<TextBox>(f, "txtName").Text = "赵六"; click(f, "btnAdd_Click"); });
+                get<ToolStripButton>(p, "tbtnEdit").PerformClick();
+                get<ToolStripButton>(p, "tbBtnDown").PerformClick();
+                Assert.Equal(new[] { "初始用户", "赵六", "李四" }, col(g, "colName"));
+                // 自己、已使用的人员不能删除
+                select(g, "初始用户");
+                get<ToolStripButton>(p, "tbtnDel").PerformClick();
+                expectMsg("不能删除自己");
+                string li = id(g, "李四"), zhao = id(g, "赵六");
+                spend(cash("现金"), "-100", li);
+                select(g, "李四");
+                get<ToolStripButton>(p, "tbtnDel").PerformClick();
+                expectMsg("已使用，禁止删除");
+                // 合并：李四的记录归到赵六
+                steps.Enqueue(f => {
+                    get<ComboBox>(f, "cbxPerOld").SelectedValue = li;
+                    get<ComboBox>(f, "cbxPerTo").SelectedValue = zhao;
+                    click(f, "btnOk_Click");
+                });
+                get<ToolStripButton>(p, "tsBtnUnite").PerformClick();
+                Assert.Equal(new[] { "初始用户", "赵六" }, col(g, "colName"));
+                Assert.True(PerOrgSys.isUseredPerOrg(zhao));
+                // 来往人员：添加后删除
+                get<ToolStripMenuItem>(p, "tMenuItemOtherPer").PerformClick();
+                steps.Enqueue(f => { get<TextBox>(f, "txtName").Text = "房东"; click(f, "btnAdd_Click"); });
+                get<ToolStripMenuItem>(p, "tMenuItemOPerAdd").PerformClick();
+                Assert.Equal(new[] { "房东" }, col(g, "colName"));
+                select(g, "房东");
+                get<ToolStripButton>(p, "tbtnDel").PerformClick();
+                expectMsg("确定删除 房东");
+                Assert.Empty(col(g, "colName"));
+                Assert.False(PerOrgSys.isHavePerOrgByName("房东"));
+            }
+        }
+
+        [Fact]
+        public void CurrenciesAddEditReorderRefuseAndDelete() {
+            using (frmSet s = new frmSet { Tag = "Money.frmMoneySet" }) {
+                frmMoneySet p = page<frmMoneySet>(s);
+                DataGridView g = get<DataGridView>(p, "dvUser");
+                foreach (string[] m in new[] { new[] { "美元", "USD", "650" }, new[] { "日元", "JPY", "5" }, new[] { "美金", "USD", "650" } }) {
+                    steps.Enqueue(f => {
+                        get<TextBox>(f, "txtName").Text = m[0];
+                        get<TextBox>(f, "txtAb").Text = m[1];
+                        get<TextBox>(f, "txtRate").Text = m[2];
+                        click(f, "btnAdd_Click");
+                    });
+                    get<ToolStripButton>(p, "tbtnAdd").PerformClick();
+                }
+                expectMsg("已有此英文缩写");
+                Assert.Equal(new[] { "人民币", "美元", "日元" }, col(g, "colName"));
+                select(g, "日元");
+                steps.Enqueue(f => { get<TextBox>(f, "txtRate").Text = "6"; click(f, "btnAdd_Click"); });
+                get<ToolStripButton>(p, "tbtnEdit").PerformClick();
+                Assert.Equal(6m, MoneyTypeSys.moneyGetByName("日元").Rate);
+                get<ToolStripButton>(p, "tsBtnDown").PerformClick();
+                Assert.Equal(new[] { "人民币", "日元", "美元" }, col(g, "colName"));
+                select(g, "人民币");
+                get<ToolStripButton>(p, "tbtnDel").PerformClick();
+                expectMsg("主货币，禁止删除");
+                cash("美元现金", "美元");
+                select(g, "美元");
+                get<ToolStripButton>(p, "tbtnDel").PerformClick();
+                expectMsg("已使用，禁止删除");
+                select(g, "日元");
+                get<ToolStripButton>(p, "tbtnDel").PerformClick();
+                expectMsg("确定删除 日元");
+                Assert.Equal(new[] { "人民币", "美元" }, col(g, "colName"));
+                Assert.Null(MoneyTypeSys.moneyGetByName("日元"));
+            }
+        }
     }
 }
