@@ -2063,8 +2063,8 @@ namespace Selvetix.Finance.WinUI.Account {
         private void dgvPlan_CellClick(object sender, DataGridViewCellEventArgs e) {
             setPlanQlint(false);
 
-            if (dgvPlan.SelectedRows.Count < 1) { return; }
-            DataGridViewRow opRow = dgvPlan.SelectedRows[0];
+            if (e.RowIndex < 0) { return; }
+            DataGridViewRow opRow = dgvPlan.Rows[e.RowIndex];//所点的行（Mono 在 CellClick 之后才选中它）
             string planItemId = opRow.Cells["colId"].Value.ToString();
             frmPlanDo planDo;
             if (planItemId != "awoke") {
