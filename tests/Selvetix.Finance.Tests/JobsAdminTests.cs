@@ -12,6 +12,7 @@ using Selvetix.Finance.DataAccess;
 using Selvetix.Finance.WinUI;
 using Selvetix.Finance.WinUI.Admin;
 using Selvetix.Finance.WinUI.Admin.CateInOut;
+using Selvetix.Finance.WinUI.Admin.Data;
 using Selvetix.Finance.WinUI.Admin.Money;
 using Selvetix.Finance.WinUI.Admin.PerOrg;
 using Selvetix.Finance.WinUI.Framework;
@@ -139,6 +140,28 @@ namespace Selvetix.Finance.Tests {
 
         private static void select(DataGridView g, string name) {
             g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["colName"].Value.ToString().Trim() == name).Selected = true;
+        }
+
+        private static IEnumerable<Control> all(Control c) {
+            foreach (Control x in c.Controls) {
+                yield return x;
+                foreach (Control y in all(x)) yield return y;
+            }
+        }
+
+        /// <summary>
+        /// 文件对话框：按“Save”/“Open”（文件名已预先设在对话框上）
+        /// </summary>
+        private static void fileOk(Form f) {
+            all(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+        }
+
+        private static int cateCount() {
+            return CateInOutSys.getCateAll().Count;
+        }
+
+        private static void addCate(string name) {
+            Assert.True(CateInOutSys.add(new CateInfo("", name, "0", 0, "")).Length > 3);
         }
 
         private void expectMsg(string text) {
@@ -273,6 +296,83 @@ namespace Selvetix.Finance.Tests {
                 expectMsg("确定删除 日元");
                 Assert.Equal(new[] { "人民币", "美元" }, col(g, "colName"));
                 Assert.Null(MoneyTypeSys.moneyGetByName("日元"));
+            }
+        }
+        [Fact]
+        public void SystemSettingsSaveBackupChoicesAndResetAfterSafetyBackup() {
+            string bak = Path.Combine(dir, "bak");
+            Directory.CreateDirectory(bak);
+            using (frmSet s = new frmSet { Tag = "frmSysSet" }) {
+                frmSysSet p = page<frmSysSet>(s);
+                get<TextBox>(p, "txtBakPath").Text = bak;
+                get<ComboBox>(p, "cbxBakSaveSum").Text = "3";
+                get<RadioButton>(p, "rbtnAutoBakClose").Checked = true;
+                get<CheckBox>(p, "chkBakEntry").Checked = true;
+                click(p, "btnDataBak_Click");
+                expectMsg("请填写加密密码");
+                get<TextBox>(p, "txtBakPw").Text = "k9";
+                click(p, "btnDataBak_Click");
+                expectMsg("保存数据备份设置成功");
+                Assert.Equal(new object[] { bak, 3, false, true, "k9" }, new object[] { Config.BakPath, Config.BakSaveDay, Config.IsAutoBak, Config.IsEncryBak, Config.BakPw });
+                ComboBox ime = get<ComboBox>(p, "cbxIme");
+                ime.SelectedIndex = ime.Items.Count - 1;
+                Assert.Equal(ime.SelectedItem.ToString(), Config.IME);
+                // 重置：先备份到所选文件，再清空账户、记录，分类、人员保留
+                string acc = cash("现金");
+                addCate("餐饮");
+                spend(acc, "-100");
+                string safe = Path.Combine(dir, "safe.bak");
+                get<SaveFileDialog>(p, "saveDg").FileName = safe;
+                get<CheckBox>(p, "chkReSys").Checked = true;
+                steps.Enqueue(fileOk);
+                get<Button>(p, "btnReSys").PerformClick();
+                expectMsg("重置成功");
+                Assert.Equal(0, AccountSys.getAccAll().Count);
+                Assert.Equal(0, TallySys.getRecByDateForUpdateTime(DateTime.MinValue).Count);
+                Assert.True(CateInOutSys.isHaveCateByName("餐饮"));
+                Assert.True(File.Exists(safe));
+            }
+        }
+
+        [Fact]
+        public void BackupPlainAndEncryptedThenRestoreEachAskingThePassword() {
+            addCate("备份前");
+            string plain = Path.Combine(dir, "plain.bak"), enc = Path.Combine(dir, "enc.bak");
+            int before = cateCount();
+            using (frmSet s = new frmSet { Tag = "Data.frmDataBak" }) {
+                frmDataBak p = page<frmDataBak>(s);
+                get<TextBox>(p, "txtBakPath").Text = plain;
+                get<Button>(p, "btnBak").PerformClick();
+                expectMsg("备份成功");
+                get<CheckBox>(p, "chkBakPw").Checked = true;
+                get<TextBox>(p, "txtBakPw").Text = "pw1";
+                get<TextBox>(p, "txtBakPath").Text = enc;
+                get<Button>(p, "btnBak").PerformClick();
+                expectMsg("备份成功");
+                Assert.Equal("", Comm.getBakFilePw(plain));
+                Assert.NotEqual("", Comm.getBakFilePw(enc));
+                // 普通备份直接恢复
+                addCate("备份后");
+                get<TextBox>(p, "txtRePath").Text = plain;
+                get<Button>(p, "btnRe").PerformClick();
+                expectMsg("恢复数据成功");
+                Assert.Equal(before, cateCount());
+                // 加密备份要密码：错的不行，对的恢复
+                addCate("备份后");
+                string wrong = null;
+                steps.Enqueue(f => {
+                    get<TextBox>(f, "txtPw").Text = "pw2";
+                    click(f, "btnOk_Click");
+                    wrong = get<Label>(f, "lblMsg").Text;
+                    get<TextBox>(f, "txtPw").Text = "pw1";
+                    click(f, "btnOk_Click");
+                });
+                get<TextBox>(p, "txtRePath").Text = enc;
+                get<Button>(p, "btnRe").PerformClick();
+                Assert.Equal("密码错误，请重新输入！", wrong);
+                expectMsg("恢复数据成功");
+                Assert.Equal(before, cateCount());
+                Assert.False(CateInOutSys.isHaveCateByName("备份后"));
             }
         }
     }
