@@ -23,6 +23,12 @@ namespace Selvetix.Finance.WinUI
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             LogSys.ApplicationPath = Application.StartupPath;
+            // 界面上未处理的异常（如打开报表网页时本机没有浏览器）记入日志并提示，程序继续运行
+            Application.ThreadException += delegate (object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                LogSys.WriteLog(LogSys.FormatException(e.Exception, "Program"));
+                Comm.winMsg(mainFrm, e.Exception.Message, MessageBoxIcon.Error);
+            };
             // 数据、日志、临时文件及默认备份目录
             foreach (string dir in new string[] { "data", "log", "temp", "dataBak" })
             {
