@@ -16,23 +16,24 @@ namespace Selvetix.Finance.DataAccess {
         }
 
         /// <summary>
-        /// 记账类型（doType）：界面用英文名，业务层用中文名，同一操作的名称共用一个值
+        /// 记账类型（doType）：界面用英文名，业务层用中文名，同一操作的名称共用一个值。
+        /// 名称的次序使 Mono 下 ToString 给出中文名（frmRecEdit 的标题用它）
         /// </summary>
         public enum emTallyType : byte {
-            AccountCreate = 0, 开户 = 0, 账户开户 = 0, 账户首次开户 = 0, complex = 0,
-            TallyIn = 1, 单一收入 = 1, 收入 = 1,
-            TallyOut = 2, 单一支出 = 2,
-            AccountAdjust = 3, 调整余额 = 3,
-            TransAccount = 4, 转账 = 4, 账户转出 = 4, cashFlow = 4,
+            AccountCreate = 0, 账户开户 = 0, 账户首次开户 = 0, 开户 = 0, complex = 0,
+            收入 = 1, TallyIn = 1, 单一收入 = 1,
+            单一支出 = 2, TallyOut = 2,
+            调整余额 = 3, AccountAdjust = 3,
+            转账 = 4, TransAccount = 4, 账户转出 = 4, cashFlow = 4,
             ClaimsIn = 5, 债权收款 = 5,
             ClaimsAdd = 6, 债权借出 = 6,
             DebtOut = 7, 债务偿还 = 7,
             DebtAdd = 8, 债务借入 = 8,
-            BigAssetsPay = 9, 固定资产支出 = 9, 还款账户支出 = 9,
+            BigAssetsPay = 9, 还款账户支出 = 9, 固定资产支出 = 9,
             BigAssetsOut = 10, 固定资产收入 = 10,
             InsureOut = 11, 保险费支出 = 11,
             InvestIn = 12, 投资买入 = 12,
-            InvestOut = 13, 投资卖出 = 13
+            投资卖出 = 13, InvestOut = 13
         }
 
         public string AccID { get; set; }
