@@ -357,7 +357,7 @@ namespace Selvetix.Finance.WinUI.Stat
             this.toolTip1.SetToolTip(this.dtpDate, "选择统计日期");
             this.dtpDate.ValueChanged += new System.EventHandler(this.dtpDate_ValueChanged);
             this.toolStrip1.AutoSize = false;
-            this.toolStrip1.BackColor = System.Drawing.Color.Transparent;
+            this.toolStrip1.BackColor = System.Drawing.Color.WhiteSmoke;
             this.toolStrip1.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStrip1.Font = new System.Drawing.Font("宋体", 9f);
             this.toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;

@@ -192,7 +192,7 @@ namespace Selvetix.Finance.WinUI.Stat
             // toolStrip1
             // 
             toolStrip1.AutoSize = false;
-            toolStrip1.BackColor = System.Drawing.Color.Transparent;
+            toolStrip1.BackColor = System.Drawing.Color.WhiteSmoke;
             toolStrip1.Dock = System.Windows.Forms.DockStyle.None;
             toolStrip1.Font = new System.Drawing.Font("宋体", 9F);
             toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
