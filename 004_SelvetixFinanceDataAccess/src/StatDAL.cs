@@ -84,7 +84,7 @@ namespace Selvetix.Finance.DataAccess {
             List<object> ps = new List<object>();
             StringBuilder w = where(ps, startDate, endDate, "all", recType);
             return view("SELECT r.OccuPerID, p.PerOrgName, " + sumIn + " FROM tbRecord r LEFT JOIN tbPerOrg p ON p.PerOrgID=r.OccuPerID" + w + inOut(isIncDebt) +
-                " GROUP BY r.OccuPerID, p.PerOrgName ORDER BY p.sortNO", ps, inOutCols);
+                " GROUP BY r.OccuPerID, p.PerOrgName ORDER BY p.sortNO IS NULL, p.sortNO", ps, inOutCols);
         }
         #endregion
 
