@@ -560,8 +560,9 @@ namespace Selvetix.Finance.WinUI.Account
 
         private void dvUser_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            // A negative index comes from the header and has no account ID.
-            if (e.RowIndex < 0)
+            // A negative index comes from the header and has no account ID. Mono enters a new row
+            // before its values are set, so that row has no account ID yet either.
+            if (e.RowIndex < 0 || dvUser.Rows[e.RowIndex].Cells["colId"].Value == null)
             {
                 return;
             }

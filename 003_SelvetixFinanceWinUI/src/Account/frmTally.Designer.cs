@@ -2433,7 +2433,7 @@ namespace Selvetix.Finance.WinUI.Account {
 
         //保存汇率
         private void saveRate() {
-            if (!panelRate.Visible) { return; }
+            if (!panelRate.Visible || !volidRateSet()) { return; }
             string defMoney = MoneyTypeSys.DefMoney;
             string otherMoneyName = accOther.MoneyName;
             string currMoneyName = accCurr.MoneyName;
