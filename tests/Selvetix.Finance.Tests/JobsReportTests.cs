@@ -12,6 +12,7 @@ using Selvetix.Finance.BusinessFacade;
 using Selvetix.Finance.DataAccess;
 using Selvetix.Finance.WinUI;
 using Selvetix.Finance.WinUI.Framework;
+using Selvetix.Finance.WinUI.Module;
 using Selvetix.Finance.WinUI.Stat;
 using Xunit;
 
@@ -197,7 +198,7 @@ namespace Selvetix.Finance.Tests {
         [Fact]
         public void StatInOutTreeChartsFiltersAndRecordsBehindAFigure() {
             using (Form f = open("frmStatInOut")) {
-                ((Selvetix.Finance.WinUI.Module.IDateSelect)f).selectDateCallBack(march);
+                ((IDateSelect)f).selectDateCallBack(march);
                 TreeGridView g = get<TreeGridView>(f, "dgvUser");
                 Assert.Equal(new[] {
                     new[] { "收入(合计)", "5,000.00", "" }, new[] { "工资(合计)", "5,000.00", "100%" },
@@ -382,7 +383,7 @@ namespace Selvetix.Finance.Tests {
         public void AccStatSumsThePeriodPerAccountAndEditsItsRecords() {
             claims();
             using (Form f = open("frmAccStat")) {
-                ((Selvetix.Finance.WinUI.Module.IDateSelect)f).selectDateCallBack(march);
+                ((IDateSelect)f).selectDateCallBack(march);
                 DataGridView g = get<DataGridView>(f, "dgvUser");
                 Assert.Equal(new[] {
                     new[] { "现金", "", "", "", "" }, new[] { "现金", "人民币", "5,000.00", "430.00", "5,570.00" }, new[] { "美元现金", "美元", "", "", "10.00" },
@@ -411,7 +412,7 @@ namespace Selvetix.Finance.Tests {
             string i = stock();
             acc(new AccInvestSys(), "name", "基金", "ownerID", "1", "moneyName", "人民币", "balance", "0", "num", "0", "beginDate", "2024-01-05");
             using (Form f = open("frmInvBuyList")) {
-                ((Selvetix.Finance.WinUI.Module.IDateSelect)f).selectDateCallBack(march);
+                ((IDateSelect)f).selectDateCallBack(march);
                 pick(f, "tsbtnAcc", "股票");
                 DataGridView g = get<DataGridView>(f, "dgvUser");
                 string d10 = new DateTime(2024, 3, 10).ToString("d"), d20 = new DateTime(2024, 3, 20).ToString("d");
@@ -483,7 +484,7 @@ namespace Selvetix.Finance.Tests {
             foreach (string[] r in reports)
                 using (Form f = Comm.CreatForm("Selvetix.Finance.WinUI." + r[0])) {
                     f.Show();
-                    if (f is Selvetix.Finance.WinUI.Module.IDateSelect) ((Selvetix.Finance.WinUI.Module.IDateSelect)f).selectDateCallBack(march);
+                    if (f is IDateSelect) ((IDateSelect)f).selectDateCallBack(march);
                     string print = Path.Combine(Application.StartupPath, "temp", r[1] + DateTime.Now.ToString("yyyyMMdd") + ".htm");
                     File.Delete(print);
                     try {
@@ -499,6 +500,7 @@ namespace Selvetix.Finance.Tests {
                     string xls = Directory.GetFiles(dir, r[1] + "*.xls").Single();
                     Assert.Contains(r[2], File.ReadAllText(xls));
                 }
+            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -522,7 +524,7 @@ namespace Selvetix.Finance.Tests {
                 s.Show();
                 Control pan = s.Controls.Find("panMain", true)[0];
                 Form f = pan.Controls.OfType<frmAccStat>().Single();
-                ((Selvetix.Finance.WinUI.Module.IDateSelect)f).selectDateCallBack(march);
+                ((IDateSelect)f).selectDateCallBack(march);
                 // 账户统计表中把早餐 30 改为 50，再打开资产负债表
                 call(f, "dgvUser_CellContentClick", get<DataGridView>(f, "dgvUser"), new DataGridViewCellEventArgs(3, 1));
                 DataGridView m = get<DataGridView>(f, "dgvM");
