@@ -263,8 +263,9 @@ namespace Selvetix.Finance.WinUI.Plan
         private RadioButton newRadio(string text, int x, int y)
         {
             RadioButton r = new RadioButton();
-            r.AutoSize = true;
+            // 不用 AutoSize：Mono 下自动宽度过大，会盖住右边的输入框
             r.Location = new Point(x, y);
+            r.Size = new Size(20 + 12 * text.Length, 18);
             r.Text = text;
             r.UseVisualStyleBackColor = true;
             return r;
@@ -342,8 +343,8 @@ namespace Selvetix.Finance.WinUI.Plan
             for (int i = 0; i < 7; i++)
             {
                 this.chkW[i] = new System.Windows.Forms.CheckBox();
-                this.chkW[i].AutoSize = true;
                 this.chkW[i].Location = new System.Drawing.Point(i * 40, 3);
+                this.chkW[i].Size = new System.Drawing.Size(38, 18);
                 this.chkW[i].Name = "chkW" + i.ToString();
                 this.chkW[i].Text = weekName[i];
                 this.chkW[i].UseVisualStyleBackColor = true;
