@@ -426,7 +426,7 @@ namespace Selvetix.Finance.WinUI.Account
             // them. Only bank and fund accounts enable the account number.
             switch (type)
             {
-                case AccountSys.accType.bigAssets://赛车基金
+                case AccountSys.accType.bigAssets://固定资产
                     setLab("帐  号", "购买日期", "所属人", "");
                     setCbxDis(false, false, false);
                     break;

@@ -313,7 +313,7 @@ namespace Selvetix.Finance.WinUI.Plan
         }
 
         /// <summary>
-        /// The category follows the chosen account's type. Debt and reimbursement accounts lock it.
+        /// The category follows the chosen account's type. Debt and fixed-asset accounts lock it.
         /// An insurance account preselects one but leaves the list open to Repay
         /// categories. Other account types leave the category untouched.
         /// </summary>

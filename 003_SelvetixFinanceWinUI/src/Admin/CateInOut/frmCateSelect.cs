@@ -228,7 +228,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             tableUser.Controls.Add(link);
             tableUser.SetColumnSpan(link, 6);   //捆绑标签
 
-            // pid now holds 付款's ID and is the parent of the three child links below.
+            // pid now holds 贷款偿还's ID and is the parent of the three child links below.
             pid = ((int)emCateIDSys.贷款偿还).ToString("D");
             link = getClink(emCateIDSys.贷款偿还.ToString(), new CateIDAndParentID(pid, "0"));
             link.LinkColor = Color.Blue;
