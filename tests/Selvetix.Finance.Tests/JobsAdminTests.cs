@@ -64,7 +64,10 @@ namespace Selvetix.Finance.Tests {
                     } else if (steps.Count > 0) {
                         // 在 Tick 之外做，其中再出现的消息框才能由下次 Tick 处理
                         Action<Form> step = steps.Dequeue();
-                        f.BeginInvoke((MethodInvoker)(() => { step(f); if (f.Visible) f.Close(); }));
+                        f.BeginInvoke((MethodInvoker)(() => {
+                            try { step(f); } catch (Exception ex) { msgs.Add("操作出错 " + ex); }
+                            if (f.Visible && f.DialogResult == DialogResult.None) f.Close();
+                        }));
                     } else {
                         msgs.Add("未料到的窗口 " + f.GetType().Name);
                         f.Close();
@@ -162,6 +165,42 @@ namespace Selvetix.Finance.Tests {
 
         private static void addCate(string name) {
             Assert.True(CateInOutSys.add(new CateInfo("", name, "0", 0, "")).Length > 3);
+        }
+
+        /// <summary>
+        /// 导入/导出页：在文件夹对话框中选 folder 后按 button
+        /// </summary>
+        private void inOut(frmDataInOut p, string button, string folder, params Action<Form>[] then) {
+            get<FolderBrowserDialog>(p, "folderDaSelect").SelectedPath = folder;
+            steps.Enqueue(f => f.DialogResult = DialogResult.OK);
+            foreach (Action<Form> a in then) steps.Enqueue(a);
+            get<Button>(p, button).PerformClick();
+        }
+
+        /// <summary>
+        /// 现金、餐饮、支出 20、一个支出计划，全部导出（含计划），返回导出目录
+        /// </summary>
+        private string exportAll() {
+            string acc = cash("现金");
+            addCate("餐饮");
+            string food = CateInOutSys.getCateAll().Cast<DataRowView>().Single(r => r["cateName"].ToString() == "餐饮")["cateId"].ToString();
+            spend(acc, food);
+            Assert.True(PlanSys.add(new PlanInfo(nv("name", "房租", "type", "31", "freq", "M1.5", "beginDate", "2024-02-05", "doTimes", "3", "money", "100",
+                "accMainId", acc, "cateId", food, "occuPerID", "1", "autoDo", "False", "pRecType", "0", "remark", ""))).Length > 3);
+            string root = Path.Combine(dir, "out");
+            Directory.CreateDirectory(root);
+            using (frmSet s = new frmSet { Tag = "Data.frmDataInOut" }) {
+                frmDataInOut p = page<frmDataInOut>(s);
+                get<RadioButton>(p, "rbtnAll").Checked = true;
+                get<CheckBox>(p, "cbxPlan").Checked = true;
+                inOut(p, "btnOut", root);
+                expectMsg("导出成功");
+            }
+            return Directory.GetDirectories(root).Single();
+        }
+
+        private static string[] names(DataView dv, string col) {
+            return dv.Cast<DataRowView>().Select(r => r[col].ToString()).OrderBy(n => n).ToArray();
         }
 
         private void expectMsg(string text) {
@@ -374,6 +413,66 @@ namespace Selvetix.Finance.Tests {
                 Assert.Equal(before, cateCount());
                 Assert.False(CateInOutSys.isHaveCateByName("备份后"));
             }
+        }
+        [Fact]
+        public void ExportAllOrAfterATimeThenImportMergesByNameIntoAnotherCopy() {
+            string outDir = exportAll();
+            Assert.StartsWith("财务导出", Path.GetFileName(outDir));
+            Assert.Equal(new[] { "Account.csv", "CateType.csv", "Del.csv", "MoneyType.csv", "PerOrg.csv", "Plan.csv", "Record.csv", "count.txt" },
+                Directory.GetFiles(outDir).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray());
+            Assert.True(Config.LastOutTime > DateTime.Now.AddMinutes(-1));
+            // 此时之后的记录：导出后没有新记录
+            using (frmSet s = new frmSet { Tag = "Data.frmDataInOut" }) {
+                frmDataInOut p = page<frmDataInOut>(s);
+                Assert.True(get<RadioButton>(p, "rbtnTime").Checked);
+                get<DateTimePicker>(p, "dtpOutTime").Value = DateTime.Now.AddMinutes(1);
+                string root = Path.Combine(dir, "out2");
+                Directory.CreateDirectory(root);
+                inOut(p, "btnOut", root);
+                expectMsg("导出成功");
+                Assert.Equal(1, File.ReadAllLines(Path.Combine(Directory.GetDirectories(root).Single(), "Record.csv")).Length);
+            }
+            // 另一份程序：已有同名的分类“餐饮”
+            newDb();
+            addCate("餐饮");
+            using (frmSet s = new frmSet { Tag = "Data.frmDataInOut" }) {
+                frmDataInOut p = page<frmDataInOut>(s);
+                inOut(p, "btnIn", outDir);
+                expectMsg("导入成功");
+                Assert.StartsWith("导入前的数据备份", get<Label>(p, "lblBakPath").Text);
+            }
+            Assert.Equal(new[] { "餐饮" }, names(CateInOutSys.getCateAll(), "cateName").Where(n => n == "餐饮").ToArray());
+            string acc = AccountSys.getIDByName("现金");
+            Assert.Equal(80m, AccountSys.getByID(acc).Balance);
+            Assert.Equal(new[] { "房租" }, names(PlanSys.getPlanByType("all"), "PlanName"));
+        }
+
+        [Fact]
+        public void ImportStopsAtFreeEditionLimitAndBrokenExportRestoresTheBackup() {
+            string outDir = exportAll(), msg;
+            // 普及版最多 5 个账户：导入第 6 个时打开注册，并恢复导入前的数据
+            newDb();
+            for (int i = 1; i <= 5; i++) cash("现金" + i);
+            Assert.Equal(11, Config.chk(out msg));
+            string reg = null;
+            using (frmSet s = new frmSet { Tag = "Data.frmDataInOut" }) {
+                frmDataInOut p = page<frmDataInOut>(s);
+                inOut(p, "btnIn", outDir, f => reg = get<Label>(f, "lblTMsg").Text);
+                Assert.Equal("导入失败！账户已超过普及版限制(5个)。请注册", reg);
+                Assert.Contains("已使用备份将数据恢复到导入前状态", get<Label>(p, "lblInMsg").Text);
+            }
+            AccountSys.reSetAccAll();
+            Assert.Equal(5, AccountSys.getAccAll().Count);
+            Assert.Null(AccountSys.getIDByName("现金"));
+            // 损坏的导出文件：最后一条记录的分类不存在
+            newDb();
+            File.AppendAllText(Path.Combine(outDir, "Record.csv"), "'r9','a9','999','999','',0,0,,,0,'2024-03-01','1','',0,1,'r','2024-03-01','2024-03-01',0\r\n");
+            using (frmSet s = new frmSet { Tag = "Data.frmDataInOut" }) {
+                inOut(page<frmDataInOut>(s), "btnIn", outDir);
+                expectMsg("导人失败");
+            }
+            AccountSys.reSetAccAll();
+            Assert.Equal(0, AccountSys.getAccAll().Count);
         }
     }
 }
