@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
-using System.IO;
 using System.Linq;
 using Selvetix.Finance.BusinessFacade;
 using Selvetix.Finance.DataAccess;
 using Xunit;
+using static Selvetix.Finance.Tests.TestUtil;
 
 namespace Selvetix.Finance.Tests {
     /// <summary>
@@ -13,17 +13,7 @@ namespace Selvetix.Finance.Tests {
     /// </summary>
     public class DalAccountRecordTests {
         public DalAccountRecordTests() {
-            DAHelper.DbFile = Path.Combine(Path.GetTempPath(), "dala-" + Guid.NewGuid().ToString("N"), "finbase.dbk");
-            AccountSys.reSetAccAll();
-            CateInOutSys.setCateAll();
-            PerOrgSys.setOrgPerAll();
-            MoneyTypeSys.setMoneyAll();
-        }
-
-        private static NameValueCollection nv(params string[] kv) {
-            NameValueCollection v = new NameValueCollection();
-            for (int i = 0; i < kv.Length; i += 2) v.Add(kv[i], kv[i + 1]);
-            return v;
+            newDb("dala");
         }
 
         private static string ok(string id, string msg) {

@@ -1,12 +1,11 @@
 using System;
-using System.Collections.Specialized;
 using System.Data;
-using System.IO;
 using System.Linq;
 using Mono.Data.Sqlite;
 using Selvetix.Finance.BusinessFacade;
 using Selvetix.Finance.DataAccess;
 using Xunit;
+using static Selvetix.Finance.Tests.TestUtil;
 
 namespace Selvetix.Finance.Tests {
     /// <summary>
@@ -14,17 +13,7 @@ namespace Selvetix.Finance.Tests {
     /// </summary>
     public class DalAdminTests {
         public DalAdminTests() {
-            DAHelper.DbFile = Path.Combine(Path.GetTempPath(), "dalc-" + Guid.NewGuid().ToString("N"), "finbase.dbk");
-            AccountSys.reSetAccAll();
-            CateInOutSys.setCateAll();
-            PerOrgSys.setOrgPerAll();
-            MoneyTypeSys.setMoneyAll();
-        }
-
-        private static NameValueCollection nv(params string[] kv) {
-            NameValueCollection v = new NameValueCollection();
-            for (int i = 0; i < kv.Length; i += 2) v.Add(kv[i], kv[i + 1]);
-            return v;
+            newDb("dalc");
         }
 
         private static string cash(string name, string owner, string money = "人民币") {

@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Specialized;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Selvetix.Finance.BusinessFacade;
-using Selvetix.Finance.DataAccess;
 using Selvetix.Finance.WinUI;
 using Selvetix.Finance.WinUI.Stat;
 using Xunit;
+using static Selvetix.Finance.Tests.TestUtil;
 
 namespace Selvetix.Finance.Tests {
     /// <summary>
@@ -19,11 +18,7 @@ namespace Selvetix.Finance.Tests {
         private string a, b;
 
         public ReportTests1() {
-            DAHelper.DbFile = Path.Combine(Path.GetTempPath(), "rep1-" + Guid.NewGuid().ToString("N"), "finbase.dbk");
-            AccountSys.reSetAccAll();
-            CateInOutSys.setCateAll();
-            PerOrgSys.setOrgPerAll();
-            MoneyTypeSys.setMoneyAll();
+            newDb("rep1");
             // 报表写状态栏和进度条：只给主窗口这两个控件
             if (Program.mainFrm == null) {
                 frmMain m = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
@@ -45,12 +40,6 @@ namespace Selvetix.Finance.Tests {
             Assert.True(d.Length > 3, msg);
             tally(TallySys.debtAdd, "debtAccID", d, "inAccID", a, "dept", "900", "debtMoneyName", "人民币", "in", "900", "inMoneyName", "人民币",
                 "occuPerId", "1", "recType", "0");
-        }
-
-        private static NameValueCollection nv(params string[] kv) {
-            NameValueCollection v = new NameValueCollection();
-            for (int i = 0; i < kv.Length; i += 2) v.Add(kv[i], kv[i + 1]);
-            return v;
         }
 
         private static string cash(string name, string balance) {
