@@ -1,68 +1,226 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Threading;
 using System.Windows.Forms;
 using Selvetix.Finance.BusinessFacade;
 using Selvetix.Finance.DataAccess;
 using Selvetix.Finance.WinUI;
-using Selvetix.Finance.WinUI.Plan;
+using Selvetix.Finance.WinUI.Account;
+using Selvetix.Finance.WinUI.Admin.CateInOut;
+using Selvetix.Finance.WinUI.Framework;
+using Selvetix.Finance.WinUI.Module;
 using Selvetix.Finance.WinUI.Note;
+using Selvetix.Finance.WinUI.Plan;
+using Selvetix.WinControl;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Selvetix.Finance.Tests {
     /// <summary>
-    /// 预算、计划与提醒、记事：经程序自己的窗体（新数据库）
+    /// 计划与提醒、预算、记事：按用户的操作设控件、点按钮（鼠标点击发窗口消息），再看窗体和业务层的结果（每个测试一个新数据库）
     /// </summary>
-    public class JobsPlanBudgetNoteTests {
-        private readonly ITestOutputHelper o;
+    public class JobsPlanBudgetNoteTests : IDisposable {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "job7-" + Guid.NewGuid().ToString("N"));
+        private readonly string configFile = Config.FilePath;
+        private readonly frmMain mainFrm = Program.mainFrm;
+        /// <summary>
+        /// 出现过的消息框、对话框的文字
+        /// </summary>
+        private readonly List<string> msgs = new List<string>();
+        /// <summary>
+        /// 依次交给出现的模态对话框去做的操作
+        /// </summary>
+        private readonly Queue<Action<Form>> steps = new Queue<Action<Form>>();
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly string today = DateTime.Today.ToShortDateString();
 
-        public JobsPlanBudgetNoteTests(ITestOutputHelper o) {
-            this.o = o;
-            DAHelper.DbFile = Path.Combine(Path.GetTempPath(), "job7-" + Guid.NewGuid().ToString("N"), "finbase.dbk");
+        public JobsPlanBudgetNoteTests() {
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.xml"), Path.Combine(dir, "Config.xml"));
+            Config.FilePath = Path.Combine(dir, "Config.xml");
+            Config.UserName = "初始用户";
+            DAHelper.DbFile = Path.Combine(dir, "finbase.dbk");
             AccountSys.reSetAccAll();
             CateInOutSys.setCateAll();
             PerOrgSys.setOrgPerAll();
             MoneyTypeSys.setMoneyAll();
-            if (Program.mainFrm == null) {
-                frmMain m = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
-                GC.SuppressFinalize(m);
-                m.lblTopMsg = new Label();
-                m.pbarMain = new ProgressBar();
-                Program.mainFrm = m;
-            }
+            frmMain m = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
+            GC.SuppressFinalize(m);
+            m.lblTopMsg = new Label();
+            m.pbarMain = new ProgressBar();
+            Program.mainFrm = m;
+            string s;
+            Config.chk(out s);
+            // 模态窗口出现时：确认框答“确定”，消息框记下文字后关闭，其它窗口做下一步操作（在计时器事件之外做，其中可再弹出模态窗口）
+            timer.Tick += (o, e) => {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToArray()) {
+                    if (f is frmMessage) {
+                        f.DialogResult = DialogResult.OK;
+                    } else if (f.GetType().Name == "MessageBoxForm") {
+                        msgs.Add((string)get<object>(f, "msgbox_text"));
+                        f.Close();
+                    } else {
+                        msgs.Add(f.Text);
+                        Action<Form> step = steps.Count > 0 ? steps.Dequeue() : null;
+                        f.BeginInvoke(new MethodInvoker(() => {
+                            if (step != null) step(f);
+                            if (f.Visible) f.Close();
+                        }));
+                    }
+                }
+            };
+            timer.Start();
         }
 
-        private static T get<T>(object f, string name) {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        public void Dispose() {
+            timer.Dispose();
+            Config.FilePath = configFile;
+            Program.mainFrm = mainFrm;
+        }
+
+        private static T get<T>(object o, string name) {
+            for (Type t = o.GetType(); t != null; t = t.BaseType) {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        private static NameValueCollection nv(params string[] kv) {
+            NameValueCollection v = new NameValueCollection();
+            for (int i = 0; i < kv.Length; i += 2) v.Add(kv[i], kv[i + 1]);
+            return v;
+        }
+
+        private static string cash(string name, string balance) {
+            string msg;
+            string id = new AccMoneySys().create(nv("name", name, "ownerID", "1", "moneyName", "人民币", "balance", balance, "beginDate", "2024-01-01"), null, out msg);
+            Assert.True(id.Length > 3, msg);
+            return id;
         }
 
         /// <summary>
-        /// 向控件发一次鼠标左键按下、抬起（客户区 5,5），如用户点击
+        /// 等后台线程和界面消息做完
         /// </summary>
-        private static void mouseClick(Control c) {
+        private static void settle(Func<bool> until = null) {
+            for (int i = 0; i < 100 && (i < 10 || (until != null && !until())); i++) { Application.DoEvents(); Thread.Sleep(30); }
+        }
+
+        /// <summary>
+        /// 鼠标在控件的一点按下、抬起（如用户点击）
+        /// </summary>
+        private static void mouseClick(Control c, int x = 5, int y = 5) {
             MethodInfo wp = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (int msg in new[] { 0x201, 0x202 }) {
-                Message m = Message.Create(c.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)((5 << 16) | 5));
-                wp.Invoke(c, new object[] { m });
+                wp.Invoke(c, new object[] { Message.Create(c.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)((y << 16) | x)) });
+            }
+            settle();
+        }
+
+        private static void clickCell(DataGridView g, int row, int col = 0) {
+            System.Drawing.Rectangle r = g.GetCellDisplayRectangle(col, row, false);
+            mouseClick(g, r.X + r.Width / 2, r.Y + r.Height / 2);
+        }
+
+        private static string[] col(DataGridView g, int c) {
+            return g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c].FormattedValue.ToString()).ToArray();
+        }
+
+        /// <summary>
+        /// 在计划管理中点 添 加 ▸ 计划类型，在添加窗口中选账户（和分类）、填金额，点 保 存
+        /// </summary>
+        private void addPlan(frmPlanAdmin admin, string type, string name, string money, string cate = null) {
+            steps.Enqueue(f => {
+                get<TextBox>(f, "txtName").Text = name;
+                get<UcAccSelectCombox>(f, "cbxAccMain").reSetAcc("现金", AccountSys.accType.all);
+                if (cate != null) get<UcCateSelectCombox>(f, "cbxCate").bindCateAfterAdd(cate, new CateIDAndParentID("-100", "0"));
+                get<CalcEdit>(f, "ctxtMoney").NumText = money;
+                get<DateTimePicker>(f, "dtpDateStart").Value = DateTime.Today;
+                get<Button>(f, "btnOK").PerformClick();
+            });
+            get<ToolStripDropDownButton>(admin, "tsbtnAdd").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == type).PerformClick();
+            settle();
+        }
+
+        /// <summary>
+        /// 计划：管理中添加支出计划和余额低于提醒；记账打开时生成到期任务，点提醒删除（跳过），点支出计划执行（记一笔）；
+        /// 管理中点计划看详细，修改并重新开始，停止、启动，删除
+        /// </summary>
+        [Fact]
+        public void PlansAreAddedListedInTallyExecutedSkippedEditedStoppedAndDeleted() {
+            string c = cash("现金", "100");
+            using (frmPlanAdmin admin = new frmPlanAdmin()) {
+                admin.Show();
+                addPlan(admin, "支出计划", "房租", "30", "其它支出");
+                addPlan(admin, "账户余额低于提醒", "余额低", "500");
+                Assert.Equal(new[] { "房租", "余额低" }, col(get<DataGridView>(admin, "dgvUser"), 0));
+                Assert.Equal(new[] { "添加支出计划", "添加账户余额低于提醒" }, msgs);
+                msgs.Clear();
+            }
+            using (frmTally t = new frmTally()) {
+                t.Show();
+                DataGridView g = get<DataGridView>(t, "dgvPlan");
+                settle(() => g.Rows.Count == 2);
+                Assert.Equal(new[] { ".房租", ".余额低" }, col(g, 0));
+                steps.Enqueue(f => get<Button>(f, "btnDel").PerformClick());
+                clickCell(g, 1);
+                steps.Enqueue(f => get<Button>(f, "btnDo").PerformClick());
+                clickCell(g, 0);
+                Assert.Equal(new[] { "账户余额低于提醒", "支出计划" }, msgs);
+                Assert.Equal(0, g.Rows.Count);
+            }
+            Assert.Equal(70m, AccountSys.getByID(c).Balance);
+            Assert.Equal("执行计划：房租", TallySys.getRecByAccID(c, DateTime.MinValue, DateTime.MaxValue, "all").Cast<DataRowView>().Last()["remark"]);
+            using (frmPlanAdmin admin = new frmPlanAdmin()) {
+                admin.Show();
+                settle();
+                DataGridView g = get<DataGridView>(admin, "dgvUser");
+                clickCell(g, 1);
+                clickCell(g, 0);
+                Assert.StartsWith("计划名称：房租", get<Label>(admin, "lblPlanMsg").Text);
+                Assert.Equal(new[] { "已执行" }, col(get<DataGridView>(admin, "dgvItem"), 2));
+                steps.Enqueue(f => {
+                    get<CalcEdit>(f, "ctxtMoney").NumText = "35";
+                    get<CheckBox>(f, "cbxReDo").Checked = true;
+                    get<Button>(f, "btnOK").PerformClick();
+                });
+                get<ToolStripButton>(admin, "tsbtnEdit").PerformClick();
+                string id = g.SelectedRows[0].Cells["colId"].Value.ToString();
+                PlanInfo p = PlanSys.getByID(id);
+                Assert.Equal(35m, p.Money);
+                Assert.Equal(0, p.DoSum);
+                Assert.Equal(0, PlanSys.getPlanItemByPlan(id).Count);
+                // 停止后列表按状态重排，停止的计划在后；再点它，按钮成了 启动
+                ToolStripButton redo = get<ToolStripButton>(admin, "tbtnReDo");
+                redo.PerformClick();
+                Assert.Equal(new[] { "执行中", "停止" }, col(g, 2));
+                clickCell(g, 1);
+                Assert.Equal("启动", redo.Text);
+                redo.PerformClick();
+                Assert.Equal(new[] { "执行中", "执行中" }, col(g, 2));
+                Assert.Equal(id, g.SelectedRows[0].Cells["colId"].Value);
+                get<ToolStripButton>(admin, "tsBtnDel").PerformClick();
+                Assert.Equal(new[] { "余额低" }, col(g, 0));
+                Assert.Null(PlanSys.getByID(id));
             }
         }
 
         [Fact]
         public void PickingACategoryClosesThePopupAndKeepsTheProgramRunning() {
             using (Form host = new Form()) {
-                Selvetix.Finance.WinUI.Admin.CateInOut.UcCateSelectCombox cbx = new Selvetix.Finance.WinUI.Admin.CateInOut.UcCateSelectCombox();
+                UcCateSelectCombox cbx = new UcCateSelectCombox();
                 cbx.CateType = CateInOutSys.emCateType.Out;
                 host.Controls.Add(cbx);
                 host.Show();
                 cbx.showCateSelect();
                 Form pop = Application.OpenForms.Cast<Form>().Last();
-                Control link = get<TableLayoutPanel>(pop, "tableUser").Controls.Cast<Control>().First(c => c.Text == "其它支出");
-                mouseClick(link);
-                Application.DoEvents();
+                mouseClick(get<TableLayoutPanel>(pop, "tableUser").Controls.Cast<Control>().First(c => c.Text == "其它支出"));
                 Assert.True(pop.IsDisposed);
                 Assert.Equal(((int)CateInOutSys.emCateIDSys.其它支出).ToString(), cbx.CateID);
             }

@@ -400,7 +400,7 @@ namespace Selvetix.Finance.WinUI.Plan
             this.dgvUser.Name = "dgvUser";
             this.dgvUser.RowHeadersVisible = false;
             this.dgvUser.RowHeadersWidth = 18;
-            this.dgvUser.RowTemplate.Height = 18;
+            this.dgvUser.RowTemplate.Height = 20;
             this.dgvUser.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvUser.ShowCellToolTips = false;
             this.dgvUser.Size = new System.Drawing.Size(759, 252);
@@ -484,7 +484,7 @@ namespace Selvetix.Finance.WinUI.Plan
             this.dgvStat.Name = "dgvStat";
             this.dgvStat.ReadOnly = true;
             this.dgvStat.RowHeadersVisible = false;
-            this.dgvStat.RowTemplate.Height = 18;
+            this.dgvStat.RowTemplate.Height = 20;
             this.dgvStat.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvStat.Size = new System.Drawing.Size(494, 126);
             this.dgvStat.TabIndex = 3;

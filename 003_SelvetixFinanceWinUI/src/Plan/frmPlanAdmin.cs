@@ -241,7 +241,8 @@ namespace Selvetix.Finance.WinUI.Plan
         #region 详细
         /// <summary>
         /// Header rows are skipped. A row must be selected because the detail methods read
-        /// SelectedRows[0].
+        /// SelectedRows[0]; the entered row is made the selection, since RowEnter can come before
+        /// the click selects it (Mono).
         /// </summary>
         private void dgvUser_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
@@ -249,6 +250,8 @@ namespace Selvetix.Finance.WinUI.Plan
                 return;
             if (dgvUser.SelectedRows.Count < 1)
                 return;
+            dgvUser.ClearSelection();
+            dgvUser.Rows[e.RowIndex].Selected = true;
             string s = dgvUser.SelectedRows[0].Cells["colFlag"].Value.ToString();
             // This uses the same status text as getNameByFlag. The menu and button offer "启动" for
             // a stopped plan and "停止" for a running one.
@@ -782,7 +785,7 @@ namespace Selvetix.Finance.WinUI.Plan
             this.dgvUser.Name = "dgvUser";
             this.dgvUser.ReadOnly = true;
             this.dgvUser.RowHeadersVisible = false;
-            this.dgvUser.RowTemplate.Height = 18;
+            this.dgvUser.RowTemplate.Height = 20;
             this.dgvUser.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvUser.Size = new Size(575, 307);
             this.dgvUser.TabIndex = 0;
@@ -984,7 +987,7 @@ namespace Selvetix.Finance.WinUI.Plan
             this.dgvItem.Margin = new Padding(0);
             this.dgvItem.Name = "dgvItem";
             this.dgvItem.RowHeadersVisible = false;
-            this.dgvItem.RowTemplate.Height = 18;
+            this.dgvItem.RowTemplate.Height = 20;
             this.dgvItem.ScrollBars = ScrollBars.Vertical;
             this.dgvItem.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvItem.Size = new Size(172, 103);
