@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Selvetix.WinControl
@@ -24,6 +25,30 @@ namespace Selvetix.WinControl
         {
             get { return this.imeDef; }
             set { this.imeDef = value; }
+        }
+
+        /// <summary>
+        /// 带格式的内容。Mono 把非 ASCII 字符写成 \'+整个字符码（如 \'4E70），读回成乱码；按 Text 中的字符依次改写为 \uN?
+        /// </summary>
+        public new string Rtf
+        {
+            get
+            {
+                string rtf = base.Rtf;
+                StringBuilder sb = new StringBuilder(rtf.Length);
+                int p = 0;
+                foreach (char c in this.Text)
+                {
+                    if (c < 0x80) continue;
+                    string esc = "\\'" + ((int)c).ToString("X2");
+                    int i = rtf.IndexOf(esc, p, StringComparison.Ordinal);
+                    if (i < 0) return rtf;    //不是这种写法，原样返回
+                    sb.Append(rtf, p, i - p).Append("\\u").Append((short)c).Append('?');
+                    p = i + esc.Length;
+                }
+                return sb.Append(rtf, p, rtf.Length - p).ToString();
+            }
+            set { base.Rtf = value; }
         }
 
         /// <summary>

@@ -211,6 +211,68 @@ namespace Selvetix.Finance.Tests {
             }
         }
 
+        private static void key(Control c, Keys k) {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(k) });
+            settle();
+        }
+
+        /// <summary>
+        /// 记事：写当天记事、勾提醒、保存；按月和搜索词找到它；在单独窗口中查找替换后保存；提醒点 知道了；点删除图标删掉
+        /// </summary>
+        [Fact]
+        public void NotesAreWrittenFoundEditedAcknowledgedAndDeleted() {
+            using (frmNote f = new frmNote()) {
+                f.Show();
+                settle();
+                get<RichTextBoxMy>(f, "rtxtMain").Text = "买牛奶，交房租";
+                get<CheckBox>(f, "chkAwoke").Checked = true;
+                get<ToolStripButton>(f, "tsbtbSave").PerformClick();
+                Assert.Equal("添加成功", get<Label>(f, "lblMsg").Text);
+                TreeView tv = get<TreeView>(f, "tvDate");
+                Assert.Equal(DateTime.Today.ToString("yyyy年MM月(1)"), tv.Nodes[0].Text);
+                DataGridView g = get<DataGridView>(f, "dvUser");
+                tv.SelectedNode = tv.Nodes[0];
+                Assert.Equal(new[] { "买牛奶，交房租" }, col(g, 1));
+                // 搜索框在 Mono 下曾宽为 0，用户无处输入
+                ToolStripTextBox q = get<ToolStripTextBox>(f, "tsTxtSearch");
+                Assert.True(q.Width >= 100, q.Width.ToString());
+                q.Text = "房租";
+                get<ToolStripButton>(f, "tsbtnSearch").PerformClick();
+                Assert.Equal(new[] { DateTime.Today.ToString("yyyy-MM-dd") }, col(g, 0));
+
+                clickCell(g, 0, 1);
+                get<ToolStripMenuItem>(f, "修改ToolStripMenuItem").PerformClick();
+                frmNoteEdit e = Application.OpenForms.OfType<frmNoteEdit>().Single();
+                RichTextBoxMy er = get<RichTextBoxMy>(e, "rtxtMain");
+                key(er, Keys.Control | Keys.F);
+                Form s = Application.OpenForms.OfType<frmSearch>().Single();
+                get<ToolStripButton>(s, "tsbtnRe").PerformClick();
+                get<TextBox>(s, "txtSearch").Text = "房租";
+                get<TextBox>(s, "txtReplace").Text = "水电";
+                get<Button>(s, "btnReplaceAll").PerformClick();
+                Assert.Equal("共替换 1 处", get<Label>(s, "lblMsg").Text);
+                s.Close();
+                key(er, Keys.Control | Keys.S);
+                e.Close();
+                // Mono 读回 RTF 时在末尾多一个换行
+                Assert.Equal("买牛奶，交水电", col(g, 1).Single().TrimEnd());
+                Assert.Equal("买牛奶，交水电", NoteSys.getNoteByDate(DateTime.Today)["noteText"].ToString().TrimEnd());
+
+                // 记账列出当天要提醒的记事，点开后 知道了
+                Assert.Equal(1, NoteSys.getAwokeByDate(DateTime.Now).Count);
+                using (frmPlanDo d = new frmPlanDo(DateTime.Today)) {
+                    d.Show();
+                    get<Button>(d, "btnDo").PerformClick();
+                }
+                Assert.Equal(0, NoteSys.getAwokeByDate(DateTime.Now).Count);
+
+                clickCell(g, 0, 3);
+                Assert.Equal(0, g.Rows.Count);
+                Assert.Null(NoteSys.getNoteByDate(DateTime.Today));
+                Assert.Equal(0, tv.Nodes.Count);
+            }
+        }
+
         [Fact]
         public void PickingACategoryClosesThePopupAndKeepsTheProgramRunning() {
             using (Form host = new Form()) {

@@ -1079,6 +1079,7 @@ namespace Selvetix.Finance.WinUI.Note {
             this.tsTxtSearch.Margin = new Padding(1, 0, 1, 3);
             this.tsTxtSearch.Name = "tsTxtSearch";
             this.tsTxtSearch.Size = new Size(130, 22);
+            this.tsTxtSearch.TextBox.MinimumSize = new Size(130, 0);//Mono 按文本算宽度，空框宽为 0
             this.tsTxtSearch.ToolTipText = "搜索已有记事内容";
             this.tsTxtSearch.KeyPress += new KeyPressEventHandler(this.toolStripTextBox1_KeyPress);
             // 
