@@ -35,7 +35,10 @@ namespace Selvetix.Finance.Tests {
         /// </summary>
         private readonly Queue<Action<Form>> steps = new Queue<Action<Form>>();
         private readonly HashSet<Form> seen = new HashSet<Form>();
-        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        /// <summary>
+        /// 两个定时器：一个在对话框的操作中（Mono 的定时器不重入）时，另一个处理其中弹出的消息框
+        /// </summary>
+        private readonly System.Windows.Forms.Timer[] timers = { new System.Windows.Forms.Timer { Interval = 50 }, new System.Windows.Forms.Timer { Interval = 70 } };
 
         public JobsBookkeepingTests() {
             Directory.CreateDirectory(dir);
@@ -55,7 +58,7 @@ namespace Selvetix.Finance.Tests {
             string s;
             Config.chk(out s);
             // 模态窗口出现时：消息框记下文字后关闭，确认框答“确定”，其它窗口做下一步操作
-            timer.Tick += (s, e) => {
+            EventHandler tick = (s, e) => {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToArray()) {
                     if (f is frmMessage) {
                         msgs.Add(get<Label>(f, "lblMsg").Text);
@@ -64,7 +67,7 @@ namespace Selvetix.Finance.Tests {
                         msgs.Add((string)get<object>(f, "msgbox_text"));
                         f.Close();
                     } else if (steps.Count > 0) {
-                        steps.Dequeue()(f);
+                        try { steps.Dequeue()(f); } catch (Exception x) { msgs.Add(x.ToString()); }
                         if (f.Visible) f.Close();
                     } else {
                         msgs.Add("未料到的窗口 " + f.GetType().Name);
@@ -72,11 +75,11 @@ namespace Selvetix.Finance.Tests {
                     }
                 }
             };
-            timer.Start();
+            foreach (System.Windows.Forms.Timer t in timers) { t.Tick += tick; t.Start(); }
         }
 
         public void Dispose() {
-            timer.Dispose();
+            foreach (System.Windows.Forms.Timer t in timers) t.Dispose();
             Config.FilePath = configFile;
             Program.mainFrm = mainFrm;
         }
@@ -410,6 +413,135 @@ namespace Selvetix.Finance.Tests {
             TreeView tv = get<TreeView>(f, "tvAcc");
             tv.SelectedNode = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "投资");
             Assert.Equal(new[] { "股票" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colName"].Value.ToString()));
+            f.Close();
+        }
+
+        /// <summary>
+        /// 在打开“添加账户”的地方新建各类账户（从现金转款 100），存款带提醒，债权、债务带收款、还款计划；新账户在打开处选中
+        /// </summary>
+        [Theory]
+        [InlineData("账户管理", "money", -100)]
+        [InlineData("账户选择", "deposit", -100)]
+        [InlineData("记账", "claims", -100)]
+        [InlineData("记账", "debt", 100)]
+        [InlineData("记账", "bigAssets", -100)]
+        [InlineData("记账", "invest", -100)]
+        [InlineData("记账", "insure", -100)]
+        public void CreateEachAccountTypeWhereTheProgramOffersIt(string from, string type, int cashChange) {
+            PerOrgSys.add(new PerOrgInfo("", "张三", 51, ""));
+            string c = cash("现金", "1000");
+            steps.Enqueue(w => {
+                if (from == "账户管理") ((RadioButton)get<Panel>(w, "panelAccType").Controls.Cast<Control>().Single(r => (r.Tag ?? "").ToString() == type)).Checked = true;
+                UserControl uc = (UserControl)get<Panel>(w, "panelMain").Controls[0];
+                get<TextBox>(uc, "txtName").Text = "新账户";
+                get<CalcEdit>(uc, "txtBalance").NumText = "100";
+                get<UcAccSelectCombox>(uc, "cbxTransferAcc").setCbxAcc("现金");
+                if (type == "bigAssets") get<CalcEdit>(uc, "cTxtTotal").NumText = "9000";
+                if (type == "invest") get<NumericUpDown>(uc, "nudSum").Value = 10;
+                if (type == "claims" || type == "debt") get<Selvetix.Finance.WinUI.Admin.PerOrg.UcOtherPerCombox>(uc, "cbxOtherPer").SelectedName = "张三";
+                if (type == "deposit" || type == "claims" || type == "debt") {
+                    get<CheckBox>(uc, "chkPlan").Checked = true;
+                    Form plan = get<Form>(uc, "frmPlan");
+                    if (type == "deposit") {
+                        get<TextBox>(plan, "txtTitle").Text = "定期到期";
+                    } else {
+                        get<CalcEdit>(plan, "ctxtMoney").NumText = "50";
+                        get<UcAccSelectCombox>(plan, "cbxAcc").setCbxAcc("现金");
+                    }
+                }
+                get<Button>(w, "btnAdd").PerformClick();
+            });
+            Form owner;
+            if (from == "账户管理") {
+                owner = new frmAdmin();
+                owner.Show();
+                call(owner, "tbtnAdd_Click", null, null);
+                Assert.Equal("新账户", get<DataGridView>(owner, "dvUser").SelectedCells[0].Value);
+            } else if (from == "账户选择") {
+                owner = new frmTally();
+                owner.Show();
+                UcAccSelectCombox cbx = get<UcAccSelectCombox>(owner, "cbxAccCurr");
+                frmAccountSelect sel = new frmAccountSelect(cbx, "moneyAndDeposit");
+                sel.Show();
+                call(sel, "lbtnAdd_Click", null, null);
+                Assert.Equal("新账户", cbx.AccountName);
+            } else {
+                owner = new frmTally();
+                owner.Show();
+                string item = new Dictionary<string, string> { { "claims", "新建债权-借出" }, { "debt", "新建债务-借入" }, { "bigAssets", "购入固定资产" },
+                    { "invest", "新建投资账户" }, { "insure", "购入保险" } }[type];
+                get<ContextMenuStrip>(owner, "cmStripTallyType").Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+                Assert.Equal("支  出", get<ToolStripDropDownButton>(owner, "tdBtnTallyType").Text);
+            }
+            Assert.Equal(new[] { "添加成功！" }, msgs);
+            AccountInfo a = AccountSys.getByID(AccountSys.getIDByName("新账户"));
+            Assert.Equal(new object[] { type, 100m }, new object[] { ((AccountSys.accType)a.Type).ToString(), a.Balance });
+            Assert.Equal(1000m + cashChange, bal(c));
+            Assert.Equal(type == "deposit" || type == "claims" || type == "debt" ? 1 : 0, PlanSys.getPlanByType("all").Count);
+            owner.Close();
+        }
+
+        [Fact]
+        public void EditDetailsFromTheGrid() {
+            string c, w, i;
+            frmAdmin f = admin(out c, out w, out i);
+            select(f, "钱包", "dvUser");
+            steps.Enqueue(d => { get<TextBox>(d, "txtName").Text = "零钱"; get<TextBox>(d, "txtRemark").Text = "口袋里"; get<Button>(d, "btnEdit").PerformClick(); });
+            call(f, "tbtnEdit_Click", null, null);
+            Assert.Equal("修改账户成功", get<Label>(f, "lblMsg").Text);
+            Assert.Equal(new[] { "零钱", "口袋里" }, new[] { AccountSys.getByID(w).Name, AccountSys.getByID(w).Remark });
+            Assert.Equal("说明: 口袋里", get<Label>(f, "lblAcc8").Text);
+            Assert.Contains("零钱 现金 人民币 0.00", rows(f, "dvUser"));
+            f.Close();
+        }
+
+        [Fact]
+        public void GridAdjustsClosesAndDeletesAccounts() {
+            string c, w, i, msg;
+            frmAdmin f = admin(out c, out w, out i);
+            string e = new AccMoneySys().create(nv("name", "空户", "ownerID", "1", "moneyName", "人民币", "balance", "0", "beginDate", "2024-01-01"), null, out msg);
+            call(f, "刷新ToolStripMenuItem_Click", null, null);
+            select(f, "钱包", "dvUser");
+            steps.Enqueue(d => { get<CalcEdit>(d, "txtBalance").NumText = "50"; get<Button>(d, "btnOK").PerformClick(); });
+            call(f, "stbtnBalnace_Click", null, null);
+            Assert.Equal("调整余额成功", get<Label>(f, "lblMsg").Text);
+            Assert.Contains("钱包 现金 人民币 50.00", rows(f, "dvUser"));
+            select(f, "钱包", "dvUser");
+            steps.Enqueue(d => get<Button>(d, "btnOK").PerformClick());
+            call(f, "tBtnEditFlag_Click", null, null);
+            Assert.Equal("注销账户成功", get<Label>(f, "lblMsg").Text);
+            Assert.Equal((byte)AccountSys.accFlag.已注销, AccountSys.getByID(w).AccFlag);
+            Assert.DoesNotContain(rows(f, "dvUser"), r => r.StartsWith("钱包"));
+            select(f, "现金", "dvUser");
+            steps.Enqueue(d => Assert.False(get<Button>(d, "btnOK").Enabled));
+            call(f, "tbtnDel_Click", null, null);
+            Assert.NotNull(AccountSys.getByID(c));
+            select(f, "空户", "dvUser");
+            steps.Enqueue(d => get<Button>(d, "btnOK").PerformClick());
+            call(f, "tbtnDel_Click", null, null);
+            Assert.Equal("删除账户成功", get<Label>(f, "lblMsg").Text);
+            Assert.Null(AccountSys.getByID(e));
+            Assert.DoesNotContain(rows(f, "dvUser"), r => r.StartsWith("空户"));
+            f.Close();
+        }
+
+        [Fact]
+        public void MergeMovesTheRecordsIntoTheOtherAccount() {
+            string c, w, i;
+            frmAdmin f = admin(out c, out w, out i);
+            string msg;
+            Assert.True(TallySys.inAcc(nv("inAccID", w, "moneyName", "人民币", "money", "70", "cateId1", "-101", "cateId2", "", "occuDate", "2024-03-05",
+                "occuPerId", "1", "remark", "", "recType", "0"), out msg), msg);
+            steps.Enqueue(d => {
+                get<UcAccSelectCombox>(d, "cbxAccOld").setCbxAcc("钱包");
+                get<ComboBox>(d, "cbxAccTo").SelectedValue = c;
+                get<Button>(d, "btnOk").PerformClick();
+            });
+            call(f, "tsbtnUnite_Click", null, null);
+            Assert.Equal("合并成功", get<Label>(f, "lblMsg").Text);
+            Assert.Null(AccountSys.getByID(w));
+            Assert.Equal(2670m, bal(c));
+            Assert.Equal(new[] { "现金 现金 人民币 2,670.00", "股票 投资 人民币 1,400.00" }, rows(f, "dvUser"));
             f.Close();
         }
     }

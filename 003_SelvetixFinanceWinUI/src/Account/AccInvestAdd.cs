@@ -68,9 +68,10 @@ namespace Selvetix.Finance.WinUI.Account {
                 {"outAccID",cbxTransferAcc.AccountID},
                 {"outRemark",cbxTransferAcc.AccountName+" --> "+name}
             };
-            // The return value is passed back unchanged: "" after a local validation failure,
-            // otherwise whatever the service puts in sID, including after a "-1" or "-2" result.
-            switch (new AccInvestSys().create(n, p, out sID)) {
+            // The return value is "" after a local validation failure, otherwise the service's
+            // result: the new account's ID, "-1" or "-2". sID holds the service's message.
+            string id = new AccInvestSys().create(n, p, out sID);
+            switch (id) {
                 case "-1":
                     Comm.winMsg(this.FindForm(), "添加失败！请重新添加。" + sID, MessageBoxIcon.Warning);
                     break;
@@ -83,7 +84,7 @@ namespace Selvetix.Finance.WinUI.Account {
                     LogSys.logAdd("新建投资账户：" + name, Config.UserName);
                     break;
             } 
-            return sID;
+            return id;
         }
         #endregion
         #region 相关事件

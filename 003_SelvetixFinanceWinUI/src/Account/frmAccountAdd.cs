@@ -73,8 +73,9 @@ namespace Selvetix.Finance.WinUI.Account
                     }
                 }
                 // The panel still needs loading here when the matching button was already checked,
-                // because that raises no event.
-                this.setAccAddMod(nowType);
+                // because that raises no event. Loaded twice, the first panel is dropped while its
+                // name box may hold focus, and its Leave check then has no form.
+                if (this.ucAdd == null) this.setAccAddMod(nowType);
             }
 
             
