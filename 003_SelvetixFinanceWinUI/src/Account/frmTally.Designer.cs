@@ -429,7 +429,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkMonthBudg.TabIndex = 2;
             this.lnkMonthBudg.TabStop = true;
             this.lnkMonthBudg.Text = "0";
-            this.lnkMonthBudg.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkMonthBudg.TextAlign = ContentAlignment.MiddleLeft;
             this.lnkMonthBudg.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lblLeftCate4_LinkClicked);
             // 
             // label8
@@ -452,7 +452,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkMonthLike.TabIndex = 5;
             this.lnkMonthLike.TabStop = true;
             this.lnkMonthLike.Text = "月收支对比";
-            this.lnkMonthLike.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkMonthLike.TextAlign = ContentAlignment.MiddleLeft;
             this.lnkMonthLike.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkMonthLike_LinkClicked);
             // 
             // plabBotLink
@@ -475,7 +475,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkBotDepo.TabIndex = 4;
             this.lnkBotDepo.TabStop = true;
             this.lnkBotDepo.Text = "0";
-            this.lnkBotDepo.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkBotDepo.TextAlign = ContentAlignment.MiddleLeft;
             this.toolTip1.SetToolTip(this.lnkBotDepo, "当前总存款余额");
             this.lnkBotDepo.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkBotMoney_LinkClicked);
             // 
@@ -497,7 +497,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkBotMoney.TabIndex = 3;
             this.lnkBotMoney.TabStop = true;
             this.lnkBotMoney.Text = "0";
-            this.lnkBotMoney.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkBotMoney.TextAlign = ContentAlignment.MiddleLeft;
             this.toolTip1.SetToolTip(this.lnkBotMoney, "当前总现金余额");
             this.lnkBotMoney.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkBotMoney_LinkClicked);
             // 
@@ -520,7 +520,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkBotOut.TabIndex = 1;
             this.lnkBotOut.TabStop = true;
             this.lnkBotOut.Text = "0";
-            this.lnkBotOut.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkBotOut.TextAlign = ContentAlignment.MiddleLeft;
             this.lnkBotOut.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkBotOut_LinkClicked);
             // 
             // lnkBotIn
@@ -532,7 +532,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkBotIn.TabIndex = 0;
             this.lnkBotIn.TabStop = true;
             this.lnkBotIn.Text = "0";
-            this.lnkBotIn.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkBotIn.TextAlign = ContentAlignment.MiddleLeft;
             this.lnkBotIn.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkBotIn_LinkClicked);
             // 
             // lbl3
@@ -804,7 +804,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkBotFz.TabIndex = 3;
             this.lnkBotFz.TabStop = true;
             this.lnkBotFz.Text = "0";
-            this.lnkBotFz.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkBotFz.TextAlign = ContentAlignment.MiddleLeft;
             this.toolTip1.SetToolTip(this.lnkBotFz, "当前总负债");
             this.lnkBotFz.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkBotZc_LinkClicked);
             // 
@@ -818,7 +818,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkBotZc.TabIndex = 2;
             this.lnkBotZc.TabStop = true;
             this.lnkBotZc.Text = "0";
-            this.lnkBotZc.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkBotZc.TextAlign = ContentAlignment.MiddleLeft;
             this.toolTip1.SetToolTip(this.lnkBotZc, "当前总资产");
             this.lnkBotZc.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkBotZc_LinkClicked);
             // 
@@ -853,7 +853,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkBotZw.TabIndex = 1;
             this.lnkBotZw.TabStop = true;
             this.lnkBotZw.Text = "0";
-            this.lnkBotZw.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkBotZw.TextAlign = ContentAlignment.MiddleLeft;
             this.toolTip1.SetToolTip(this.lnkBotZw, "当前总债务");
             this.lnkBotZw.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkBotZq_LinkClicked);
             // 
@@ -866,7 +866,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkBotZq.TabIndex = 0;
             this.lnkBotZq.TabStop = true;
             this.lnkBotZq.Text = "0";
-            this.lnkBotZq.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkBotZq.TextAlign = ContentAlignment.MiddleLeft;
             this.toolTip1.SetToolTip(this.lnkBotZq, "当前总债权");
             this.lnkBotZq.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkBotZq_LinkClicked);
             // 
@@ -1056,7 +1056,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkLeftPerDeposit.TabIndex = 3;
             this.lnkLeftPerDeposit.TabStop = true;
             this.lnkLeftPerDeposit.Text = "0";
-            this.lnkLeftPerDeposit.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkLeftPerDeposit.TextAlign = ContentAlignment.MiddleLeft;
             this.lnkLeftPerDeposit.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkLeftPerMoney_LinkClicked);
             // 
             // lnkLeftPerMoney
@@ -1068,7 +1068,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkLeftPerMoney.TabIndex = 2;
             this.lnkLeftPerMoney.TabStop = true;
             this.lnkLeftPerMoney.Text = "0";
-            this.lnkLeftPerMoney.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkLeftPerMoney.TextAlign = ContentAlignment.MiddleLeft;
             this.lnkLeftPerMoney.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkLeftPerMoney_LinkClicked);
             // 
             // lnkLeftPerOut
@@ -1080,7 +1080,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkLeftPerOut.TabIndex = 1;
             this.lnkLeftPerOut.TabStop = true;
             this.lnkLeftPerOut.Text = "0";
-            this.lnkLeftPerOut.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkLeftPerOut.TextAlign = ContentAlignment.MiddleLeft;
             this.lnkLeftPerOut.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkLeftPerOut_LinkClicked);
             // 
             // lnkLeftPerIn
@@ -1092,7 +1092,7 @@ namespace Selvetix.Finance.WinUI.Account {
             this.lnkLeftPerIn.TabIndex = 0;
             this.lnkLeftPerIn.TabStop = true;
             this.lnkLeftPerIn.Text = "0";
-            this.lnkLeftPerIn.TextAlign = ContentAlignment.MiddleRight;
+            this.lnkLeftPerIn.TextAlign = ContentAlignment.MiddleLeft;
             this.lnkLeftPerIn.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lnkLeftPerIn_LinkClicked);
             // 
             // label7
@@ -1652,7 +1652,7 @@ namespace Selvetix.Finance.WinUI.Account {
             // tsTally
             // 
             tsTally.AutoSize = false;
-            tsTally.BackColor = Color.Transparent;
+            tsTally.BackColor = Color.White;
             tsTally.Dock = DockStyle.None;
             tsTally.Font = new Font("宋体", 9F);
             tsTally.GripMargin = new Padding(0);
