@@ -989,7 +989,7 @@ namespace Selvetix.Finance.WinUI.Account
             // 
             this.toolSTop.AllowMerge = false;
             this.toolSTop.AutoSize = false;
-            this.toolSTop.BackColor = System.Drawing.Color.Transparent;
+            this.toolSTop.BackColor = System.Drawing.Color.WhiteSmoke;
             this.toolSTop.CanOverflow = false;
             this.toolSTop.Dock = System.Windows.Forms.DockStyle.None;
             this.toolSTop.Font = new System.Drawing.Font("宋体", 9F);

@@ -322,7 +322,7 @@ namespace Selvetix.Finance.WinUI.Account
             // toolStrip2
             // 
             this.toolStrip2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.toolStrip2.BackColor = System.Drawing.Color.Transparent;
+            this.toolStrip2.BackColor = System.Drawing.Color.WhiteSmoke;
             this.toolStrip2.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStrip2.Font = new System.Drawing.Font("宋体", 9F);
             this.toolStrip2.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
@@ -1013,7 +1013,7 @@ namespace Selvetix.Finance.WinUI.Account
             // 
             this.toolStrip1.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.toolStrip1.AutoSize = false;
-            this.toolStrip1.BackColor = System.Drawing.Color.Transparent;
+            this.toolStrip1.BackColor = System.Drawing.Color.WhiteSmoke;
             this.toolStrip1.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStrip1.Font = new System.Drawing.Font("宋体", 9F);
             this.toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
