@@ -445,6 +445,8 @@ namespace Selvetix.Finance.Tests {
                 Chart c = get<Chart>(f, "chart1");
                 Assert.Equal(new[] { "餐饮 100.00=100" }, points(c));
                 Assert.Equal("全部人员 全部 支出  100.00 元    2024年03月", c.Titles[0].Text);
+                // Mono 下宽为 0 的标签使图表盖住人员、类型等工具
+                Assert.True(get<Label>(f, "lblName").Width > 0);
                 // 点饼块：餐饮及其二级分类；点合计金额：两笔记录
                 clickPoint(f, c, "chart1_MouseUp", 0, "chart1_MouseDown");
                 DataGridView g = get<DataGridView>(f, "dgvUser");

@@ -157,7 +157,7 @@ namespace Selvetix.Finance.WinUI.Stat
         {
             panList.Visible = false;
             idList.Clear();
-            lblName.Text = "";
+            lblName.Text = " ";    //留一个空格：Mono 下宽为 0 的标签使图表盖住工具条
             this.Cursor = Cursors.WaitCursor;
             // Lets the hidden panel and wait cursor paint before the query blocks the UI thread.
             Application.DoEvents();
