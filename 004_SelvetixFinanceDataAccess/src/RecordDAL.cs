@@ -42,18 +42,18 @@ namespace Selvetix.Finance.DataAccess {
             return recIn == DBNull.Value ? -quantity : quantity;
         }
 
-        private static void addDate(StringBuilder w, List<object> ps, DateTime s, DateTime e) {
+        internal static void addDate(StringBuilder w, List<object> ps, DateTime s, DateTime e) {
             w.Append(" AND r.OccuDate BETWEEN @s AND @e");
             ps.Add("@s"); ps.Add(s); ps.Add("@e"); ps.Add(e);
         }
 
-        private static void addPer(StringBuilder w, List<object> ps, string perId) {
+        internal static void addPer(StringBuilder w, List<object> ps, string perId) {
             if (perId == "all") return;
             w.Append(" AND r.OccuPerID=@per");
             ps.Add("@per"); ps.Add(perId ?? "");
         }
 
-        private static void addRecType(StringBuilder w, List<object> ps, string recType) {
+        internal static void addRecType(StringBuilder w, List<object> ps, string recType) {
             if (string.IsNullOrEmpty(recType) || recType == "all") return;
             w.Append(" AND r.recType=@rt");
             ps.Add("@rt"); ps.Add(int.Parse(recType));
@@ -252,7 +252,7 @@ namespace Selvetix.Finance.DataAccess {
         /// 收支记录（不含转账、开户、调整及账户一方的记录，isIncDebt 时含债权债务），报表用
         /// </summary>
         public static DataView getRecNoReByDate(string perId, DateTime startDate, DateTime endDate, string recType, bool isIncDebt) {
-            StringBuilder w = new StringBuilder(" AND r.CateID1 NOT IN (" + CATE_NOT_FLOW + "," + CATE_TRANS_ADJ + (isIncDebt ? "" : "," + CATE_DEBT) + ")");
+            StringBuilder w = new StringBuilder(StatDAL.inOut(isIncDebt));
             List<object> ps = new List<object>();
             addDate(w, ps, startDate, endDate);
             addPer(w, ps, perId);
@@ -315,7 +315,7 @@ namespace Selvetix.Finance.DataAccess {
         /// </summary>
         public static DataView getRecByPerDate(string perId, DateTime startDate, DateTime endDate, bool isIn, string recType, bool isIncDebt) {
             StringBuilder w = new StringBuilder(isIn ? " AND r.RecIn IS NOT NULL" : " AND r.RecOut IS NOT NULL");
-            w.Append(" AND r.CateID1 NOT IN (" + CATE_NOT_FLOW + "," + CATE_TRANS_ADJ + (isIncDebt ? "" : "," + CATE_DEBT) + ")");
+            w.Append(StatDAL.inOut(isIncDebt));
             List<object> ps = new List<object>();
             addDate(w, ps, startDate, endDate);
             addPer(w, ps, perId);

@@ -20,23 +20,17 @@ namespace Selvetix.Finance.DataAccess {
         /// 日期（含两端）、人员（"all" 不限，"" 为非特定人）、收支类型（"all" 不限）条件
         /// </summary>
         private static StringBuilder where(List<object> ps, DateTime s, DateTime e, string perId, string recType) {
-            StringBuilder w = new StringBuilder(" WHERE r.OccuDate BETWEEN @s AND @e");
-            ps.Add("@s"); ps.Add(s); ps.Add("@e"); ps.Add(e);
-            if (perId != "all") {
-                w.Append(" AND r.OccuPerID=@per");
-                ps.Add("@per"); ps.Add(perId ?? "");
-            }
-            if (!string.IsNullOrEmpty(recType) && recType != "all") {
-                w.Append(" AND r.recType=@rt");
-                ps.Add("@rt"); ps.Add(int.Parse(recType));
-            }
+            StringBuilder w = new StringBuilder(" WHERE 1=1");
+            RecordDAL.addDate(w, ps, s, e);
+            RecordDAL.addPer(w, ps, perId);
+            RecordDAL.addRecType(w, ps, recType);
             return w;
         }
 
         /// <summary>
         /// 收支（除转账外）的分类条件
         /// </summary>
-        private static string inOut(bool isIncDebt) {
+        internal static string inOut(bool isIncDebt) {
             return " AND r.CateID1 NOT IN (" + RecordDAL.CATE_NOT_FLOW + "," + RecordDAL.CATE_TRANS_ADJ + (isIncDebt ? "" : "," + RecordDAL.CATE_DEBT) + ")";
         }
 
