@@ -320,6 +320,17 @@ namespace Selvetix.Finance.Tests {
         }
 
         [Fact]
+        public void LedgerOpenedForAnAccountStillOffersTheClosedYears() {
+            string c = cash("现金", "10"), w = cash("钱包", "0"), msg;
+            Assert.True(AccountSys.close(w, out msg), msg);
+            frmListRecord f = new frmListRecord(c);
+            f.Show();
+            Assert.Equal("现金流水帐", get<picLabel>(f, "lblTitle").TextTitle);
+            Assert.Contains("已注销2024年账户", get<ContextMenuStrip>(f, "cmsAccType").Items.Cast<ToolStripItem>().Select(i => i.Text));
+            f.Close();
+        }
+
+        [Fact]
         public void SearchFromTheLedgerListsTheMatchesAndLocksTheFilters() {
             string a, b;
             frmListRecord f = ledger(out a, out b);

@@ -77,7 +77,7 @@ namespace Selvetix.Finance.WinUI.Account
                         if (tc.Tag.ToString() == selectAccType)
                         {
                             tvAcc.SelectedNode = tc;
-                            return;
+                            break;
                         }
                     }
                 }
