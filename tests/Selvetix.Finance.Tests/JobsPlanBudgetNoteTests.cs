@@ -273,6 +273,55 @@ namespace Selvetix.Finance.Tests {
             }
         }
 
+        private static int rowOf(DataGridView g, string col, string value) {
+            DataGridViewRow[] rs = g.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[col].Value) == value).ToArray();
+            Assert.True(rs.Length == 1, value + ": " + string.Join(",", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[col].Value)));
+            return rs[0].Index;
+        }
+
+        /// <summary>
+        /// 预算：点其它支出本月格，填 200，复制到其它月，离开此行即保存；合计、记账中的本月预算、6 个月参考（本月支出 40 及其记录）；再清除此行
+        /// </summary>
+        [Fact]
+        public void BudgetsAreSetCopiedClearedAndShownBesideTheLastSixMonths() {
+            string c = cash("现金", "1000"), msg;
+            Assert.True(TallySys.outAcc(nv("outAccID", c, "cateId1", "-100", "cateId2", "", "money", "40", "moneyName", "人民币", "occuDate", today,
+                "occuPerId", "1", "recType", "0", "remark", "午饭"), out msg), msg);
+            int m = DateTime.Today.Month;
+            using (frmBudgetAdmin f = new frmBudgetAdmin()) {
+                f.Show();
+                settle();
+                DataGridView g = get<DataGridView>(f, "dgvUser");
+                int r = rowOf(g, "colId", "-100"), other = rowOf(g, "colId", "out");
+                clickCell(g, r, m);
+                Assert.True(get<Control>(f, "panTool").Visible);
+                g.EditingControl.Text = "200";
+                get<ToolStripButton>(f, "tsbtnCopy").PerformClick();
+                clickCell(g, other, 1);
+                Assert.All(Enumerable.Range(1, 12), i => Assert.Equal("200", PlanSys.getBudgetByMonth("-100", i)));
+                Assert.Equal("200", g.Rows[other].Cells[m].FormattedValue);
+                using (frmTally t = new frmTally()) {
+                    t.Show();
+                    LinkLabel b = get<LinkLabel>(t, "lnkMonthBudg");
+                    settle(() => b.Text == "200.00");
+                    Assert.Equal("200.00", b.Text);
+                }
+
+                DataGridView st = get<DataGridView>(f, "dgvStat");
+                int sr = rowOf(st, "colCateId", "-100");
+                Assert.Equal(40m, st.Rows[sr].Cells[6].Value);
+                // 点本月金额（Mono 把链接的可点区放在格子左边）看其记录
+                System.Drawing.Rectangle cell = st.GetCellDisplayRectangle(6, sr, false), link = st.Rows[sr].Cells[6].ContentBounds;
+                mouseClick(st, cell.X + link.X + link.Width / 2, cell.Y + link.Y + link.Height / 2);
+                Assert.Equal(new[] { "午饭" }, col(get<DataGridView>(f, "dgvList"), 2));
+
+                clickCell(g, r, m);
+                get<ToolStripButton>(f, "tsbtnClear").PerformClick();
+                clickCell(g, other, 1);
+                Assert.All(Enumerable.Range(1, 12), i => Assert.Equal("", PlanSys.getBudgetByMonth("-100", i)));
+            }
+        }
+
         [Fact]
         public void PickingACategoryClosesThePopupAndKeepsTheProgramRunning() {
             using (Form host = new Form()) {

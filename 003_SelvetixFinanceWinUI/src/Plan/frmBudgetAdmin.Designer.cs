@@ -407,6 +407,7 @@ namespace Selvetix.Finance.WinUI.Plan
             this.dgvUser.TabIndex = 2;
             this.dgvUser.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvUser_CellClick);
             this.dgvUser.RowValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvUser_RowValidated);
+            this.dgvUser.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvUser_RowValidated);//Mono 不引发 RowValidated
             this.dgvUser.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dgvUser_Scroll);
             this.dgvUser.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvUser_EditingControlShowing);
             // 

@@ -212,7 +212,7 @@ namespace Selvetix.Finance.WinUI.Plan
         void dgvUser_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             panTool.Visible = false;
-            if (e.RowIndex < 0)
+            if (e.RowIndex < 0 || dgvUser.Rows[e.RowIndex].Cells["colId"].Value == null)//Mono 添加行时先进入此行，后填值
                 return;
             // Cleared on every row enter, so the next RowValidated saves the row whether or not it
             // was edited. It is set after a save so a repeat validation of the same row does not
@@ -467,7 +467,7 @@ namespace Selvetix.Finance.WinUI.Plan
         {
             this.panTool.Visible = false;
             this.isSave = false;
-            if (e.RowIndex < 0) return;
+            if (e.RowIndex < 0 || dgvStat.Rows[e.RowIndex].Cells["colCateId"].Value == null) return;
             setBudgeSelect(dgvStat.Rows[e.RowIndex].Cells["colCateId"].Value.ToString());
         }
         void setBudgeSelect(string cateId)//预算选择
@@ -526,6 +526,7 @@ namespace Selvetix.Finance.WinUI.Plan
         void tsbtnClear_Click(object sender, EventArgs e)//清除此行
         {
             panTool.Visible = false;
+            dgvUser.EndEdit();//结束正在编辑的格，否则编辑框中的原值留在格中并被保存
             DataGridViewRow dr = dgvUser.Rows[dgvUser.CurrentCell.RowIndex];
             int start = 1;
             for (; start < 13; start++)
