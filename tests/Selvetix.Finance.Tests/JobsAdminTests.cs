@@ -4,8 +4,11 @@ using System.Collections.Specialized;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Threading;
 using System.Windows.Forms;
 using Selvetix.Finance.BusinessFacade;
 using Selvetix.Finance.DataAccess;
@@ -15,6 +18,8 @@ using Selvetix.Finance.WinUI.Admin.CateInOut;
 using Selvetix.Finance.WinUI.Admin.Data;
 using Selvetix.Finance.WinUI.Admin.Money;
 using Selvetix.Finance.WinUI.Admin.PerOrg;
+using Selvetix.Finance.WinUI.Admin.Reg;
+using Selvetix.Finance.WinUI.Admin.User;
 using Selvetix.Finance.WinUI.Framework;
 using Selvetix.Finance.WinUI.Module;
 using Xunit;
@@ -37,8 +42,16 @@ namespace Selvetix.Finance.Tests {
         /// 依次交给出现的其它模态窗口（对话框）去做的操作
         /// </summary>
         private readonly Queue<Action<Form>> steps = new Queue<Action<Form>>();
-        private readonly HashSet<Form> seen = new HashSet<Form>();
-        private readonly Timer timer = new Timer { Interval = 50 };
+        private readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        /// <summary>
+        /// 确认框的回答
+        /// </summary>
+        private DialogResult confirm = DialogResult.OK;
+        /// <summary>
+        /// 测试在程序目录中建的文件、文件夹（测试后删除）
+        /// </summary>
+        private readonly List<string> made = new List<string>();
 
         public JobsAdminTests() {
             Directory.CreateDirectory(dir);
@@ -54,10 +67,21 @@ namespace Selvetix.Finance.Tests {
             Program.mainFrm = m;
             // 模态窗口出现时：消息框记下文字后关闭，确认框答“确定”，其它窗口做下一步操作
             timer.Tick += (s, e) => {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToArray()) {
+                // 关闭了的窗口（文件对话框的窗口会再次使用）
+                foreach (Form f in seen.Keys.Where(f => !f.Visible).ToArray()) seen.Remove(f);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.IsHandleCreated).ToArray()) {
+                    if (seen.ContainsKey(f)) {
+                        // 10 秒还没关的窗口：关掉，测试失败而不是挂住
+                        if (f.Visible && seen[f] < DateTime.Now.AddSeconds(-10)) {
+                            msgs.Add("窗口没有关闭 " + f.GetType().Name);
+                            f.Close();
+                        }
+                        continue;
+                    }
+                    seen[f] = DateTime.Now;
                     if (f is frmMessage) {
                         msgs.Add(get<Label>(f, "lblMsg").Text);
-                        f.DialogResult = DialogResult.OK;
+                        f.DialogResult = confirm;
                     } else if (f.GetType().Name == "MessageBoxForm") {
                         msgs.Add((string)get<object>(f, "msgbox_text"));
                         f.Close();
@@ -82,6 +106,10 @@ namespace Selvetix.Finance.Tests {
             Config.FilePath = configFile;
             Program.mainFrm = mainFrm;
             Directory.Delete(dataDir, true);
+            foreach (string m in made) {
+                if (Directory.Exists(m)) Directory.Delete(m, true);
+                else File.Delete(m);
+            }
         }
 
         private void newDb() {
@@ -164,7 +192,8 @@ namespace Selvetix.Finance.Tests {
         }
 
         private static void addCate(string name) {
-            Assert.True(CateInOutSys.add(new CateInfo("", name, "0", 0, "")).Length > 3);
+            string id = CateInOutSys.add(new CateInfo("", name, "0", 0, ""));
+            Assert.True(id.Length > 3, id);
         }
 
         /// <summary>
@@ -201,6 +230,53 @@ namespace Selvetix.Finance.Tests {
 
         private static string[] names(DataView dv, string col) {
             return dv.Cast<DataRowView>().Select(r => r[col].ToString()).OrderBy(n => n).ToArray();
+        }
+
+        private string beside(string name) {
+            string p = Path.Combine(Application.StartupPath, name);
+            if (!Directory.Exists(p) && !File.Exists(p)) made.Add(p);
+            return p;
+        }
+
+        /// <summary>
+        /// 打开主窗口（程序目录中要有皮肤及 log、temp 文件夹），等它显示出记账页
+        /// </summary>
+        private frmMain openMain() {
+            string skin = beside("skin");
+            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "skin"), "*", SearchOption.AllDirectories)) {
+                string to = Path.Combine(skin, f.Substring(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "skin").Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(f, to, true);
+            }
+            Directory.CreateDirectory(beside("log"));
+            Directory.CreateDirectory(beside("temp"));
+            Config.AppFlag = 1;
+            Config.InnerForm = null;
+            frmMain m = new frmMain();
+            Program.mainFrm = m;
+            m.Show();
+            wait(() => Config.InnerForm != null);
+            return m;
+        }
+
+        private static void wait(Func<bool> done) {
+            for (int i = 0; i < 400 && !done(); i++) {
+                Application.DoEvents();
+                Thread.Sleep(25);
+            }
+            Assert.True(done());
+        }
+
+        private static IEnumerable<ToolStripItem> items(ToolStripItemCollection c) {
+            foreach (ToolStripItem i in c) {
+                yield return i;
+                if (i is ToolStripDropDownItem)
+                    foreach (ToolStripItem j in items(((ToolStripDropDownItem)i).DropDownItems)) yield return j;
+            }
+        }
+
+        private static string[] logs() {
+            return LogSys.logGet(DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1)).Cast<DataRowView>().Select(r => r["content"].ToString()).ToArray();
         }
 
         private void expectMsg(string text) {
@@ -473,6 +549,232 @@ namespace Selvetix.Finance.Tests {
             }
             AccountSys.reSetAccAll();
             Assert.Equal(0, AccountSys.getAccAll().Count);
+        }
+        [Fact]
+        public void LogShowsTheWeekAndDeletesOlderThanAMonthOrAll() {
+            using (Mono.Data.Sqlite.SqliteConnection c = new Mono.Data.Sqlite.SqliteConnection(DAHelper.ConnStr)) {
+                c.Open();
+                new Mono.Data.Sqlite.SqliteCommand("INSERT INTO tbLog (logId, doTime, content, UserName) VALUES ('1', '"
+                    + DateTime.Now.AddMonths(-2).ToString("yyyy-MM-dd HH:mm:ss") + "', '旧日志', '初始用户')", c).ExecuteNonQuery();
+            }
+            LogSys.logAdd("新日志", "初始用户");
+            using (frmSet s = new frmSet { Tag = "frmLogAdmin" }) {
+                frmLogAdmin p = page<frmLogAdmin>(s);
+                DataGridView g = get<DataGridView>(p, "dvUser");
+                Assert.Equal(new[] { "新日志" }, col(g, "colRemark"));
+                get<DateTimePicker>(p, "dateStart").Value = DateTime.Now.AddMonths(-3);
+                Assert.Equal(new[] { "新日志", "旧日志" }, col(g, "colRemark"));
+                get<ToolStripButton>(p, "tbtnDel").PerformClick();
+                expectMsg("确定删除一个月以前日志");
+                Assert.Equal(new[] { "删除一个月以前操作日志", "新日志" }, col(g, "colRemark"));
+                get<ToolStripButton>(p, "tbtnClear").PerformClick();
+                expectMsg("确定清空日志");
+                Assert.Equal(new[] { "清空操作日志" }, col(g, "colRemark"));
+            }
+        }
+
+        [Fact]
+        public void UserAdminAddsEditsAndDeletesLoginUsers() {
+            using (frmSet s = new frmSet { Tag = "User.frmUserAdmin" }) {
+                frmUserAdmin p = page<frmUserAdmin>(s);
+                ListView lv = get<ListView>(p, "lvUser");
+                Label msg = get<Label>(p, "lblMsg");
+                Assert.Equal(new[] { "初始用户" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+                foreach (string[] u in new[] { new[] { "李四", "ls" }, new[] { "王五", "ls" } }) {
+                    get<TextBox>(p, "txtName").Text = u[0];
+                    get<TextBox>(p, "txtLogName").Text = u[1];
+                    get<TextBox>(p, "txtPw1").Text = get<TextBox>(p, "txtPw2").Text = "p1";
+                    get<Button>(p, "btnAdd").PerformClick();
+                }
+                Assert.Equal("登录名 ls 已被使用", msg.Text);
+                Assert.Equal(new[] { "初始用户", "李四" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+                Assert.True(PerOrgSys.isHaveFinacePer("李四"));
+                // 修改登录名，密码不改
+                lv.Items[1].Selected = true;
+                Assert.Equal("ls", get<TextBox>(p, "txtLogName").Text);
+                get<TextBox>(p, "txtLogName").Text = "ls2";
+                get<Button>(p, "btnEdit").PerformClick();
+                Assert.Equal("修改用户成功", msg.Text);
+                Assert.Contains("李四,ls2," + Comm.getMD5("p1"), Config.Users.Split('&'));
+                lv.Items[0].Selected = true;
+                get<Button>(p, "btnDel").PerformClick();
+                Assert.Equal("不能删除当前登录的用户", msg.Text);
+                lv.Items[1].Selected = true;
+                get<Button>(p, "btnDel").PerformClick();
+                expectMsg("确定删除用户 李四");
+                Assert.Equal(new[] { "初始用户" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+                Assert.False(Users.isHaveTheUser("李四"));
+            }
+        }
+
+        [Fact]
+        public void ChangeOwnLoginNameAndPassword() {
+            using (frmSet s = new frmSet { Tag = "User.frmRePW" }) {
+                frmRePW p = page<frmRePW>(s);
+                Assert.Equal("admin", get<TextBox>(p, "txtLogName").Text);
+                get<TextBox>(p, "txtLogName").Text = "me";
+                get<TextBox>(p, "txtPw1").Text = "n1";
+                get<TextBox>(p, "txtPw2").Text = "n2";
+                click(p, "btnSave_Click");
+                Assert.Equal("密码与确认密码不一致", get<Label>(p, "lblMsg").Text);
+                get<TextBox>(p, "txtPw2").Text = "n1";
+                click(p, "btnSave_Click");
+                expectMsg("修改成功");
+            }
+            Assert.Equal("初始用户,me," + Comm.getMD5("n1"), Config.Users);
+            Assert.True(Users.validLogon("me", "n1"));
+        }
+
+        [Fact]
+        public void LostPasswordIsRefusedToTheFreeEditionAndToAnyRegFile() {
+            using (frmLostPw f = new frmLostPw()) {
+                f.Show();
+                Assert.False(get<Button>(f, "btnRePw").Enabled);
+                Assert.StartsWith("非注册用户因无法验证，不能重置密码", get<Label>(f, "lblMsg").Text);
+            }
+            // 有注册文件（任何文件都不是有效的）时可以输入，但验证不过
+            File.WriteAllText(Config.fnPath, "注册文件");
+            using (frmLostPw f = new frmLostPw()) {
+                f.Show();
+                get<TextBox>(f, "txtName").Text = "张三";
+                get<TextBox>(f, "txtEmail").Text = "zs@example.com";
+                click(f, "btnRePw_Click");
+                expectMsg("注册信息验证失败");
+            }
+            Assert.Equal(Comm.getMD5("admin"), Config.Users.Split(',')[2]);
+        }
+
+        [Fact]
+        public void RegistrationRefusesFilesThatAreNotRegFilesAndNothingRegisters() {
+            string msg;
+            Assert.Equal(11, Config.chk(out msg));
+            using (frmReg f = new frmReg()) {
+                f.Show();
+                Assert.Contains("本软件尚未注册", get<Label>(f, "lblMsg").Text);
+                Assert.Contains("注册费用：50元", get<Label>(f, "lblMsg").Text);
+                string file = Path.Combine(dir, "my.reg");
+                foreach (string[] t in new[] { new[] { "注册文件不存在", "" }, new[] { "不是注册文件", "REG" } }) {
+                    if (t[1] != "") File.WriteAllText(file, t[1]);
+                    get<TextBox>(f, "txtRegFile").Text = file;
+                    // 选择注册文件的对话框随后打开，取消
+                    steps.Enqueue(d => d.DialogResult = DialogResult.Cancel);
+                    get<Button>(f, "btnReg").PerformClick();
+                    expectMsg(t[0]);
+                }
+            }
+            Assert.False(File.Exists(Config.fnPath));
+            Assert.Equal(11, Config.chk(out msg));
+        }
+
+        [Fact]
+        public void UpdateCheckDownloadsNewerFilesSaysUpToDateOrFailed() {
+            string served = Path.Combine(dir, "updates");
+            Directory.CreateDirectory(served);
+            File.WriteAllText(Path.Combine(served, "readme.txt"), "2.0.1");
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            Action<string> list = time => File.WriteAllText(Path.Combine(served, "UpdateList.xml"), "<updateFiles><file name=\"readme.txt\" serverUrl=\"http://127.0.0.1:"
+                + port + "/readme.txt\" clientPath=\"/upd/readme.txt\" size=\"5\" fileTime=\"" + time + "\" isCloseMain=\"false\" isRun=\"false\" ver=\"2.0.1\">说明</file></updateFiles>");
+            list("2024-06-01 00:00:00");
+            File.WriteAllText(beside("SysUpdate.xml"), "<SysUpdate><Url>http://127.0.0.1:" + port + "/UpdateList.xml</Url><LastTime>2024-01-01 00:00:00</LastTime></SysUpdate>");
+            string got = Path.Combine(beside("upd"), "readme.txt");
+            Func<DateTime> lastTime = () => DateTime.Parse(System.Xml.Linq.XDocument.Load(Path.Combine(Application.StartupPath, "SysUpdate.xml")).Root.Element("LastTime").Value);
+            System.Diagnostics.Process server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3",
+                "-m http.server --bind 127.0.0.1 " + port + " --directory " + served) { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+            try {
+                wait(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } });
+                // 开启自动更新、距上次更新已过 7 天：主窗口显示后在后台检查，问过后下载
+                Config.IsSysUpdate = true;
+                using (frmMain m = openMain()) {
+                    wait(() => File.Exists(got));
+                    expectMsg("发现新版本");
+                    wait(() => lastTime() > DateTime.Now.AddMinutes(-1));
+                    File.Delete(got);
+                    using (frmSet s = new frmSet { Tag = "frmSysSet" }) {
+                        frmSysSet p = page<frmSysSet>(s);
+                        get<Button>(p, "btnUp").PerformClick();
+                        expectMsg("目前已是最新版本");
+                        list(DateTime.Now.AddMinutes(5).ToString("yyyy-MM-dd HH:mm:ss"));
+                        get<Button>(p, "btnUp").PerformClick();
+                        expectMsg("发现新版本");
+                        Assert.Equal("2.0.1", File.ReadAllText(got));
+                        server.Kill();
+                        server.WaitForExit();
+                        get<Button>(p, "btnUp").PerformClick();
+                        expectMsg("升级失败");
+                    }
+                    confirm = DialogResult.Cancel;
+                }
+            } finally {
+                if (!server.HasExited) server.Kill();
+            }
+        }
+
+        [Fact]
+        public void MainWindowOpensEveryAdminPageRegistrationAboutAndVersionNotes() {
+            Config.IsSysUpdate = false;
+            using (frmMain m = openMain()) {
+                Assert.Equal("水滴家庭财务 普及版", get<Label>(m, "lblName").Text);
+                ToolStripItem[] entries = items(get<MenuStrip>(m, "menuMain").Items).Concat(items(get<ToolStrip>(m, "toolStripMain").Items)).ToArray();
+                ToolStripItem[] admin = entries.Where(i => (i.Tag ?? "").ToString().StartsWith("Admin.frmSet,")).ToArray();
+                Assert.Equal(12, admin.Length);
+                foreach (ToolStripItem i in admin) {
+                    i.PerformClick();
+                    frmSet s = Assert.IsType<frmSet>(Config.InnerForm);
+                    Assert.Equal("Selvetix.Finance.WinUI.Admin." + i.Tag.ToString().Split(',')[1], get<Panel>(s, "panMain").Controls[0].GetType().FullName);
+                }
+                // 注册：工具栏、帮助菜单；版本说明（普及版）；关于
+                List<string> opened = new List<string>();
+                foreach (ToolStripItem i in new[] { get<ToolStripItem>(m, "tsbtnReg"), entries.First(e => e.Text == "软件注册"), get<ToolStripItem>(m, "tsbtnRight"),
+                                                    entries.First(e => e.Text == "关于") }) {
+                    steps.Enqueue(f => opened.Add(f is frmAbout ? get<Label>(f, "lblVersion").Text : f.GetType().Name));
+                    i.PerformClick();
+                }
+                Assert.Equal(new[] { "frmReg", "frmReg", "frmRight", "版本：2.0.0" }, opened);
+                confirm = DialogResult.Cancel;
+            }
+        }
+
+        [Fact]
+        public void MainWindowHidesMenuMaximisesAndOnExitAsksLogsSavesAndBacksUp() {
+            Config.IsSysUpdate = false;
+            string bak = Path.Combine(dir, "bak");
+            Directory.CreateDirectory(bak);
+            Config.saveBakSet(bak, 2, true, false, "");
+            foreach (string old in new[] { "Finance20240101-0000.bak", "Finance20240102-0000.bak" }) File.WriteAllText(Path.Combine(bak, old), "");
+            Thread.Sleep(1100);
+            frmMain m = openMain();
+            ToolStripMenuItem dis = get<ToolStripMenuItem>(m, "menuLogoItemDisMenu");
+            int h = m.Height;
+            dis.PerformClick();
+            Assert.True(get<MenuStrip>(m, "menuMain").Visible);
+            Assert.Equal(FormBorderStyle.Sizable, m.FormBorderStyle);
+            Assert.Equal(h + 25, m.Height);
+            dis.PerformClick();
+            Assert.False(get<MenuStrip>(m, "menuMain").Visible);
+            Assert.Equal(FormBorderStyle.None, m.FormBorderStyle);
+            // 最大化（没有窗口管理器的 Xvfb 中窗口状态不变，只看按钮提示）
+            click(m, "picMax_Click");
+            Assert.Equal("还原", get<ToolTip>(m, "toolTipMain").GetToolTip(get<PictureBox>(m, "picMax")));
+            // 退出：先取消，再确定
+            confirm = DialogResult.Cancel;
+            m.Close();
+            expectMsg("确定退出");
+            Assert.True(m.Visible);
+            confirm = DialogResult.OK;
+            m.Size = new System.Drawing.Size(900, 500);
+            m.Close();
+            expectMsg("确定退出");
+            Assert.Equal(new System.Drawing.Size(900, 500), Config.MainSize);
+            Assert.Equal(m.Location, Config.MainLocation);
+            Assert.False(Config.DisMenu);
+            Assert.Contains("退出系统", logs());
+            Assert.Contains("自动备份数据", logs());
+            string[] files = Directory.GetFiles(bak).Select(Path.GetFileName).ToArray();
+            Assert.Equal(2, files.Length);
+            Assert.Contains("Finance" + DateTime.Now.ToString("yyyyMMdd-HH"), string.Join(" ", files));
         }
     }
 }
