@@ -211,6 +211,46 @@ namespace Selvetix.Finance.Tests {
             }
         }
 
+        /// <summary>
+        /// 周期重复：在添加计划窗口点 周期重复，在周期窗口选频率、间隔、日子和结束方式后确定，再保存；计划按所选保存
+        /// </summary>
+        [Theory]
+        [InlineData("D", 3, "", false, "N", "D3")]
+        [InlineData("W", 1, "135", false, "E", "W1.135")]
+        [InlineData("W", 2, "", true, "C", "W2f")]
+        [InlineData("M", 1, "15", false, "N", "M1.15")]
+        [InlineData("M", 3, "e", false, "N", "M3e")]
+        [InlineData("Y", 1, "6.30", false, "N", "Y1.6.30")]
+        [InlineData("Y", 2, "e", false, "C", "Y2e")]
+        public void RepeatingPlansKeepTheCycleChosenInTheCycleWindow(string kind, int n, string day, bool after, string stop, string freq) {
+            using (frmPlanAdd f = new frmPlanAdd(null, PlanSys.emPlayType.普通提醒)) {
+                f.Show();
+                steps.Enqueue(d => {
+                    get<RadioButton>(d, "rbt" + kind).Checked = true;
+                    get<NumericUpDown>(d, "nudN").Value = n;
+                    get<CheckBox>(d, "chkF").Checked = after;
+                    CheckBox[] w = get<CheckBox[]>(d, "chkW");
+                    for (int i = 0; i < 7; i++) w[i].Checked = day.Contains(i.ToString());
+                    get<RadioButton>(d, kind == "M" ? "rbtMEnd" : "rbtYEnd").Checked = day == "e";
+                    if (kind == "M" && day != "e") get<NumericUpDown>(d, "nudMDay").Value = int.Parse(day);
+                    if (kind == "Y" && day != "e") {
+                        get<NumericUpDown>(d, "nudYMonth").Value = int.Parse(day.Split('.')[0]);
+                        get<NumericUpDown>(d, "nudYDay").Value = int.Parse(day.Split('.')[1]);
+                    }
+                    get<RadioButton>(d, "rbt" + stop).Checked = true;
+                    get<NumericUpDown>(d, "nudTimes").Value = 5;
+                    get<Button>(d, "btnOK").PerformClick();
+                });
+                get<RadioButton>(f, "rdbtAll").PerformClick();
+                Assert.Contains("开始", get<Label>(f, "lblTimeMsg").Text);
+                get<Button>(f, "btnOK").PerformClick();
+            }
+            PlanInfo p = PlanSys.getByID(PlanSys.getPlanByType("all")[0]["PlanID"].ToString());
+            Assert.Equal(freq, p.Freq);
+            Assert.Equal(stop == "E", p.EndDate.HasValue);
+            Assert.Equal(stop == "C" ? 5 : 0, p.DoTimes);
+        }
+
         private static void key(Control c, Keys k) {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(k) });
             settle();
