@@ -181,7 +181,6 @@ namespace Selvetix.Finance.Tests {
                 admin.Show();
                 settle();
                 DataGridView g = get<DataGridView>(admin, "dgvUser");
-                clickCell(g, 1);
                 clickCell(g, 0);
                 Assert.StartsWith("计划名称：房租", get<Label>(admin, "lblPlanMsg").Text);
                 Assert.Equal(new[] { "已执行" }, col(get<DataGridView>(admin, "dgvItem"), 2));

@@ -240,15 +240,15 @@ namespace Selvetix.Finance.WinUI.Plan
 
         #region 详细
         /// <summary>
-        /// Header rows are skipped. A row must be selected because the detail methods read
-        /// SelectedRows[0]; the entered row is made the selection, since RowEnter can come before
-        /// the click selects it (Mono).
+        /// Header rows are skipped, and so is a row still being added (Mono enters it before its
+        /// values are set). The entered row is made the selection, because the detail methods read
+        /// SelectedRows[0] and RowEnter can come before the click selects the row (Mono).
         /// </summary>
         private void dgvUser_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            if (dgvUser.SelectedRows.Count < 1)
+            if (dgvUser.Rows[e.RowIndex].Cells["colId"].Value == null)
                 return;
             dgvUser.ClearSelection();
             dgvUser.Rows[e.RowIndex].Selected = true;
