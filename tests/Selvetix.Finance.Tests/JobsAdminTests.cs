@@ -776,5 +776,20 @@ namespace Selvetix.Finance.Tests {
             Assert.Equal(2, files.Length);
             Assert.Contains("Finance" + DateTime.Now.ToString("yyyyMMdd-HH"), string.Join(" ", files));
         }
+        [Fact]
+        public void FirstRunSetupStaysOpenWhenCancelIsNotConfirmed() {
+            DialogResult after = DialogResult.Abort;
+            using (frmInitPer f = new frmInitPer()) {
+                // 取消后在提示中选“取消”：继续初始设置
+                steps.Enqueue(d => {
+                    confirm = DialogResult.Cancel;
+                    get<Button>(d, "btnCancel").PerformClick();
+                    after = d.DialogResult;
+                });
+                f.ShowDialog();
+            }
+            expectMsg("初次登录必须设置自己的姓名");
+            Assert.Equal(DialogResult.None, after);
+        }
     }
 }

@@ -230,7 +230,6 @@ namespace Selvetix.Finance.WinUI.Admin.User
             // btnCancel
             // 
             btnCancel.BackColor = System.Drawing.SystemColors.Control;
-            btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             btnCancel.Location = new System.Drawing.Point(36, 238);
             btnCancel.Name = "btnCancel";
             btnCancel.Size = new System.Drawing.Size(75, 22);
