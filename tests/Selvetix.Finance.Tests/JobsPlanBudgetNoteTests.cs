@@ -211,6 +211,38 @@ namespace Selvetix.Finance.Tests {
         }
 
         /// <summary>
+        /// 收入、转账、收款、还款计划：在添加窗口选两边账户（收入选分类）、填金额保存；记账时生成当天任务，在执行窗口点 执 行，记下对应的账
+        /// </summary>
+        [Theory]
+        [InlineData("收入计划", "现金", null, "现金=1050")]
+        [InlineData("转账计划", "钱包", "现金", "钱包=50;现金=950")]
+        [InlineData("收款计划", "现金", "借出", "现金=1050;借出=250")]
+        [InlineData("还款计划", "借入", "现金", "借入=1950;现金=950")]
+        public void EachKindOfMoneyPlanBooksItsRecordWhenExecuted(string type, string main, string other, string expect) {
+            string msg;
+            cash("现金", "1000");
+            cash("钱包", "0");
+            Assert.True(new AccClaimsSys().create(nv("name", "借出", "ownerID", "1", "otherID", "", "moneyName", "人民币", "balance", "300", "beginDate", "2024-01-02", "recType", "0"), null, out msg).Length > 3, msg);
+            Assert.True(new AccDebtSys().create(nv("name", "借入", "ownerID", "1", "otherID", "", "moneyName", "人民币", "balance", "2000", "beginDate", "2024-01-02", "recType", "0"), null, out msg).Length > 3, msg);
+            using (frmPlanAdd f = new frmPlanAdd(null, (PlanSys.emPlayType)Enum.Parse(typeof(PlanSys.emPlayType), type))) {
+                f.Show();
+                get<UcAccSelectCombox>(f, "cbxAccMain").reSetAcc(main, AccountSys.accType.all);
+                if (other != null) get<UcAccSelectCombox>(f, "cbxAccOther").reSetAcc(other, AccountSys.accType.all);
+                else get<UcCateSelectCombox>(f, "cbxCate").bindCateAfterAdd("其它收入", new CateIDAndParentID("-101", "0"));
+                get<CalcEdit>(f, "ctxtMoney").NumText = "50";
+                get<DateTimePicker>(f, "dtpDateStart").Value = DateTime.Today;
+                get<Button>(f, "btnOK").PerformClick();
+                Assert.Equal("", get<Label>(f, "lblMsg").Text);
+            }
+            PlanSys.compPlanItem();
+            using (frmPlanDo d = new frmPlanDo(PlanSys.getPlanItemNotDo()[0]["planItemId"].ToString(), true)) {
+                d.Show();
+                get<Button>(d, "btnDo").PerformClick();
+            }
+            Assert.Equal(expect, string.Join(";", expect.Split(';').Select(e => e.Split('=')[0] + "=" + AccountSys.getByID(AccountSys.getIDByName(e.Split('=')[0])).Balance.ToString("0.##"))));
+        }
+
+        /// <summary>
         /// 周期重复：在添加计划窗口点 周期重复，在周期窗口选频率、间隔、日子和结束方式后确定，再保存；计划按所选保存
         /// </summary>
         [Theory]
