@@ -99,6 +99,7 @@ namespace Selvetix.Finance.Tests {
         public void Dispose() {
             timer.Dispose();
             forms.ForEach(f => f.Dispose());
+            Config.InnerForm = null;
             Config.FilePath = configFile;
             Program.mainFrm = mainFrm;
             foreach (string m in made.Concat(new[] { Path.Combine(Application.StartupPath, "data") }))
