@@ -36,21 +36,13 @@ namespace Selvetix.Finance.Tests {
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
         private readonly List<IDisposable> forms = new List<IDisposable>();
-        /// <summary>
-        /// 测试在程序目录中建的文件、文件夹（测试后删除）
-        /// </summary>
+        // 测试在程序目录中建的文件、文件夹（测试后删除）
         private readonly List<string> made = new List<string>();
-        /// <summary>
-        /// 出现过的消息框的文字
-        /// </summary>
+        // 出现过的消息框的文字
         private readonly List<string> msgs = new List<string>();
-        /// <summary>
-        /// 依次交给出现的其它模态窗口（对话框）去做的操作
-        /// </summary>
+        // 依次交给出现的其它模态窗口（对话框）去做的操作
         private readonly Queue<Action<Form>> steps = new Queue<Action<Form>>();
-        /// <summary>
-        /// 确认框的回答
-        /// </summary>
+        // 确认框的回答
         private DialogResult confirm = DialogResult.OK;
 
         public JobsAdminTests() {
@@ -127,31 +119,23 @@ namespace Selvetix.Finance.Tests {
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
-        /// <summary>
-        /// 按下按钮或工具栏按钮、菜单项
-        /// </summary>
+        // 按下按钮或工具栏按钮、菜单项
         private static void press(object f, string name) {
             object c = get<object>(f, name);
             if (c is ToolStripItem) ((ToolStripItem)c).PerformClick(); else ((Button)c).PerformClick();
         }
 
-        /// <summary>
-        /// 填写文本框：名称, 值, 名称, 值 …
-        /// </summary>
+        // 填写文本框：名称, 值, 名称, 值 …
         private static void type(object f, params string[] kv) {
             for (int i = 0; i < kv.Length; i += 2) get<Control>(f, kv[i]).Text = kv[i + 1];
         }
 
-        /// <summary>
-        /// 下一个对话框：填写后按 handler
-        /// </summary>
+        // 下一个对话框：填写后按 handler
         private void dialog(string handler, params string[] kv) {
             steps.Enqueue(f => { type(f, kv); click(f, handler); });
         }
 
-        /// <summary>
-        /// 在系统管理中打开一页（如同点 管理 菜单）
-        /// </summary>
+        // 在系统管理中打开一页（如同点 管理 菜单）
         private T open<T>(string page) where T : Form {
             frmSet s = new frmSet { Tag = page };
             forms.Add(s);
@@ -194,9 +178,7 @@ namespace Selvetix.Finance.Tests {
             return dv.Cast<DataRowView>().Select(r => r[col].ToString()).ToArray();
         }
 
-        /// <summary>
-        /// 导入/导出页：在文件夹对话框中选 folder 后按 button
-        /// </summary>
+        // 导入/导出页：在文件夹对话框中选 folder 后按 button
         private void inOut(frmDataInOut p, string button, string folder, params Action<Form>[] then) {
             Directory.CreateDirectory(folder);
             get<FolderBrowserDialog>(p, "folderDaSelect").SelectedPath = folder;
@@ -205,9 +187,7 @@ namespace Selvetix.Finance.Tests {
             press(p, button);
         }
 
-        /// <summary>
-        /// 现金、餐饮、支出 20、一个支出计划，全部导出（含计划），返回导出目录
-        /// </summary>
+        // 现金、餐饮、支出 20、一个支出计划，全部导出（含计划），返回导出目录
         private string exportAll() {
             string acc = cash("现金"), food = addCate("餐饮");
             spend(acc, food);
@@ -226,9 +206,7 @@ namespace Selvetix.Finance.Tests {
             return p;
         }
 
-        /// <summary>
-        /// 打开主窗口（程序目录中要有皮肤及 log、temp 文件夹），等它显示出记账页
-        /// </summary>
+        // 打开主窗口（程序目录中要有皮肤及 log、temp 文件夹），等它显示出记账页
         private frmMain openMain() {
             string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "skin");
             foreach (string f in Directory.GetFiles(from, "*", SearchOption.AllDirectories)) {
