@@ -837,7 +837,7 @@ namespace Selvetix.Finance.WinUI.Note {
             // 
             tsTree.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             tsTree.AutoSize = false;
-            tsTree.BackColor = Color.Transparent;
+            tsTree.BackColor = Color.WhiteSmoke;
             tsTree.Dock = DockStyle.None;
             tsTree.GripStyle = ToolStripGripStyle.Hidden;
             tsTree.Items.AddRange(new ToolStripItem[] {
@@ -1059,7 +1059,7 @@ namespace Selvetix.Finance.WinUI.Note {
             // toolStrip1
             // 
             this.toolStrip1.Anchor = AnchorStyles.Top;
-            this.toolStrip1.BackColor = Color.Transparent;
+            this.toolStrip1.BackColor = Color.WhiteSmoke;
             this.toolStrip1.Dock = DockStyle.None;
             this.toolStrip1.Font = new Font("宋体", 9F);
             this.toolStrip1.GripStyle = ToolStripGripStyle.Hidden;

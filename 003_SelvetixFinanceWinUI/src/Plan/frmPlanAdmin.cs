@@ -1124,7 +1124,7 @@ namespace Selvetix.Finance.WinUI.Plan
             // 
             this.toolStrip1.Anchor = AnchorStyles.Top;
             this.toolStrip1.AutoSize = false;
-            this.toolStrip1.BackColor = Color.Transparent;
+            this.toolStrip1.BackColor = Color.WhiteSmoke;
             this.toolStrip1.Dock = DockStyle.None;
             this.toolStrip1.Font = new Font("宋体", 9F);
             this.toolStrip1.GripStyle = ToolStripGripStyle.Hidden;
