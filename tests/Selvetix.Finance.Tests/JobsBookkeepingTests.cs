@@ -55,6 +55,7 @@ namespace Selvetix.Finance.Tests {
             m.lblTopMsg = new Label();
             m.pbarMain = new ProgressBar();
             Program.mainFrm = m;
+            Config.InnerForm = null;
             string s;
             Config.chk(out s);
             // 模态窗口出现时：消息框记下文字后关闭，确认框答“确定”，其它窗口做下一步操作
