@@ -86,6 +86,7 @@ namespace Selvetix.Finance.WinUI.Stat
             lblTitle.Text = tsdbPer.Text + " 债权债务表";
             lblTitle.Left = (panTitle.Width - lblTitle.Width) / 2;
 
+            AccountSys.reSetAccAll();    //重读账户余额
             DataView dvAcc = AccountSys.getAccAll();
             dgvUser.SuspendLayout();
             dgvUser.Rows.Clear();
