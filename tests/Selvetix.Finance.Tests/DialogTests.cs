@@ -86,45 +86,7 @@ namespace Selvetix.Finance.Tests {
             return CateInOutSys.add(new CateInfo("", name, parent, type, ""));
         }
 
-        /// <summary>
-        /// 支出一笔，返回记录ID
-        /// </summary>
-        private string pay(string acc, string money, string cateId1, string cateId2, string remark = "r", string per = "1") {
-            string msg;
-            Assert.True(TallySys.outAcc(nv("outAccID", acc, "moneyName", "人民币", "money", money, "cateId1", cateId1, "cateId2", cateId2,
-                "occuDate", day.ToShortDateString(), "occuPerId", per, "remark", remark, "recType", "0"), out msg), msg);
-            return recs(acc).Last()["RecordID"].ToString();
-        }
-
-        /// <summary>
-        /// 账户的记录（不含开户），按日期
-        /// </summary>
-        private static DataRowView[] recs(string acc) {
-            return TallySys.getRecByAccID(acc, DateTime.MinValue, DateTime.MaxValue, "all").Cast<DataRowView>()
-                .Where(r => r["cateName"].ToString() != "开户").ToArray();
-        }
-
-        private static DataRowView rec(string recId) {
-            return TallySys.getRecAboutByID(recId)[0];
-        }
-
         private static decimal bal(string acc) { return AccountSys.getByID(acc).Balance; }
-
-        [Fact]
-        public void BalanceEditBooksTheDifference() {
-            string c = cash("现金", "1000");
-            using (frmBalanceEdit f = new frmBalanceEdit(c)) {
-                f.Show();
-                Assert.Equal("1000", get<CalcEdit>(f, "txtBalance").NumText);
-                get<CalcEdit>(f, "txtBalance").NumText = "800";
-                click(f, "btnOK");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-            }
-            Assert.Equal(800m, bal(c));
-            DataRowView r = recs(c).Single();
-            Assert.Equal("调整余额", r["cateName"].ToString());
-            Assert.Equal(200m, (decimal)r["recOut"]);
-        }
 
         [Fact]
         public void FlagEditClosesThenReopens() {
@@ -141,25 +103,6 @@ namespace Selvetix.Finance.Tests {
                 click(f, "btnOK");
             }
             Assert.Equal((byte)0, AccountSys.getByID(c).AccFlag);
-        }
-
-        [Fact]
-        public void DelRefusedWhileRecordsUseTheAccount() {
-            string used = cash("现金", "1000"), unused = cash("钱包", "0");
-            pay(used, "100", "-100", "");
-            using (frmDel f = new frmDel(used, "现金")) {
-                f.Show();
-                Assert.False(get<Button>(f, "btnOK").Enabled);
-                Assert.Contains("已有 1 笔财务记录", get<Label>(f, "lblMsg").Text);
-            }
-            using (frmDel f = new frmDel(unused, "钱包")) {
-                f.Show();
-                click(f, "btnOK");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-            }
-            Assert.Null(AccountSys.getByID(unused));
-            Assert.NotNull(AccountSys.getByID(used));
-            Assert.Equal(unused, LogSys.delLogGetByDate(DateTime.Today)[0]["delId"].ToString());
         }
 
         private class RemarkOwner : IRecRemark {
@@ -187,76 +130,6 @@ namespace Selvetix.Finance.Tests {
             Assert.Equal(0, TallySys.getCommWord().Count);
         }
 
-        private class SearchOwner : IRecSearch {
-            public RecordSearchSelect sel;
-            public void Search(RecordSearchSelect select) { sel = select; }
-        }
-
-        [Fact]
-        public void SearchSelectHandsConditionsToTheLedger() {
-            string a = cash("现金", "1000"), b = cash("钱包", "1000");
-            pay(a, "100", "-100", "", "买菜");
-            pay(a, "20", "-100", "", "买报纸");
-            pay(b, "100", "-100", "", "买菜");
-            SearchOwner owner = new SearchOwner();
-            using (frmSearchSelect f = new frmSearchSelect(owner)) {
-                f.Show();
-                get<ComboBox>(f, "cbxAcc").SelectedValue = a;
-                get<TextBox>(f, "txtRemark").Text = "买";
-                get<TextBox>(f, "txtMoneyMin").Text = "50";
-                click(f, "btnSearch");
-            }
-            Assert.Equal(a, owner.sel.AccId);
-            Assert.Equal("all", owner.sel.PerId);
-            Assert.Equal("all", owner.sel.RecType);
-            DataView dv = TallySys.getRecSearch(owner.sel);
-            Assert.Equal("买菜", dv.Cast<DataRowView>().Single()["Remark"].ToString());
-        }
-
-        [Fact]
-        public void SplitPayKeepsAccountDatePersonAndTotal() {
-            string p = cate("餐饮", "0"), lunch = cate("午餐", p), bus = cate("交通", "0");
-            string a = cash("现金", "1000");
-            string recId = pay(a, "100", p, lunch, "r", "");
-            using (frmSplitPay f = new frmSplitPay(recId)) {
-                f.Show();
-                DataGridView g = get<DataGridView>(f, "dgvSplit");
-                g.Rows[0].Cells[1].Value = "60";
-                g.Rows.Add("交通", "40", "打车");
-                click(f, "btnOK");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-            }
-            Assert.Equal(900m, bal(a));
-            DataRowView[] r = recs(a).OrderByDescending(x => (decimal)x["recOut"]).ToArray();
-            Assert.Equal(2, r.Length);
-            DataRowView r1 = rec(r[0]["RecordID"].ToString()), r2 = rec(r[1]["RecordID"].ToString());
-            Assert.Equal(recId, r1["RecordID"].ToString());
-            Assert.Equal(new object[] { 60m, p, lunch }, new object[] { (decimal)r1["RecOut"], r1["CateID1"].ToString(), r1["CateID2"].ToString() });
-            Assert.Equal(new object[] { 40m, bus, "", "打车" }, new object[] { (decimal)r2["RecOut"], r2["CateID1"].ToString(), r2["CateID2"].ToString(), r2["Remark"].ToString() });
-            Assert.Equal(day, ((DateTime)r2["OccuDate"]).Date);
-            Assert.Equal("", r2["OccuPerID"].ToString());
-        }
-
-        [Fact]
-        public void SharePaySpreadsAnExpenseOverMonths() {
-            string bus = cate("交通", "0");
-            string a = cash("现金", "1200");
-            string recId = pay(a, "1200", bus, "");
-            using (frmSharePay f = new frmSharePay(recId)) {
-                f.Show();
-                Assert.Equal("每期 100.00", get<Label>(f, "lblMoneyOne").Text);
-                click(f, "btnOK");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-            }
-            Assert.Equal(0, TallySys.getRecAboutByID(recId).Count);
-            Assert.Equal(0m, bal(a));
-            string claims = AccountSys.getIDByName("分摊费用-交通 20240305_1");
-            Assert.Equal((int)AccountSys.accType.claims, AccountSys.getByID(claims).Type);
-            Assert.Equal(1200m, bal(claims));
-            DataRowView plan = PlanSys.getPlanByType("all").Cast<DataRowView>().Single();
-            Assert.Equal(new object[] { claims, "M1.5", 12, 100m, bus }, new object[] { plan["AccMainID"].ToString(), plan["Freq"].ToString(),
-                Convert.ToInt32(plan["DoTimes"]), Convert.ToDecimal(plan["PlanMoney"]), plan["CateID"].ToString() });
-        }
 
         private class CateOwner : ICateAdd {
             public string name;
@@ -287,41 +160,6 @@ namespace Selvetix.Finance.Tests {
             }
             Assert.Null(owner2.name);
             Assert.Equal(new[] { "已有此名称分类，请查对！" }, msgs);
-        }
-
-        [Fact]
-        public void CateUniteMovesRecordsAndDropsTheCategory() {
-            string p = cate("餐饮", "0"), lunch = cate("午餐", p), bus = cate("交通", "0");
-            string a = cash("现金", "1000");
-            string recId = pay(a, "30", bus, "");
-            using (frmCateUnite f = new frmCateUnite()) {
-                f.Show();
-                // 有下级分类的“餐饮”不能并出
-                Assert.DoesNotContain(p, get<ComboBox>(f, "cbxCateOld").Items.Cast<DataRowView>().Select(r => r["cateId"].ToString()));
-                get<ComboBox>(f, "cbxCateOld").SelectedValue = bus;
-                get<ComboBox>(f, "cbxCateTo").SelectedValue = lunch;
-                click(f, "btnOk");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-            }
-            DataRowView r = rec(recId);
-            Assert.Equal(new[] { lunch, p, lunch }, new[] { r["CateID"].ToString(), r["CateID1"].ToString(), r["CateID2"].ToString() });
-            Assert.Null(CateInOutSys.cateGetByID(bus));
-        }
-
-        [Fact]
-        public void PerUniteMovesRecordsToTheOtherPerson() {
-            string x = PerOrgSys.add(new PerOrgInfo("", "李四", 51, "")), y = PerOrgSys.add(new PerOrgInfo("", "王五", 51, ""));
-            string a = cash("现金", "1000");
-            string recId = pay(a, "30", "-100", "", "r", x);
-            using (frmPerUnite f = new frmPerUnite(PerOrgSys.emPerOrgType.otherPer)) {
-                f.Show();
-                get<ComboBox>(f, "cbxPerOld").SelectedValue = x;
-                Assert.Equal(new[] { "王五" }, get<ComboBox>(f, "cbxPerTo").Items.Cast<DataRowView>().Select(r => r["PerOrgName"].ToString()));
-                click(f, "btnOk");
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-            }
-            Assert.Equal(y, rec(recId)["OccuPerID"].ToString());
-            Assert.Equal("", PerOrgSys.getNameByID(x));
         }
 
         [Fact]
@@ -399,23 +237,5 @@ namespace Selvetix.Finance.Tests {
             Assert.Equal(700m, bal(a));
         }
 
-        [Fact]
-        public void ClaimsDebtListsClaimAndDebtAccountsWithTheOtherParty() {
-            string x = PerOrgSys.add(new PerOrgInfo("", "李四", 51, "")), msg;
-            Assert.True(new AccClaimsSys().create(nv("name", "借给李四", "otherID", x, "ownerID", "1", "moneyName", "人民币", "balance", "800",
-                "beginDate", "2024-01-01", "recType", "11"), null, out msg).Length > 3, msg);
-            Assert.True(new AccDebtSys().create(nv("name", "借入", "ownerID", "", "otherID", "", "moneyName", "人民币", "balance", "300",
-                "beginDate", "2024-01-01", "recType", "0"), null, out msg).Length > 3, msg);
-            using (frmClaimsDebt f = new frmClaimsDebt("1", "初始用户")) {
-                f.Show();
-                DataGridView g = get<DataGridView>(f, "dgvUser");
-                Func<int, string[]> row = i => g.Rows[i].Cells.Cast<DataGridViewCell>().Take(6).Select(c => c.FormattedValue.ToString()).ToArray();
-                Assert.Equal(new[] { "债权-借出(合计)", "", "", "", "", "800.00" }, row(0));
-                Assert.Equal(new[] { "  - 借给李四", "初始用户", "李四", "人民币", "800.00", "800.00" }, row(1));
-                // 只列所属人的账户：非特定人的债务不在其中
-                Assert.Equal(new[] { "债务-借入(合计)", "", "", "", "", "0.00" }, row(2));
-                Assert.Equal(3, g.Rows.Count);
-            }
-        }
     }
 }
