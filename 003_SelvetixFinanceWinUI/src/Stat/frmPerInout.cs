@@ -3,8 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using System.IO;
-using System.Diagnostics;
 using Selvetix.Finance.WinUI.Framework;
 using Selvetix.Finance.BusinessFacade;
 using Selvetix.Finance.WinUI.Module;
@@ -178,45 +176,22 @@ namespace Selvetix.Finance.WinUI.Stat
 
         private void tsBtnPrint_Click(object sender, EventArgs e)
         {
-            String fn = Application.StartupPath + @"\temp\成员收支表" + DateTime.Now.ToString("yyyyMMdd") + ".htm";
-            File.WriteAllText(fn, getHtml(), Encoding.UTF8);
-            Process.Start(fn);
+            RecListAct.print("成员收支表", getHtml);
         }
 
         private void excelToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            outFile("xls");
+            RecListAct.outFile(fbdOut, lblMsg, "成员收支表", "xls", getHtml);
         }
 
         private void wordToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            outFile("doc");
+            RecListAct.outFile(fbdOut, lblMsg, "成员收支表", "doc", getHtml);
         }
 
         private void htmlToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            outFile("html");
-        }
-
-        /// <summary>
-        /// 导出到文件
-        /// </summary>
-        private void outFile(String name)
-        {
-            if (fbdOut.ShowDialog() != DialogResult.OK)
-            {
-                return;
-            }
-            String fileName = @"\成员收支表" + DateTime.Now.ToString("yyyyMMdd-HHmms") + "." + name;
-            try
-            {
-                File.WriteAllText(fbdOut.SelectedPath + fileName, getHtml(), Encoding.UTF8);
-                disMsg("导出成功");
-            }
-            catch (IOException e)
-            {
-                disMsg("导出失败：" + e.Message);
-            }
+            RecListAct.outFile(fbdOut, lblMsg, "成员收支表", "html", getHtml);
         }
 
         /// <summary>
@@ -241,38 +216,6 @@ namespace Selvetix.Finance.WinUI.Stat
             sb.Append("</table><table width='80%'  style='font-size:12px;margin-top:3px' border='0'>");
             sb.Append("<tr><td>币种单位：" + MoneyTypeSys.DefMoney + " 元</td><td align='right' colspan='3'>" + ProductName + "</td></tr></table></div></div>");
             return sb.ToString();
-        }
-
-        /// <summary>
-        /// 显示通知消息
-        /// </summary>
-        private void disMsg(String msg)
-        {
-            if (msg == String.Empty)
-            {
-                return;
-            }
-            Comm.setStatus(msg);
-            System.Timers.Timer b = new System.Timers.Timer(2000);
-            b.AutoReset = false;
-            b.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent);
-            lblMsg.Text = msg;
-            lblMsg.Visible = true;
-            b.Start();
-        }
-        /// <summary>
-        /// 消息停留2秒
-        /// </summary>
-        private void OnMsgTimedEvent(Object source, System.Timers.ElapsedEventArgs e)
-        {
-            try
-            {
-                lblMsg.Text = "";
-                lblMsg.Visible = false;
-            }
-            catch
-            {
-            }
         }
         #endregion
 
@@ -321,100 +264,27 @@ namespace Selvetix.Finance.WinUI.Stat
 
         private void dgvM_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0)
-            {
-                return;
-            }
-            edit();
-        }
-
-        /// <summary>
-        /// 修改财务记录
-        /// </summary>
-        private void edit()
-        {
-            if (dgvM.SelectedRows.Count < 1)
-            {
-                return;
-            }
-            frmRecEdit fre = new frmRecEdit(dgvM.SelectedRows[0].Cells["colRecId"].Value.ToString());
-            fre.ShowDialog();
-            if (fre.DialogResult == DialogResult.OK)
-            {
-                disMsg("修改财务记录成功");
-                bindStat();
-            }
+            RecListAct.dblClick(dgvM, lblMsg, bindStat, e);
         }
 
         private void 修改ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            edit();
+            RecListAct.edit(dgvM, lblMsg, bindStat);
         }
 
         private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            del();
-        }
-
-        /// <summary>
-        /// 删除财务记录
-        /// </summary>
-        private void del()
-        {
-            if (dgvM.SelectedRows.Count < 1)
-            {
-                return;
-            }
-            DataGridViewRow dgvr = dgvM.SelectedRows[0];
-            DataView dv = TallySys.getRecAboutByID(dgvr.Cells["colRecId"].Value.ToString());
-            if (dv.Count < 1)
-            {
-                Comm.winMsg(this, "未能提取财务记录，请查对是否已删除!", MessageBoxIcon.Stop);
-                dv.Dispose();
-                return;
-            }
-            String about = "";
-            if (dv.Count > 1)
-            {
-                about = "此记录有一条相关转账记录，将同时删除" + "\r\n";
-            }
-            if (Comm.myMsgBox(this, about + "警告！删除不可恢复，系统将自动调整相应账户余额！" + "\r\n" + "\r\n" + "确定删除此财务记录？",
-                "删除财务记录提示", Comm.emMsgIcon.警告, false) == DialogResult.Cancel)
-            {
-                dv.Dispose();
-                return;
-            }
-            String emsg;
-            if (TallySys.delRecord(dv, out emsg))
-            {
-                LogSys.logAdd("删除财务记录:：" + dgvr.Cells["colDate"].Value.ToString() + dgvr.Cells["colCateM"].Value.ToString() + " " + dgvr.Cells["colRemark"].Value.ToString(), Config.UserName);
-                disMsg("删除财务记录成功。");
-                bindStat();
-            }
-            else
-            {
-                Comm.winMsg(this, "删除失败!" + emsg, MessageBoxIcon.Stop);
-            }
-            dv.Dispose();
+            RecListAct.del(this, dgvM, lblMsg, bindStat);
         }
 
         private void dgvM_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete)
-            {
-                del();
-            }
+            RecListAct.keyDel(this, dgvM, lblMsg, bindStat, e);
         }
 
         private void dgvM_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
-            {
-                // 右键先选中所指的行，修改、删除作用于选中行
-                dgvM.ClearSelection();
-                dgvM.Rows[e.RowIndex].Selected = true;
-                dgvM.CurrentCell = dgvM.Rows[e.RowIndex].Cells[e.ColumnIndex];
-            }
+            RecListAct.selectRow(dgvM, e);
         }
         #endregion
     }
