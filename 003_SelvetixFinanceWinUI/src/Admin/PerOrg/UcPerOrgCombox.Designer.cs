@@ -1,13 +1,13 @@
 namespace Selvetix.Finance.WinUI.Admin.PerOrg
 {
-    sealed partial class UcOrgCombox
+    partial class UcPerOrgCombox
     {
         /// <summary> 
         /// 必需的设计器变量。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private System.Windows.Forms.ComboBox cbxOrg;
+        private System.Windows.Forms.ComboBox cbxPerOrg;
 
         /// <summary> 
         /// 清理所有正在使用的资源。
@@ -30,31 +30,31 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg
         /// </summary>
         private void InitializeComponent()
         {
-            this.cbxOrg = new System.Windows.Forms.ComboBox();
+            this.cbxPerOrg = new System.Windows.Forms.ComboBox();
             this.SuspendLayout();
             // 
-            // cbxOrg
+            // cbxPerOrg
             // 
-            this.cbxOrg.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cbxOrg.DropDownHeight = 200;
-            this.cbxOrg.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbxOrg.DropDownWidth = 120;
-            this.cbxOrg.FormattingEnabled = true;
-            this.cbxOrg.IntegralHeight = false;
-            this.cbxOrg.Location = new System.Drawing.Point(0, 0);
-            this.cbxOrg.Name = "cbxOrg";
-            this.cbxOrg.Size = new System.Drawing.Size(120, 20);
-            this.cbxOrg.TabIndex = 0;
-            this.cbxOrg.SelectedIndexChanged += new System.EventHandler(this.cbxOrg_SelectedIndexChanged);
+            this.cbxPerOrg.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbxPerOrg.DropDownHeight = 200;
+            this.cbxPerOrg.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxPerOrg.DropDownWidth = 120;
+            this.cbxPerOrg.FormattingEnabled = true;
+            this.cbxPerOrg.IntegralHeight = false;
+            this.cbxPerOrg.Location = new System.Drawing.Point(0, 0);
+            this.cbxPerOrg.Name = "cbxPerOrg";
+            this.cbxPerOrg.Size = new System.Drawing.Size(120, 20);
+            this.cbxPerOrg.TabIndex = 0;
+            this.cbxPerOrg.SelectedIndexChanged += new System.EventHandler(this.cbxPerOrg_SelectedIndexChanged);
             // 
-            // UcOrgCombox
+            // UcPerOrgCombox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.cbxOrg);
-            this.Name = "UcOrgCombox";
+            this.Controls.Add(this.cbxPerOrg);
+            this.Name = "UcPerOrgCombox";
             this.Size = new System.Drawing.Size(120, 20);
-            this.Load += new System.EventHandler(this.UcOrgCombox_Load);
+            this.Load += new System.EventHandler(this.UcPerOrgCombox_Load);
             this.ResumeLayout(false);
         }
 
