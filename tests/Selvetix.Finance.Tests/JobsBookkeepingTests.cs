@@ -109,7 +109,7 @@ namespace Selvetix.Finance.Tests {
         private static decimal bal(string acc) { return AccountSys.getByID(acc).Balance; }
 
         /// <summary>
-        /// 等后台线程填好窗体上的文字
+        /// 等窗体处理完界面消息
         /// </summary>
         private static void settle() {
             for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(30); }
@@ -228,6 +228,19 @@ namespace Selvetix.Finance.Tests {
             Assert.False(get<LinkLabel>(f, "lnkBotMoney").Visible);
             Assert.Equal("显示", get<LinkLabel>(f, "lnkDisStat").Text);
             Assert.Empty(msgs);
+            f.Close();
+        }
+
+        [Fact]
+        public void SidePanelsAreFilledOnTheUiThread() {
+            frmTally f = tally();
+            List<int> threads = new List<int>();
+            foreach (string n in new[] { "lblLeftCurrAcc1", "lblLeftCate1", "lnkLeftPerIn" })
+                get<Label>(f, n).TextChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+            enter(f, "支  出", "现金", "其它支出", "40");
+            enter(f, "转  账", "钱包", "现金", "10");
+            Assert.Equal(4, threads.Count);
+            Assert.All(threads, t => Assert.Equal(Thread.CurrentThread.ManagedThreadId, t));
             f.Close();
         }
 

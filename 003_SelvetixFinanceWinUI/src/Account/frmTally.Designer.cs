@@ -2969,7 +2969,7 @@ namespace Selvetix.Finance.WinUI.Account {
         private void setLeftAccCurrMsg() {
             setLeftAccCurrVisible(accCurr != null);
             if (accCurr == null) { return; }
-            System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(beginSetLeftAccCurrMsg));
+            beginSetLeftAccCurrMsg(null);
         }
         private void setLeftAccCurrVisible(bool isVisible) {
             lblLeftCurrAcc.TextTitle = "";
@@ -3048,7 +3048,7 @@ namespace Selvetix.Finance.WinUI.Account {
         private void setLeftAccOtherMsg() {
             setLeftAccOtherVisible(accOther != null);
             if (accOther == null) { return; }
-            System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(beginSetLeftAccOtherMsg));
+            beginSetLeftAccOtherMsg(null);
         }
         private void setLeftAccOtherVisible(bool isVisible) {
             lblLeftCate.TextTitle = "";
@@ -3122,7 +3122,7 @@ namespace Selvetix.Finance.WinUI.Account {
 
         //设置人员信息
         private void setLeftPerMsg() {
-            System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(beginSetLeftPerMsg));
+            beginSetLeftPerMsg(null);
         }
         private void beginSetLeftPerMsg(object state) {
             string perID = cbxPer.SelectedID;
@@ -3173,7 +3173,7 @@ namespace Selvetix.Finance.WinUI.Account {
             bool isVisible = cbxCate.CateName != string.Empty;
             setLeftAccOtherVisible(isVisible);
             if (!isVisible) { return; }
-            System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(beginSetLeftCateMsg));
+            beginSetLeftCateMsg(null);
         }
         private void beginSetLeftCateMsg(object state) {
             string cateId = cbxCate.CateID;
