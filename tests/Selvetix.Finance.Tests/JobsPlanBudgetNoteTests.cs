@@ -395,16 +395,22 @@ namespace Selvetix.Finance.Tests {
 
         [Fact]
         public void PickingACategoryClosesThePopupAndKeepsTheProgramRunning() {
-            using (Form host = new Form()) {
-                UcCateSelectCombox cbx = new UcCateSelectCombox();
-                cbx.CateType = CateInOutSys.emCateType.Out;
-                host.Controls.Add(cbx);
-                host.Show();
-                cbx.showCateSelect();
-                Form pop = Application.OpenForms.Cast<Form>().Last();
-                mouseClick(get<TableLayoutPanel>(pop, "tableUser").Controls.Cast<Control>().First(c => c.Text == "其它支出"));
-                Assert.True(pop.IsDisposed);
-                Assert.Equal(((int)CateInOutSys.emCateIDSys.其它支出).ToString(), cbx.CateID);
+            // 有二级分类时两种选择窗口都列出并选中它（Mono 的 TableLayoutPanel 曾抛出异常）
+            string food = CateInOutSys.add(new CateInfo("", "餐饮", "0", 0, ""));
+            string snack = CateInOutSys.add(new CateInfo("", "零食", food, 0, ""));
+            CateInOutSys.add(new CateInfo("", "交通", "0", 0, ""));
+            foreach (CateInOutSys.emCateType t in new[] { CateInOutSys.emCateType.Out, CateInOutSys.emCateType.All }) {
+                using (Form host = new Form()) {
+                    UcCateSelectCombox cbx = new UcCateSelectCombox();
+                    cbx.CateType = t;
+                    host.Controls.Add(cbx);
+                    host.Show();
+                    cbx.showCateSelect();
+                    Form pop = Application.OpenForms.Cast<Form>().Last();
+                    mouseClick(get<TableLayoutPanel>(pop, "tableUser").Controls.Cast<Control>().First(c => c.Text == "零食"));
+                    Assert.True(pop.IsDisposed);
+                    Assert.Equal(snack, cbx.CateID);
+                }
             }
         }
     }

@@ -306,6 +306,8 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
 
                 //第二级分类
                 tRows.RowFilter = "parentID='" + sid + "'";
+                int n = 0;
+                cLink tlink = null;
                 foreach (DataRowView trow in tRows)
                 {
                     string tsid = trow[ccneta].ToString();
@@ -314,12 +316,15 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
                     {
                         continue;
                     }
-                    cLink tlink = getClink(trow[ccname].ToString(),
+                    tlink = getClink(trow[ccname].ToString(),
                         new CateIDAndParentID(tsid, trow[pccneta].ToString()));
                     // No column span is set, so child links flow across the 6 columns.
                     tlink.Margin = new Padding(15, 0, 0, 0);
                     tableUser.Controls.Add(tlink);
+                    n++;
                 }
+                //最后一个二级分类占满本行余下的列，下一个跨 6 列的标签才从新行开始（Mono 的 TableLayoutPanel 放不下时抛出异常）
+                if (tlink != null) { tableUser.SetColumnSpan(tlink, 6 - (n - 1) % 6); }
             }
 
             //footer

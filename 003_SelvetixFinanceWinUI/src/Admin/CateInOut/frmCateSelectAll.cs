@@ -355,18 +355,22 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut {
 
                 //四
                 v2.RowFilter = "parentID='" + cateId + "'";
-
+                int n = 0;
+                cLink flp2 = null;
                 foreach (DataRowView item2 in v2) {
                     string cateId2 = item2[cateIDStr].ToString();
                     if (NO_DIS.Contains("," + cateId2 + ",")) continue;
 
-                    cLink flp2 = this.getClink(item2[cateNameStr].ToString(),
+                    flp2 = this.getClink(item2[cateNameStr].ToString(),
                         new CateIDAndParentID(cateId2, item2[parentIDStr].ToString()));
                     flp2.Margin = new Padding(15, 0, 0, 0);
                     // Subcategory links have no column span, so they flow into the 6 columns, up
                     // to six per row.
                     this.tableUser.Controls.Add(flp2);
+                    n++;
                 }
+                //最后一个二级分类占满本行余下的列，下一个跨 6 列的标签才从新行开始（Mono 的 TableLayoutPanel 放不下时抛出异常）
+                if (flp2 != null) { this.tableUser.SetColumnSpan(flp2, 6 - (n - 1) % 6); }
             }
 
             //分割
