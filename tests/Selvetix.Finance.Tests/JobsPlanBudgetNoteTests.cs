@@ -413,5 +413,37 @@ namespace Selvetix.Finance.Tests {
                 }
             }
         }
+
+        /// <summary>
+        /// 控件的事件（如 Mono 在点击或窗口重新激活时所发）
+        /// </summary>
+        private static void raise(Control c, params string[] events) {
+            foreach (string e in events) typeof(Control).GetMethod("On" + e, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void APickerBoxOpensOnePickerPerUserAction() {
+            using (Form host = new Form()) {
+                UcAccSelectCombox acc = new UcAccSelectCombox();
+                UcCateSelectCombox cate = new UcCateSelectCombox { CateType = CateInOutSys.emCateType.Out };
+                host.Controls.Add(acc);
+                host.Controls.Add(cate);
+                host.Show();
+                foreach (Control box in new Control[] { get<ComboBox>(acc, "cbxAcc"), get<ComboBox>(cate, "cbxCate") }) {
+                    // 一次点击先后有 Enter 和 Click：只打开一个选择窗口
+                    raise(box, "Enter", "Click");
+                    Assert.Single(host.OwnedForms);
+                    // 选择窗口关闭、所属窗口重新激活时同一消息里的 Leave、Enter 不再打开它
+                    host.OwnedForms[0].Close();
+                    raise(box, "Leave", "Enter");
+                    Assert.Empty(host.OwnedForms);
+                    // 之后按 Tab 进入时照常打开
+                    settle();
+                    raise(box, "Enter");
+                    Assert.Single(host.OwnedForms);
+                    host.OwnedForms[0].Close();
+                }
+            }
+        }
     }
 }

@@ -56,6 +56,8 @@ namespace Selvetix.Finance.WinUI.Account
         }
 
         string selectType = "moneyAndDeposit";
+        Form picker;//打开的选择窗口
+        bool leaving;//正在离开下拉框
 
         public UcAccSelectCombox()
         {
@@ -104,6 +106,7 @@ namespace Selvetix.Finance.WinUI.Account
             this.cbxAcc.TabIndex = 0;
             this.cbxAcc.Enter += new System.EventHandler(this.cbxAcc_Click);
             this.cbxAcc.Click += new System.EventHandler(this.cbxAcc_Click);
+            this.cbxAcc.Leave += new System.EventHandler(this.cbxAcc_Leave);
             // 
             // UcAccSelectCombox
             // 
@@ -193,12 +196,23 @@ namespace Selvetix.Finance.WinUI.Account
         /// </summary>
         private void cbxAcc_Click(object sender, EventArgs e)
         {
+            // 一次点击先后触发 Enter 和 Click：已打开的选择窗口不再打开第二个
+            if (leaving || (picker != null && !picker.IsDisposed)) { return; }
             showAccSelect();
+        }
+
+        /// <summary>
+        /// Mono 在选择窗口关闭、所属窗口重新激活时，对下拉框先触发 Leave 再触发 Enter：同一消息里的这次 Enter 不打开选择窗口
+        /// </summary>
+        private void cbxAcc_Leave(object sender, EventArgs e)
+        {
+            leaving = true;
+            BeginInvoke((MethodInvoker)delegate { leaving = false; });
         }
 
         public void showAccSelect()
         {
-            Form f = new frmAccountSelect(this, selectType);
+            Form f = picker = new frmAccountSelect(this, selectType);
             // The control must sit on a form. The picker is centred over that form's client area
             // in screen coordinates: Left 100, Width 600 and a picker width of 500 give Left 150.
             Form parentFrm = this.FindForm();

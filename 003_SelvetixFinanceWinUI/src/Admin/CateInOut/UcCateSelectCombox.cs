@@ -24,6 +24,9 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
         /// </summary>
         public event EventHandler CateTextChanged;
 
+        private Form picker;//打开的选择窗口
+        private bool leaving;//正在离开下拉框
+
         public UcCateSelectCombox()
         {
 			InitializeComponent();
@@ -70,9 +73,19 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
         /// </summary>
         private void cbxCate_Click(object sender, System.EventArgs e)
         {
-
+            // 一次点击先后触发 Enter 和 Click：已打开的选择窗口不再打开第二个
+            if (leaving || (picker != null && !picker.IsDisposed)) { return; }
             showCateSelect();
 
+        }
+
+        /// <summary>
+        /// Mono 在选择窗口关闭、所属窗口重新激活时，对下拉框先触发 Leave 再触发 Enter：同一消息里的这次 Enter 不打开选择窗口
+        /// </summary>
+        private void cbxCate_Leave(object sender, System.EventArgs e)
+        {
+            leaving = true;
+            BeginInvoke((MethodInvoker)delegate { leaving = false; });
         }
 
         /// <summary>
@@ -91,6 +104,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             if (cateType == CateInOutSys.emCateType.All)
             {
                 frmCateSelectAll frm = new frmCateSelectAll(this);
+                picker = frm;
                 // This centres the picker over the owner's client area in screen coordinates.
                 // Client left 100, width 800, picker width 500 gives Left 250.
                 frm.Left = rFind.Left + (rFind.Width - frm.Width) / 2;
@@ -115,6 +129,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             else
             {
                 frmCateSelect frm = new frmCateSelect(this, cateType);
+                picker = frm;
                 frm.Left = rFind.Left + (rFind.Width - frm.Width) / 2;
                 frm.Top = rFind.Top + (rFind.Height - frm.Height) / 2;
                 if (frm.Right > System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width)
@@ -209,6 +224,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             this.cbxCate.TabIndex = 0;
             this.cbxCate.Enter += new System.EventHandler(this.cbxCate_Click);
             this.cbxCate.Click += new System.EventHandler(this.cbxCate_Click);
+            this.cbxCate.Leave += new System.EventHandler(this.cbxCate_Leave);
             // 
             // UcCateSelectCombox
             // 
