@@ -175,6 +175,7 @@ namespace Selvetix.WinControl
         private bool isOperClick = false;
         private bool isNewOpen = false;
         private const int WM_MOUSE = 0x06;
+        private bool isActivated = false;//隐藏后又激活过：Mono 再次显示时先让面板失去焦点，激活前不因此隐藏
 
 
         /// <summary>
@@ -359,6 +360,7 @@ namespace Selvetix.WinControl
             // LostFocus can later hide the pop-up.
             if (m.Msg == WM_MOUSE)
             {
+                isActivated |= m.WParam != IntPtr.Zero;
                 this.panel1.Focus();
             }
         }
@@ -457,7 +459,7 @@ namespace Selvetix.WinControl
         private void panel1_LostFocus(object sender, EventArgs e)
         {
             //鼠标不在Panel区域内则隐藏
-            if (!this.panel1.RectangleToScreen(this.panel1.ClientRectangle)
+            if (isActivated && !this.panel1.RectangleToScreen(this.panel1.ClientRectangle)
                 .Contains(Cursor.Position))
             {
                 // Clicking a button inside the panel takes focus away from it, and the cursor test
@@ -479,6 +481,7 @@ namespace Selvetix.WinControl
             this.operCode = "+";
             this.isOperClick = true;
             this.isNewOpen = true;
+            this.isActivated &= this.Visible;
         }
 
         #region Windows 窗体设计器生成的代码

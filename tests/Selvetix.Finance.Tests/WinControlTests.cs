@@ -40,6 +40,28 @@ namespace Selvetix.Finance.Tests {
         }
 
         [Fact]
+        public void CalcPopupOpensAgainAfterItWasHidden() {
+            using (Form f = new Form()) {
+                CalcEdit ce = new CalcEdit();
+                f.Controls.Add(ce);
+                f.Show();
+                ce.showNumBar();
+                frmCalcPopup pop = Application.OpenForms.OfType<frmCalcPopup>().Last();
+                key(pop, "OnKeyUp", Keys.Escape);
+                Cursor.Position = new System.Drawing.Point(pop.Right + 50, pop.Bottom + 50);
+                // 再次打开时 Mono 先让面板失去焦点：不隐藏；窗口激活后面板失去焦点（点了别处）才隐藏
+                ce.showNumBar();
+                MethodInfo lostFocus = typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance);
+                lostFocus.Invoke(ctl<Panel>(pop, "panel1"), new object[] { System.EventArgs.Empty });
+                Assert.True(pop.Visible);
+                typeof(frmCalcPopup).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pop, new object[] { Message.Create(pop.Handle, 0x06, (System.IntPtr)1, System.IntPtr.Zero) });
+                lostFocus.Invoke(ctl<Panel>(pop, "panel1"), new object[] { System.EventArgs.Empty });
+                Assert.False(pop.Visible);
+                pop.Dispose();
+            }
+        }
+
+        [Fact]
         public void SearchFindReplaceAndReplaceAll() {
             using (Form f = new Form()) {
                 RichTextBoxMy rtxt = new RichTextBoxMy(new NoteOwner());
