@@ -292,16 +292,31 @@ namespace Selvetix.Finance.WinUI
             maxWindow();
         }
 
+        /// <summary>
+        /// 最大化前的位置和大小，只在最大化后窗口仍报 Normal 时（Mono）记下，供还原和退出时保存
+        /// </summary>
+        private Rectangle normalBounds = Rectangle.Empty;
+
         private void maxWindow()
         {
-            if (this.WindowState == FormWindowState.Maximized)
+            if (this.WindowState == FormWindowState.Maximized || normalBounds != Rectangle.Empty)
             {
                 this.WindowState = FormWindowState.Normal;
+                // 窗口管理器不按 Bounds 改小最大化的窗口，隐藏再显示才取消最大化
+                if (normalBounds != Rectangle.Empty)
+                {
+                    this.Visible = false;
+                    this.Bounds = normalBounds;
+                    this.Visible = true;
+                    normalBounds = Rectangle.Empty;
+                }
                 this.toolTipMain.SetToolTip(this.picMax, "最大化");
             }
             else
             {
+                Rectangle b = this.Bounds;
                 this.WindowState = FormWindowState.Maximized;
+                if (this.WindowState != FormWindowState.Maximized) { normalBounds = b; }
                 this.toolTipMain.SetToolTip(this.picMax, "还原");
             }
         }
@@ -352,10 +367,11 @@ namespace Selvetix.Finance.WinUI
             this.Visible = false;
             Application.DoEvents();
             // Bounds are saved only in the Normal state, so a maximized or minimized size is never
-            // stored. The flag records whether the menu was shown.
+            // stored (under Mono the size from before 最大化). The flag records whether the menu was shown.
             if (this.WindowState == FormWindowState.Normal)
             {
-                Config.saveSizeLocation(this.Size, this.Location, this.FormBorderStyle != FormBorderStyle.None);
+                Rectangle b = normalBounds == Rectangle.Empty ? this.Bounds : normalBounds;
+                Config.saveSizeLocation(b.Size, b.Location, this.FormBorderStyle != FormBorderStyle.None);
             }
             Comm.exitDoSome();
         }

@@ -630,16 +630,21 @@ namespace Selvetix.Finance.Tests {
             Assert.True(get<MenuStrip>(m, "menuMain").Visible && m.FormBorderStyle == FormBorderStyle.Sizable && m.Height == h + 25);
             press(m, "menuLogoItemDisMenu");
             Assert.False(get<MenuStrip>(m, "menuMain").Visible || m.FormBorderStyle == FormBorderStyle.Sizable);
-            // 最大化（没有窗口管理器的 Xvfb 中窗口状态不变，只看按钮提示）
+            // 最大化后窗口仍报 Normal（Mono）：还原回到最大化前的大小，最大化时退出也保存它（没有窗口管理器的 Xvfb 不改大小，由测试改）
+            m.Size = new System.Drawing.Size(900, 500);
             click(m, "picMax_Click");
             Assert.Equal("还原", get<ToolTip>(m, "toolTipMain").GetToolTip(get<PictureBox>(m, "picMax")));
+            m.Size = new System.Drawing.Size(1000, 700);
+            click(m, "picMax_Click");
+            Assert.Equal(new System.Drawing.Size(900, 500), m.Size);
+            click(m, "picMax_Click");
+            m.Size = new System.Drawing.Size(1000, 700);
             // 退出：先取消，再确定
             confirm = DialogResult.Cancel;
             m.Close();
             expectMsg("确定退出");
             Assert.True(m.Visible);
             confirm = DialogResult.OK;
-            m.Size = new System.Drawing.Size(900, 500);
             m.Close();
             expectMsg("确定退出");
             Assert.Equal(new System.Drawing.Size(900, 500), Config.MainSize);
