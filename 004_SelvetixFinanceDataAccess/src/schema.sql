@@ -158,7 +158,8 @@ CREATE TABLE tbCommWord (
     word TEXT NOT NULL DEFAULT ''
 );
 
--- 系统分类（CateInOutSys.emCateIDSys，名称与枚举名相同）：cateType 200 系统，210 借贷偿还，0 支出，1 收入
+-- 系统分类（CateInOutSys.emCateIDSys，名称与枚举名相同）：cateType 200 系统，0 支出，1 收入；统计计入收支的系统分类按方向为 0 或 1，
+-- 日常收支表等才有它们的分类行（一级 cateType 0/1）；其中除其它支出、其它收入外都隐藏（IsHide=1），选择分类时不列出
 INSERT INTO tbCateType (cateId, cateName, parentID, cateType, cateLevel, sortNO, IsSys, CreateTime, UpdateTime) VALUES
 ('-11', '开户', '0', 200, 1, 11, 1, datetime('now','localtime'), datetime('now','localtime')),
 ('-21', '调整余额', '0', 200, 1, 21, 1, datetime('now','localtime'), datetime('now','localtime')),
@@ -173,23 +174,24 @@ INSERT INTO tbCateType (cateId, cateName, parentID, cateType, cateLevel, sortNO,
 ('-37', '保险账户买入', '0', 200, 1, 37, 1, datetime('now','localtime'), datetime('now','localtime')),
 ('-201', '转账', '0', 200, 1, 201, 1, datetime('now','localtime'), datetime('now','localtime')),
 ('-205', '转账入', '0', 200, 1, 205, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-206', '转账出', '0', 200, 1, 206, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-41', '债权借出', '0', 200, 1, 41, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-45', '债权收款', '0', 200, 1, 45, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-51', '债务借入', '0', 200, 1, 51, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-53', '债务偿还', '0', 200, 1, 53, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-55', '贷款偿还', '0', 210, 1, 55, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-56', '房贷偿还', '-55', 210, 2, 56, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-57', '车贷偿还', '-55', 210, 2, 57, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-58', '其它贷款偿还', '-55', 210, 2, 58, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-61', '固定资产买入', '0', 200, 1, 61, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-63', '固定资产一般付款', '0', 200, 1, 63, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-65', '固定资产卖出', '0', 200, 1, 65, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-71', '投资买入', '0', 200, 1, 71, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-75', '投资卖出', '0', 200, 1, 75, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-81', '保险费支付', '0', 200, 1, 81, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-100', '其它支出', '0', 0, 1, 100, 1, datetime('now','localtime'), datetime('now','localtime')),
-('-101', '其它收入', '0', 1, 1, 101, 1, datetime('now','localtime'), datetime('now','localtime'));
+('-206', '转账出', '0', 200, 1, 206, 1, datetime('now','localtime'), datetime('now','localtime'));
+INSERT INTO tbCateType (cateId, cateName, parentID, cateType, cateLevel, sortNO, IsSys, IsHide, CreateTime, UpdateTime) VALUES
+('-41', '债权借出', '0', 0, 1, 41, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-45', '债权收款', '0', 1, 1, 45, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-51', '债务借入', '0', 1, 1, 51, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-53', '债务偿还', '0', 0, 1, 53, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-55', '贷款偿还', '0', 0, 1, 55, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-56', '房贷偿还', '-55', 0, 2, 56, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-57', '车贷偿还', '-55', 0, 2, 57, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-58', '其它贷款偿还', '-55', 0, 2, 58, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-61', '固定资产买入', '0', 0, 1, 61, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-63', '固定资产一般付款', '0', 0, 1, 63, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-65', '固定资产卖出', '0', 1, 1, 65, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-71', '投资买入', '0', 0, 1, 71, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-75', '投资卖出', '0', 1, 1, 75, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-81', '保险费支付', '0', 0, 1, 81, 1, 1, datetime('now','localtime'), datetime('now','localtime')),
+('-100', '其它支出', '0', 0, 1, 100, 1, 0, datetime('now','localtime'), datetime('now','localtime')),
+('-101', '其它收入', '0', 1, 1, 101, 1, 0, datetime('now','localtime'), datetime('now','localtime'));
 
 -- 默认币种
 INSERT INTO tbMoneyType (MoneyName, Rate, ab, IsDef, sortNO, UpdateTime) VALUES

@@ -208,6 +208,40 @@ namespace Selvetix.Finance.Tests {
             Assert.Equal(new[] { "p1|500|280" }, rows(StatSys.getPerInOutStat(mar1, mar31, "all", false), "OccuPerID", "inSum", "outSum"));
         }
 
+        /// <summary>
+        /// 日常收支表（frmStatInOut.bindStat）只为一级、cateType 1/0 的分类列行：投资买卖、固定资产付款（房贷偿还）、保险费、借入（含债）也有行，各行之和等于合计
+        /// </summary>
+        [Fact]
+        public void InOutStatCategoryRowsAddUpToTheTotals() {
+            string c = cash("现金", "10000"), msg;
+            string i = ok(new AccInvestSys().create(nv("name", "股票", "ownerID", "p1", "moneyName", "人民币", "balance", "0", "num", "0", "beginDate", "2024-01-03"), null, out msg), msg);
+            string a = ok(new AccBigAssSys().create(nv("name", "房子", "ownerID", "p1", "moneyName", "人民币", "balance", "0", "total", "9000", "beginDate", "2024-01-03", "recType", "0"), null, out msg), msg);
+            string ins = ok(new AccInsureSys().create(nv("name", "寿险", "ownerID", "p1", "otherID", "", "moneyName", "人民币", "balance", "0", "beginDate", "2024-01-03", "recType", "0"), null, out msg), msg);
+            string db = ok(new AccDebtSys().create(nv("name", "借入", "ownerID", "p1", "otherID", "", "moneyName", "人民币", "balance", "0", "beginDate", "2024-01-03", "recType", "0"), null, out msg), msg);
+            tally(TallySys.investIn, "2024-03-05", "investAccID", i, "outAccID", c, "investIn", "1000", "investMoneyName", "人民币", "out", "1000", "outMoneyName", "人民币", "sum", "10");
+            Assert.True(TallySys.investOut(nv("investAccID", i, "inAccID", c, "investOut", "500", "investMoneyName", "人民币", "in", "480", "inMoneyName", "人民币",
+                "sum", "5", "occuDate", "2024-03-06", "remark", ""), false, out msg), msg);
+            tally(TallySys.bigAssetsPay, "2024-03-07", "outAccID", c, "assetAccID", a, "cateId", "-56", "out", "300", "outMoneyName", "人民币", "bigAssetsIn", "300", "bigAssetsMoneyName", "人民币");
+            tally(TallySys.insureOut, "2024-03-08", "insureAccID", ins, "outAccID", c, "insureIn", "200", "insureMoneyName", "人民币", "out", "200", "outMoneyName", "人民币");
+            tally(TallySys.debtAdd, "2024-03-09", "debtAccID", db, "inAccID", c, "dept", "900", "debtMoneyName", "人民币", "in", "900", "inMoneyName", "人民币");
+            DataView cates = CateInOutSys.getCateAll();
+            foreach (string[] t in new[] { new[] { "all", "False", "480", "1500" }, new[] { "all", "True", "1380", "1500" }, new[] { "21", "True", "480", "1000" } }) {
+                DataView v = StatSys.getInOutStat(mar1, mar31, "all", t[0], bool.Parse(t[1]));
+                for (int k = 0; k < 2; k++) {
+                    string col = k == 0 ? "inSum" : "outSum";
+                    cates.RowFilter = "cateLevel=1 and cateType=" + (1 - k);
+                    string[] ids = cates.Cast<DataRowView>().Select(r => r["cateId"].ToString()).ToArray();
+                    DataRowView[] rs = v.Cast<DataRowView>().Where(r => r[col] != DBNull.Value).ToArray();
+                    Assert.Equal(decimal.Parse(t[2 + k]), rs.Sum(r => (decimal)r[col]));
+                    Assert.Equal(decimal.Parse(t[2 + k]), rs.Where(r => ids.Contains(r["cateId1"].ToString())).Sum(r => (decimal)r[col]));
+                }
+            }
+            // 选择分类时仍只列出其它收入、其它支出这两个系统分类
+            DataView shown = CateInOutSys.getNoHideCate();
+            shown.RowFilter = "IsSys=1 and cateType<200";
+            Assert.Equal(new[] { "-100", "-101" }, shown.Cast<DataRowView>().Select(r => r["cateId"].ToString()));
+        }
+
         [Fact]
         public void AccountReportsCountEveryFlowOfTheAccount() {
             string c = knownRecords();

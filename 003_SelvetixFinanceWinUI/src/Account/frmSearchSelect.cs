@@ -78,8 +78,9 @@ namespace Selvetix.Finance.WinUI.Account
         {
             DataTable t = newList();
             t.Rows.Add("", "全部分类");
-            DataView dv = CateInOutSys.getNoHideCate();
-            DataView dvChild = CateInOutSys.getNoHideCate();
+            // 可按任何分类查询，选择分类时隐藏的系统分类（如投资买入）也列出
+            DataView dv = CateInOutSys.getCateAll();
+            DataView dvChild = CateInOutSys.getCateAll();
             dv.RowFilter = "cateLevel=1";
             dv.Sort = "cateType desc,sortNO asc";
             foreach (DataRowView drv in dv)
