@@ -506,6 +506,19 @@ namespace Selvetix.Finance.Tests {
         }
 
         [Fact]
+        public void UserAdminEditRenamesTheUserAndItsFamilyMember() {
+            frmUserAdmin p = open<frmUserAdmin>("User.frmUserAdmin");
+            get<ListView>(p, "lvUser").Items[0].Selected = true;
+            type(p, "txtName", "张三");
+            press(p, "btnEdit");
+            Assert.Equal("修改用户成功", get<Label>(p, "lblMsg").Text);
+            Assert.Equal(new[] { "张三,admin," + Comm.getMD5("admin") }, Config.Users.Split('&'));
+            // 如人员与机构中改名：同一个家庭成员（ID 不变）改名，当前登录的用户随之改名
+            Assert.Equal("张三", PerOrgSys.getNameByID("1"));
+            Assert.Equal("张三", Config.UserName);
+        }
+
+        [Fact]
         public void ChangeOwnLoginNameAndPassword() {
             frmRePW p = open<frmRePW>("User.frmRePW");
             Assert.Equal("admin", get<TextBox>(p, "txtLogName").Text);

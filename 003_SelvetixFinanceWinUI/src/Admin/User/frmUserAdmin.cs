@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using Selvetix.Finance.WinUI.Framework;
 using Selvetix.Finance.BusinessFacade;
+using Selvetix.Finance.DataAccess;
 using Selvetix.Finance.WinUI.Module;
 
 namespace Selvetix.Finance.WinUI.Admin.User
@@ -191,15 +192,16 @@ namespace Selvetix.Finance.WinUI.Admin.User
                 setMsg("请选择要修改的用户", true);
                 return;
             }
-            string name = lvUser.SelectedItems[0].SubItems[0].Text;
+            string oldName = lvUser.SelectedItems[0].SubItems[0].Text;
+            string name = Comm.chkStr(txtName.Text.Trim()).Replace("&", "-");
             string logName = Comm.chkStr(txtLogName.Text.Trim()).Replace("&", "-");
             string pw = txtPw1.Text.Trim();
-            if (logName == "" || pw == "")
+            if (name == "" || logName == "" || pw == "")
             {
-                setMsg("请填写登录名和密码", true);
+                setMsg("请填写用户姓名、登录名和密码", true);
                 return;
             }
-            if (!validLogName(logName, name))
+            if (!validLogName(logName, oldName))
             {
                 return;
             }
@@ -207,6 +209,26 @@ namespace Selvetix.Finance.WinUI.Admin.User
             {
                 setMsg("密码与确认密码不一致", true);
                 return;
+            }
+            if (name != oldName)
+            {
+                // 用户姓名即家庭成员的名称：如人员与机构中改名，成员与用户一起改名
+                string id = PerOrgSys.getIDByName(oldName);
+                if (Users.isHaveTheUser(name) || PerOrgSys.isHavePerOrgByName(id, name))
+                {
+                    setMsg("已有此名称的用户或人员/单位，请改用其它名称", true);
+                    return;
+                }
+                if (id != "")
+                {
+                    PerOrgInfo p = PerOrgSys.getByID(id);
+                    PerOrgSys.edit(new PerOrgInfo(id, name, p.PerOrgType, p.Remark));
+                }
+                Users.eidtName(oldName, name);
+                if (Config.UserName == oldName)
+                {
+                    Config.UserName = name;
+                }
             }
             Users.eidt(name, logName, pw, pw != "noEditPw");
             LogSys.logAdd("修改用户：" + name, Config.UserName);
