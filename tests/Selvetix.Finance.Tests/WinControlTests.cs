@@ -23,7 +23,7 @@ namespace Selvetix.Finance.Tests {
         }
 
         [Fact]
-        public void CalcPopupTypedExpressionGoesToBoxLeftToRight() {
+        public void CalcPopupTypedExpressionGoesToBoxAndThePopupOpensAgain() {
             using (Form f = new Form()) {
                 CalcEdit ce = new CalcEdit();
                 f.Controls.Add(ce);
@@ -35,21 +35,8 @@ namespace Selvetix.Finance.Tests {
                     key(pop, "OnKeyUp", k);
                 Assert.Equal("60", ce.NumText);
                 Assert.False(pop.Visible);
-                pop.Dispose();
-            }
-        }
-
-        [Fact]
-        public void CalcPopupOpensAgainAfterItWasHidden() {
-            using (Form f = new Form()) {
-                CalcEdit ce = new CalcEdit();
-                f.Controls.Add(ce);
-                f.Show();
-                ce.showNumBar();
-                frmCalcPopup pop = Application.OpenForms.OfType<frmCalcPopup>().Last();
-                key(pop, "OnKeyUp", Keys.Escape);
-                Cursor.Position = new System.Drawing.Point(pop.Right + 50, pop.Bottom + 50);
                 // 再次打开时 Mono 先让面板失去焦点：不隐藏；窗口激活后面板失去焦点（点了别处）才隐藏
+                Cursor.Position = new System.Drawing.Point(pop.Right + 50, pop.Bottom + 50);
                 ce.showNumBar();
                 MethodInfo lostFocus = typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance);
                 lostFocus.Invoke(ctl<Panel>(pop, "panel1"), new object[] { System.EventArgs.Empty });
