@@ -407,7 +407,10 @@ namespace Selvetix.Finance.Tests {
                     host.Show();
                     cbx.showCateSelect();
                     Form pop = Application.OpenForms.Cast<Form>().Last();
-                    mouseClick(get<TableLayoutPanel>(pop, "tableUser").Controls.Cast<Control>().First(c => c.Text == "零食"));
+                    Control[] cs = get<TableLayoutPanel>(pop, "tableUser").Controls.Cast<Control>().ToArray();
+                    // 各行按内容定高、依次排下（Mono 曾把余下的高度都给第一行）
+                    Assert.All(cs.Skip(1).Zip(cs, (c, p) => c.Top - p.Top), d => Assert.InRange(d, 0, 30));
+                    mouseClick(cs.First(c => c.Text == "零食"));
                     Assert.True(pop.IsDisposed);
                     Assert.Equal(snack, cbx.CateID);
                 }

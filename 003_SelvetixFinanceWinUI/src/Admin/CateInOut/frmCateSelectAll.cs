@@ -167,7 +167,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut {
             this.tableUser.Name = "tableUser";
             this.tableUser.Padding = new Padding(5);
             this.tableUser.RowCount = 1;
-            this.tableUser.RowStyles.Add(new RowStyle());
+            // 不设行样式，各行都按内容定高（Mono 把表格余下的高度都给有样式的第一行）
             this.tableUser.Size = new System.Drawing.Size(674, 400);
             this.tableUser.TabIndex = 0;
             //
