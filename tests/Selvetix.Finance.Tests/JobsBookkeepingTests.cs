@@ -109,7 +109,7 @@ namespace Selvetix.Finance.Tests {
         private static decimal bal(string acc) { return AccountSys.getByID(acc).Balance; }
 
         /// <summary>
-        /// 等窗体处理完界面消息
+        /// 等后台线程填好窗体上的文字
         /// </summary>
         private static void settle() {
             for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(30); }
