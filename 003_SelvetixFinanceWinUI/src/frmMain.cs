@@ -33,6 +33,7 @@ namespace Selvetix.Finance.WinUI
             {
                 frmInitPer f = new frmInitPer();
                 f.ShowDialog(this);
+                f.Dispose();
                 Comm.toFormMain("Selvetix.Finance.WinUI.Account.frmTally");
             }
             else
@@ -68,6 +69,7 @@ namespace Selvetix.Finance.WinUI
                     setTitle(" " + s);
                     frmReg f = new frmReg();
                     f.ShowDialog(this);
+                    f.Dispose();
                     break;
                 case -4:
                     string t = " " + s + " 禁止记账，请退出软件，调整系统时间或备份后卸载重新安装";
@@ -423,7 +425,7 @@ namespace Selvetix.Finance.WinUI
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             // A Tag here must be an integer plan type ("0", "11", "15", "21" …). A non-numeric Tag
             // throws FormatException.
-            new Plan.frmPlanAdd(null, (Selvetix.Finance.BusinessFacade.PlanSys.emPlayType)int.Parse(item.Tag.ToString())).ShowDialog();
+            using (Plan.frmPlanAdd f = new Plan.frmPlanAdd(null, (Selvetix.Finance.BusinessFacade.PlanSys.emPlayType)int.Parse(item.Tag.ToString()))) f.ShowDialog();
         }
 
         /// <summary>
@@ -435,6 +437,7 @@ namespace Selvetix.Finance.WinUI
         {
             frmAbout f = new frmAbout();
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>
@@ -446,6 +449,7 @@ namespace Selvetix.Finance.WinUI
         {
             frmReg f = new frmReg();
             f.ShowDialog();
+            f.Dispose();
         }
 
         #region IAccSet 成员
@@ -464,6 +468,7 @@ namespace Selvetix.Finance.WinUI
             f.Left = rect.Left + (rect.Width - f.Width) / 2;
             f.Top = rect.Top + (rect.Height - f.Height) / 2;
             f.ShowDialog(this);
+            f.Dispose();
         }
 
         public void reSetAcc(string accName, Selvetix.Finance.BusinessFacade.AccountSys.accType addType)
@@ -486,6 +491,7 @@ namespace Selvetix.Finance.WinUI
         {
             frmReg f = new frmReg();
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void picClose_MouseHover(object sender, EventArgs e)
@@ -507,6 +513,7 @@ namespace Selvetix.Finance.WinUI
         {
             frmRight f = new frmRight();
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void tbtnNew_Click(object sender, EventArgs e)

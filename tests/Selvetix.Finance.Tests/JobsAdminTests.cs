@@ -396,7 +396,9 @@ namespace Selvetix.Finance.Tests {
             Assert.NotEqual("", Comm.getBakFilePw(enc));
             // 普通备份直接恢复；加密备份要密码：错的不行，对的恢复
             string wrong = null;
+            Form pw = null;
             steps.Enqueue(f => {
+                pw = f;
                 type(f, "txtPw", "pw2");
                 click(f, "btnOk_Click");
                 wrong = get<Label>(f, "lblMsg").Text;
@@ -411,6 +413,7 @@ namespace Selvetix.Finance.Tests {
                 Assert.False(CateInOutSys.isHaveCateByName("备份后"));
             }
             Assert.Equal("密码错误，请重新输入！", wrong);
+            Assert.True(pw.IsDisposed);
         }
 
         [Fact]

@@ -455,7 +455,9 @@ namespace Selvetix.Finance.Tests {
         public void CreateEachAccountTypeWhereTheProgramOffersIt(string from, string type, int cashChange) {
             PerOrgSys.add(new PerOrgInfo("", "张三", 51, ""));
             string c = cash("现金", "1000");
+            Form added = null;
             steps.Enqueue(w => {
+                added = w;
                 if (from == "账户管理") ((RadioButton)get<Panel>(w, "panelAccType").Controls.Cast<Control>().Single(r => (r.Tag ?? "").ToString() == type)).Checked = true;
                 UserControl uc = (UserControl)get<Panel>(w, "panelMain").Controls[0];
                 get<TextBox>(uc, "txtName").Text = "新账户";
@@ -498,6 +500,8 @@ namespace Selvetix.Finance.Tests {
                 get<ContextMenuStrip>(owner, "cmStripTallyType").Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
                 Assert.Equal("支  出", get<ToolStripDropDownButton>(owner, "tdBtnTallyType").Text);
             }
+            // 关闭的添加账户窗口已释放（Mono 在退出时终结留下的窗口会出错）
+            Assert.True(added.IsDisposed);
             Assert.Equal(new[] { "添加成功！" }, msgs);
             AccountInfo a = AccountSys.getByID(AccountSys.getIDByName("新账户"));
             Assert.Equal(new object[] { type, 100m }, new object[] { ((AccountSys.accType)a.Type).ToString(), a.Balance });

@@ -105,6 +105,7 @@ namespace Selvetix.Finance.WinUI.Account
                 Selvetix.Finance.WinUI.Admin.Reg.frmReg findlg = new Admin.Reg.frmReg("已达到普及版账户限制(" + cntLimit.ToString()
                     + "个)，请购买注册或注销一些账户");
                 findlg.ShowDialog();
+                findlg.Dispose();
 
             }
         }

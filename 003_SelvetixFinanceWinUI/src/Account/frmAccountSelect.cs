@@ -163,6 +163,7 @@ namespace Selvetix.Finance.WinUI.Account
             f.Location = this.Location;
             f.ShowDialog(Framework.Config.InnerForm);
             f.BringToFront();
+            f.Dispose();
         }
 
         private void tMenuItemMoney_Click(object sender, EventArgs e)

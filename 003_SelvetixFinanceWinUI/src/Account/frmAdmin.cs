@@ -289,6 +289,7 @@ namespace Selvetix.Finance.WinUI.Account
             string accId = dvUser.SelectedRows[0].Cells["colId"].Value.ToString();
             frmEdit f = new frmEdit(accId);
             f.ShowDialog();
+            f.Dispose();
             if (f.DialogResult == DialogResult.OK)
             {
                 disMsg("修改账户成功");
@@ -323,6 +324,7 @@ namespace Selvetix.Finance.WinUI.Account
             f.Left = rect.Left + (rect.Width - f.Width) / 2;
             f.Top = rect.Top + (rect.Height - f.Height) / 2;
             f.ShowDialog(this);
+            f.Dispose();
         }
         /// <summary>
         /// 设置新增的账户
@@ -415,6 +417,7 @@ namespace Selvetix.Finance.WinUI.Account
             string strTag = dvr.Cells[1].ToolTipText;
             frmFlagEdit f = new frmFlagEdit(accId, dvr.Cells["colName"].Value.ToString());
             f.ShowDialog();
+            f.Dispose();
             if (f.DialogResult == DialogResult.OK)
             {
                 disMsg( strTag== "已销户" ? "启用账户成功" : "注销账户成功");
@@ -438,6 +441,7 @@ namespace Selvetix.Finance.WinUI.Account
             string accName = dvr.Cells["colName"].Value.ToString();
             frmDel f = new frmDel(dvr.Cells["colId"].Value.ToString(), accName);
             f.ShowDialog();
+            f.Dispose();
             if (f.DialogResult == DialogResult.OK)
             {
                 disMsg("删除账户成功");             
@@ -473,6 +477,7 @@ namespace Selvetix.Finance.WinUI.Account
             // reselect the row afterwards.
             string accName = dvr.Cells["colName"].Value.ToString();
             f.ShowDialog();
+            f.Dispose();
             if (f.DialogResult == DialogResult.OK)
             {
                 disMsg("调整余额成功");
@@ -787,6 +792,7 @@ namespace Selvetix.Finance.WinUI.Account
         {
             frmAccUnite f = new frmAccUnite();
             f.ShowDialog();
+            f.Dispose();
             if (f.DialogResult == DialogResult.OK)
             {
                 disMsg("合并成功");

@@ -558,6 +558,7 @@ namespace Selvetix.Finance.WinUI.Account
         {
             frmDateSelect frm = new frmDateSelect(this);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         //自定义日期的回调传递
@@ -603,6 +604,7 @@ namespace Selvetix.Finance.WinUI.Account
 
             frmRecEdit frm = new frmRecEdit(dr.Cells["colId"].Value.ToString());
             frm.ShowDialog();
+            frm.Dispose();
             if (frm.DialogResult == DialogResult.OK)
             {
                 editCallBack();
@@ -916,6 +918,7 @@ namespace Selvetix.Finance.WinUI.Account
                 return;
             frmSplitPay frm = new frmSplitPay(id);
             frm.ShowDialog();
+            frm.Dispose();
             if (frm.DialogResult != DialogResult.OK)
                 return;
             // The index and scroll position are taken before reloading. This path uses reFalsh,
@@ -944,6 +947,7 @@ namespace Selvetix.Finance.WinUI.Account
 
             frmSharePay frm = new frmSharePay(id);
             frm.ShowDialog();
+            frm.Dispose();
             if (frm.DialogResult != DialogResult.OK)
                 return;
             // After a successful share, only the selected row is removed from the grid. The list

@@ -1129,6 +1129,7 @@ namespace Selvetix.Finance.WinUI.Account
             // Places the remark pop-up at the top of this form, 210 pixels in from its right edge.
             frm.Location = new Point(r.Right - 210, r.Top);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>

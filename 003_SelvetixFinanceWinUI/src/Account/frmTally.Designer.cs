@@ -2074,6 +2074,7 @@ namespace Selvetix.Finance.WinUI.Account {
                 planDo = new Plan.frmPlanDo((DateTime)opRow.Cells["colDate"].Value);
             }
             planDo.ShowDialog();
+            planDo.Dispose();
             if (planDo.DialogResult != DialogResult.OK) { return; }
 
             dgvPlan.Rows.Remove(opRow);
@@ -2176,7 +2177,7 @@ namespace Selvetix.Finance.WinUI.Account {
 
         //添加普通提醒和计划任务
         private void tsmiPlanMsgAdd_Click(object sender, EventArgs e) {
-            new Plan.frmPlanAdd(null, (PlanSys.emPlayType)int.Parse((sender as ToolStripMenuItem).Tag.ToString())).ShowDialog();
+            using (Plan.frmPlanAdd f = new Plan.frmPlanAdd(null, (PlanSys.emPlayType)int.Parse((sender as ToolStripMenuItem).Tag.ToString()))) f.ShowDialog();
         }
         #endregion
 
@@ -2344,6 +2345,7 @@ namespace Selvetix.Finance.WinUI.Account {
             frm.Left = rect.Left + (rect.Width - frm.Width) / 2;
             frm.Top = rect.Top + (rect.Height - frm.Height) / 2;
             frm.ShowDialog(this);
+            frm.Dispose();
             setOutOrIn(CateInOutSys.emCateType.Out);
         }
         public void reSetAcc(string accName, AccountSys.accType addType) {
@@ -3232,6 +3234,7 @@ namespace Selvetix.Finance.WinUI.Account {
             Rectangle rect = btnRemark.RectangleToScreen(btnRemark.ClientRectangle);
             frm.Location = new Point(rect.Right - 200, rect.Top - 200);
             frm.ShowDialog();
+            frm.Dispose();
         }
         public void setCommWord(string w) {
             txtRemark.Text = w;
@@ -3360,6 +3363,7 @@ namespace Selvetix.Finance.WinUI.Account {
         private void DisMoneyPerStat(string perId, string perName) {
             frmMoneyStatFm frm = new frmMoneyStatFm(perId, perName);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         //摘要
@@ -3371,11 +3375,13 @@ namespace Selvetix.Finance.WinUI.Account {
         private void lnkBotZc_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             frmDebtStatFm frm = new frmDebtStatFm("all", "全部人员");
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void lnkBotZq_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             frmClaimsDebtFm frm = new frmClaimsDebtFm("all", "全部人员");
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         #region 隐藏敏感区

@@ -159,6 +159,7 @@ namespace Selvetix.Finance.WinUI.Plan
             int t = int.Parse(((ToolStripMenuItem)sender).Tag.ToString());
             frmPlanAdd f = new frmPlanAdd(this,(emPlayType) t);
             f.ShowDialog();
+            f.Dispose();
         }
         //定位到指定的计划行  外部调用
         internal void reSetPlanById(string id,bool isAdd)
@@ -204,6 +205,7 @@ namespace Selvetix.Finance.WinUI.Plan
             string id = dgvUser.SelectedRows[0].Cells["colId"].Value.ToString();
             frmPlanAdd f = new frmPlanAdd( id);
             f.ShowDialog();
+            f.Dispose();
             // The list is reloaded only when the edit dialog returns OK.
             if (f.DialogResult == DialogResult.OK)
             {
@@ -394,6 +396,7 @@ namespace Selvetix.Finance.WinUI.Plan
             DataGridViewRow row = dgvItem.SelectedRows[0];
             frmPlanDo f = new frmPlanDo(row.Cells["colItemId"].Value.ToString(), false);
             f.ShowDialog();
+            f.Dispose();
             if (f.DialogResult != DialogResult.OK) return;
 
             // Only the status cell is updated. The item list is not reloaded.

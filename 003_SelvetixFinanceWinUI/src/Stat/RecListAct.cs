@@ -111,6 +111,7 @@ namespace Selvetix.Finance.WinUI.Stat
             }
             frmRecEdit fre = new frmRecEdit(id);
             fre.ShowDialog();
+            fre.Dispose();
             if (fre.DialogResult == DialogResult.OK)
             {
                 disMsg(lblMsg, "修改财务记录成功");

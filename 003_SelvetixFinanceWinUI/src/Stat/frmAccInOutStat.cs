@@ -189,6 +189,7 @@ namespace Selvetix.Finance.WinUI.Stat
         {
             frmDateSelect fds = new frmDateSelect(this);
             fds.ShowDialog();
+            fds.Dispose();
         }
         /// <summary>
         /// 自定义日期返回值

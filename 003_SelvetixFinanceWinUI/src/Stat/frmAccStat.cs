@@ -284,6 +284,7 @@ namespace Selvetix.Finance.WinUI.Stat
         {
             frmDateSelect fds = new frmDateSelect(this);
             fds.ShowDialog();
+            fds.Dispose();
         }
         /// <summary>
         /// 自定义日期返回值
@@ -547,6 +548,7 @@ namespace Selvetix.Finance.WinUI.Stat
             // The hidden colRecId column holds the RecordID of the row.
             frmRecEdit fre = new frmRecEdit(drv.Cells["colRecId"].Value.ToString());
             fre.ShowDialog();
+            fre.Dispose();
             if (fre.DialogResult == DialogResult.OK)
             {
                 disMsg("修改财务记录成功");

@@ -254,6 +254,7 @@ namespace Selvetix.Finance.WinUI.Stat
         {
             frmDateSelect fds = new frmDateSelect(this, true);
             fds.ShowDialog();
+            fds.Dispose();
         }
 
         public void selectDateCallBack(DateTime[] t)

@@ -291,6 +291,7 @@ namespace Selvetix.Finance.WinUI.Stat
             // the chosen range.
             frmDateSelect frmNew = new frmDateSelect(this, false);
             frmNew.ShowDialog();
+            frmNew.Dispose();
         }
 
         /// <summary>
@@ -427,6 +428,7 @@ namespace Selvetix.Finance.WinUI.Stat
             if (string.IsNullOrEmpty(recId)) { return; }
             Finance.WinUI.Account.frmRecEdit frmEdit = new Finance.WinUI.Account.frmRecEdit(recId);
             frmEdit.ShowDialog();
+            frmEdit.Dispose();
             if (frmEdit.DialogResult == DialogResult.OK)
             {
                 disMsg("修改收支记录成功");

@@ -138,6 +138,7 @@ namespace Selvetix.Finance.WinUI.Stat
         {
             frmDateSelect fds = new frmDateSelect(this, false);
             fds.ShowDialog();
+            fds.Dispose();
         }
 
         public void selectDateCallBack(DateTime[] t)

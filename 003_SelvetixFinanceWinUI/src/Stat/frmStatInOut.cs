@@ -301,6 +301,7 @@ namespace Selvetix.Finance.WinUI.Stat
         {
             frmDateSelect dateFrm = new frmDateSelect(this);
             dateFrm.ShowDialog();
+            dateFrm.Dispose();
         }
         //回调选择时间
         public void selectDateCallBack(DateTime[] t)
@@ -416,6 +417,7 @@ namespace Selvetix.Finance.WinUI.Stat
             DataGridViewRow r = this.dgvM.SelectedRows[0];
             frmRecEdit f = new frmRecEdit(r.Cells["colRecId"].Value.ToString());
             f.ShowDialog();
+            f.Dispose();
             if (f.DialogResult == DialogResult.OK)
             {
                 this.disMsg("修改财务记录成功");

@@ -394,6 +394,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             // activation.
             frmCateInOutAdd frm = new frmCateInOutAdd(this.cbxSelect, this.disType);
             frm.ShowDialog(this.Owner);
+            frm.Dispose();
         }
 
         private void lnkEdit_Click(object sender, EventArgs e)

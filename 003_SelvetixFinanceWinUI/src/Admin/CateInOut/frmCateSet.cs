@@ -190,6 +190,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             // passes only the id and checks DialogResult itself.
             frmCateInOutAdd frm = new frmCateInOutAdd(this);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -228,6 +229,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             string cateId = row.Cells["colID"].Value.ToString();
             frmCateInOutAdd frm = new frmCateInOutAdd(cateId);
             frm.ShowDialog();
+            frm.Dispose();
             if (frm.DialogResult == DialogResult.OK)
             {
                 this.bindCateAfterEdit();
@@ -404,6 +406,7 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
                 this.disMsg("合并成功");
                 this.bindCate();
             }
+            frm.Dispose();
         }
 
         #endregion

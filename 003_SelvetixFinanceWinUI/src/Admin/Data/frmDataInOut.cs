@@ -813,7 +813,7 @@ public partial class frmDataInOut : Module.FormInnerBase
 					{
 						if (isPublic && accCount+_Count >= maxCount)
 						{
-							new frmReg("导入失败！账户已超过普及版限制(" + maxCount.ToString() + "个)。请注册").ShowDialog();
+							using (frmReg frm = new frmReg("导入失败！账户已超过普及版限制(" + maxCount.ToString() + "个)。请注册")) frm.ShowDialog();
 							return false;
 						}
 						if (!AdminDAL.accountInAdd(old, perDic[old[4]], perDic[old[5]]))

@@ -67,6 +67,7 @@ namespace Selvetix.Finance.WinUI.Admin.Money
                 cbxMoney.Text = oldName;
                 frmMoneyAdd tMoneyAdd = new frmMoneyAdd(this);
                 tMoneyAdd.ShowDialog();
+                tMoneyAdd.Dispose();
                 return;
             }
             if (oldName == tComboxSelectName)

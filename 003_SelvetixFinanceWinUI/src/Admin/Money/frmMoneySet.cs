@@ -103,6 +103,7 @@ namespace Selvetix.Finance.WinUI.Admin.Money
             string moneyName = dgvr.Cells["colName"].Value.ToString();
             frmMoneyAdd fm = new frmMoneyAdd(moneyName);
             fm.ShowDialog();
+            fm.Dispose();
             // The grid is rebuilt only when the edit dialog returns OK.
             if (fm.DialogResult == DialogResult.OK)
                 bindAfterEdit();
@@ -176,6 +177,7 @@ namespace Selvetix.Finance.WinUI.Admin.Money
         {
             frmMoneyAdd fm = new frmMoneyAdd(this);
             fm.ShowDialog();
+            fm.Dispose();
         }
         /// <summary>
         /// 添加货币委托方法

@@ -84,6 +84,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg
                 cbxOtherPer.Text = string.Empty;
                 frmPerOrgAdd tGrgPerAdd = new frmPerOrgAdd(this, PerOrgSys.emPerOrgType.otherPer);
                 tGrgPerAdd.ShowDialog();
+                tGrgPerAdd.Dispose();
             }
             EventHandler tSelectChange = this.OtherPerSelectChange;
             // No event is raised for text equal to the item type's name, which appears while

@@ -102,6 +102,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg
                 cbxPerOrg.Text = string.Empty;
                 frmPerOrgAdd tGrgPerAdd = new frmPerOrgAdd(this, perOrgType);
                 tGrgPerAdd.ShowDialog();
+                tGrgPerAdd.Dispose();
             }
             if (tComboxSelectName == "Selvetix.Finance.BusinessFacade.PerOrgNameValue" || oldName == tComboxSelectName)
             {

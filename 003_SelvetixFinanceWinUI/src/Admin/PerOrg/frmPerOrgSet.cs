@@ -163,6 +163,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
             DataGridViewRow dr = dvUser.SelectedRows[0];
             frmPerOrgAdd frm = new frmPerOrgAdd(dr.Cells["colID"].Value.ToString(),PerOrgSys.intStrToEmPer(dr.Cells["colType"].Value.ToString()));
             frm.ShowDialog();
+            frm.Dispose();
             if (frm.DialogResult == DialogResult.OK)
             {
                 bindCateAfterEdit();
@@ -230,6 +231,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
         {
             frmPerOrgAdd frm = new frmPerOrgAdd(this,PerOrgSys.emPerOrgType.familyPer);
             frm.ShowDialog();
+            frm.Dispose();
         }
         #endregion
 
@@ -238,6 +240,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
         {
             frmPerOrgAdd frm = new frmPerOrgAdd(this, PerOrgSys.emPerOrgType.otherPer);
             frm.ShowDialog();
+            frm.Dispose();
         }
         #endregion
 
@@ -246,6 +249,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
         {
             frmPerOrgAdd frm = new frmPerOrgAdd(this, PerOrgSys.emPerOrgType.org);
             frm.ShowDialog();
+            frm.Dispose();
         }
         #endregion
 
@@ -399,6 +403,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
                 disMsg("合并成功");
                 bindGvUser();
             }
+            frm.Dispose();
         }
         #endregion
         #endregion

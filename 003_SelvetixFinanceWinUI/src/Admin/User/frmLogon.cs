@@ -71,7 +71,7 @@ namespace Selvetix.Finance.WinUI.Admin.User
         /// </summary>
         private void lnkLostPw_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            new frmLostPw().ShowDialog();
+            using (frmLostPw f = new frmLostPw()) f.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)
