@@ -142,8 +142,8 @@ namespace Selvetix.Finance.WinUI.Admin.Data
                 }
                 else
                 {
+                    // Cancelling the password form returns before any status change or file write.
                     using (frmBakPw frm = new frmBakPw(rePath))
-                        // Cancelling the password form returns before any status change or file write.
                         if (frm.ShowDialog(this) != DialogResult.OK) return;
                     setMsg("状态：正在恢复数据.....", false, true);
                     Comm.bakDecry(rePath);
