@@ -201,15 +201,16 @@ namespace Selvetix.Finance.BusinessFacade
 			string id;
 			lock(lockAccDic)
 			{
-				accSimple=new Dictionary <string, AccountSimple >();
+				Dictionary <string, AccountSimple > dic=new Dictionary <string, AccountSimple >();
 				foreach(DataRowView drv in dv)
 				{
 					id=drv["accID"].ToString();
 					// Dictionary.Add throws on a repeated key, so accID must be unique among the
 					// returned rows.
-					accSimple.Add (id,new  AccountSimple    (id,drv["accName"].ToString(),drv["moneyName"].ToString (),drv["ownerID"].ToString () )); 	 
+					dic.Add (id,new  AccountSimple    (id,drv["accName"].ToString(),drv["moneyName"].ToString (),drv["ownerID"].ToString () )); 	 
 
 				}
+				accSimple=dic;
 			}
 			
 			dv.Dispose ();
