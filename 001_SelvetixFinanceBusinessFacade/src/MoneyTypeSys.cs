@@ -49,11 +49,12 @@ namespace Selvetix.Finance.BusinessFacade
             DataView dv = getAll();
             lock (lockMoneyRate)
             {
-                dcMoneyRate = new Dictionary<string, decimal>();
+                Dictionary<string, decimal> dc = new Dictionary<string, decimal>();
                 foreach (DataRowView d in dv)
                 {
-                    dcMoneyRate.Add(d["MoneyName"].ToString(), Decimal.Parse(d["Rate"].ToString()));
+                    dc.Add(d["MoneyName"].ToString(), Decimal.Parse(d["Rate"].ToString()));
                 }
+                dcMoneyRate = dc;
             }
             dv.Dispose();
         }
@@ -163,6 +164,7 @@ namespace Selvetix.Finance.BusinessFacade
                 // Only the table swap is locked; the rate dictionary is rebuilt afterwards without
                 // this lock.
                 moneyAll = getAll();
+                defMoney = null;
             }
             buildMoneyRateDic();
         }
@@ -178,8 +180,8 @@ namespace Selvetix.Finance.BusinessFacade
         public static int add(string name, string ab,decimal rate)
         {
             int i=AdminDAL.moneyTypeAdd(name,ab,rate);
-            // Caches are refreshed only when the DAL returns exactly 1.
-            if(i==1)
+            // Caches are refreshed only when the DAL returns a positive record number.
+            if(i>0)
                 setMoneyAll();
             return i;
         }
