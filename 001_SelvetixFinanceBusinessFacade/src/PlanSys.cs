@@ -498,6 +498,9 @@ namespace Selvetix.Finance.BusinessFacade
                 if (doDate > endDay)
                     return;
 
+                if (PlanDAL.hasPlanItemByDate(p.PlanID, doDate))
+                    return;
+
                 if (!isCanAddPlanItem(p, doDate, 1))
                     return;
 
@@ -658,7 +661,7 @@ namespace Selvetix.Finance.BusinessFacade
                     }
 
                     // 如果当天就执行一次计划子项
-                    if (eDate < beginDay)
+                    if (eDate.AddMonths(1).AddDays(-1) < beginDay)
                         eDate = eDate.AddMonths(1);
 
                     int ei = 1;
@@ -769,7 +772,7 @@ namespace Selvetix.Finance.BusinessFacade
                         eDate = eDate.AddYears(eFreqT);
                     }
                     // 如果当天就执行一次计划子项
-                    if (eDate < beginDay)
+                    if (eDate.AddYears(1).AddDays(-1) < beginDay)
                         eDate = eDate.AddYears(1);
 
                     int ei = 1;
