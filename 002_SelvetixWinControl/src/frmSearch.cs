@@ -114,7 +114,9 @@ namespace Selvetix.WinControl
             //只到选定字符已经被替换
             if (this.rtxtControl.SelectedText.Length != 0)
             {
+                int selStart = this.rtxtControl.SelectionStart;
                 this.rtxtControl.SelectedText = this.txtReplace.Text;
+                this.startIdx = selStart + this.txtReplace.Text.Length;
                 this.lblMsg.Text = "替换成功。";
             }
             this.search();
