@@ -181,6 +181,7 @@ namespace Selvetix.Finance.WinUI.Account {
 				this.frmPlan.Close();
 				// Cleared so the next check opens a new window.
 				this.frmPlan = null;
+				this.chkPlan.Checked = false;
 			}
 		}
 
