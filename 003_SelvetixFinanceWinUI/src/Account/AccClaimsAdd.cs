@@ -71,6 +71,12 @@ namespace Selvetix.Finance.WinUI.Account
             PlanInfo plan = null;
             if (chkPlan.Checked)
             {
+                if (frmPlan == null)
+                {
+                    // The plan window was closed while the box stayed checked; open it again.
+                    chkPlan_CheckedChanged(chkPlan, EventArgs.Empty);
+                    return "";
+                }
                 plan = frmPlan.getPlan();
                 if (plan == null)
                 {
