@@ -530,7 +530,8 @@ namespace Selvetix.Finance.WinUI.Account
                 // Puts the bank name right after the owner name so the order stays owner, bank,
                 // currency. For example, with owner "AB" the position is 0 + 2 = 2. With no owner
                 // it goes at the front.
-                int pos = (this.oldFinceName == string.Empty) ? 0 : temp.IndexOf(this.oldFinceName) + this.oldFinceName.Length;
+                int idx = (this.oldFinceName == string.Empty) ? -1 : temp.IndexOf(this.oldFinceName);
+                int pos = (idx < 0) ? 0 : idx + this.oldFinceName.Length;
                 newAccName = temp.Insert(pos, newOrgName);
             }
             else
@@ -601,6 +602,7 @@ namespace Selvetix.Finance.WinUI.Account
                 // Clearing the field lets this run again safely and lets the checkbox open a new
                 // window later.
                 this.frmPlan = null;
+                this.chkPlan.Checked = false;
             }
         }
         #endregion
