@@ -489,6 +489,7 @@ namespace Selvetix.Finance.WinUI.Account
 		private void AccInsureAdd_VisibleChanged(object sender, System.EventArgs e)
 		{
 			closePlan();
+			chkPlan.Checked = false;
 		}
 
 		private void cbxFinaOther_FinaceSelectChange(object sender, System.EventArgs e)
