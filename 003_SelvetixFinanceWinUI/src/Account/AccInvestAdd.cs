@@ -209,6 +209,9 @@ namespace Selvetix.Finance.WinUI.Account {
         /// </summary>
         private void AccInvestAdd_VisibleChanged(object sender, EventArgs e) {
             this.closePlan();
+            if (this.Visible) {
+                this.chkPlan_CheckedChanged(this.chkPlan, EventArgs.Empty);
+            }
         }
         #endregion
     }
