@@ -744,6 +744,7 @@ namespace Selvetix.Finance.WinUI.Account
             // its own timer.
             System.Timers.Timer timer = new System.Timers.Timer(2000);
             timer.AutoReset = false;
+            timer.SynchronizingObject = this;
             timer.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent);
             lblMsg.Text = msg;
             lblMsg.Visible = true;
