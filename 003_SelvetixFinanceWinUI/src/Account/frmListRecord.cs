@@ -882,9 +882,10 @@ namespace Selvetix.Finance.WinUI.Account
         private void disMsg(string msg)
         {
             Comm.setStatus(msg);
-            // AutoReset false makes Elapsed fire once, 2000 ms later. No SynchronizingObject is
-            // set on the timer.
+            // AutoReset false makes Elapsed fire once, 2000 ms later. The form is the timer's
+            // SynchronizingObject, so Elapsed runs on the UI thread.
             System.Timers.Timer t = new System.Timers.Timer(2000);//设置定时器间隔(毫秒)
+            t.SynchronizingObject = this;
             t.AutoReset = false;   //设置是执行一次（false）还是一直执行(true)
             t.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent);
             lblMsg.Text = msg;
