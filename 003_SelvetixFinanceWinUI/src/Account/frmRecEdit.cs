@@ -116,8 +116,8 @@ namespace Selvetix.Finance.WinUI.Account
                 case RecordInfo.emTallyType.BigAssetsPay:
                     this.setLableAndCateDis("资产账户", "付款账户", "金    额", false, true, false, true);
                     cbxAccCurr.SelectType = AccountSys.accType.bigAssets.ToString();
-                    // Must run before setInfoForTwoAcc, and it reads row 1 directly. The view
-                    // therefore needs its linked row at this point.
+                    // Must run before setInfoForTwoAcc. It reads the category from row 1 directly,
+                    // and without the linked row it only fills the list.
                     bindCbxCateBigAss();
                     setInfoForTwoAcc();
                     break;
@@ -188,6 +188,10 @@ namespace Selvetix.Finance.WinUI.Account
             cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.车贷偿还.ToString());
             cbxCateOther.Items.Add(" - " + CateInOutSys.emCateIDSys.其它贷款偿还.ToString());
 
+            if (_oldView.Count < 2)
+            {
+                return;
+            }
             CateInOutSys.emCateIDSys cid = (CateInOutSys.emCateIDSys)int.Parse(_oldView[1]["CateID"].ToString());
             if (cid == CateInOutSys.emCateIDSys.贷款偿还)
             {
@@ -275,8 +279,7 @@ namespace Selvetix.Finance.WinUI.Account
             if (_oldView.Count < 2)
             {
                 this.setMsg(lblCate.Text + " 已被删除，除非另选账户，请不要修改", true);
-                // _accOther is also still null here, so setRate keeps the rate panel hidden.
-                _accCurr = null;
+                // _accOther is still null here, so setRate keeps the rate panel hidden.
                 return;
             }
             _accOther = AccountSys.AccSimple[_oldView[1]["AccID"].ToString()];
