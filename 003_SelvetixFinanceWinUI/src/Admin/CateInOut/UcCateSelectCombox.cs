@@ -54,9 +54,9 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
         /// </summary>
         public string CateID
         {
-            // An empty text returns "" without reading Tag. Otherwise Tag must hold the
+            // An empty text or an unset Tag returns "". Otherwise Tag must hold the
             // CateIDAndParentID set by setCateNameID.
-            get { return cbxCate.Text == string.Empty ? "" : ((CateIDAndParentID)cbxCate.Tag).cateID; }
+            get { return cbxCate.Text == string.Empty || cbxCate.Tag == null ? "" : ((CateIDAndParentID)cbxCate.Tag).cateID; }
         }
 
         /// <summary>
