@@ -245,9 +245,12 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             int firstIndex = this.dvUser.FirstDisplayedScrollingRowIndex;
             int curIndex = dvUser.SelectedRows[0].Index;
             this.bindCate();
-            this.dvUser.Rows[curIndex].Selected = true;
+            if (curIndex < this.dvUser.Rows.Count)
+            {
+                this.dvUser.Rows[curIndex].Selected = true;
+            }
             // FirstDisplayedScrollingRowIndex is -1 when no row is shown, and 0 needs no restore.
-            if (firstIndex > 0)
+            if (firstIndex > 0 && firstIndex < this.dvUser.Rows.Count)
             {
                 this.dvUser.FirstDisplayedScrollingRowIndex = firstIndex;
             }
