@@ -94,6 +94,11 @@ namespace Selvetix.Finance.WinUI.Admin.Data
                 Comm.winMsg(this, "备份失败！" + ioe.Message, MessageBoxIcon.Error);
                 setMsg("状态：备份失败", true, false);
             }
+            catch (UnauthorizedAccessException uae)
+            {
+                Comm.winMsg(this, "备份失败！" + uae.Message, MessageBoxIcon.Error);
+                setMsg("状态：备份失败", true, false);
+            }
 
 
 
