@@ -199,8 +199,8 @@ public partial class frmDataInOut : Module.FormInnerBase
             + "','" + row[doIdStr].ToString()
             + "'," + row[doTypeStr].ToString()
             + "," + row[isMainStr].ToString()
-            + ",'" + row[remarkStr].ToString().Replace("\r\n", ". ")
-            + "','" + row[CREATE_TIME_FIELD].ToString()
+            + ",\"'" + row[remarkStr].ToString().Replace("\r\n", ". ").Replace("\"", "\"\"")
+            + "'\",'" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString()
             + "'," + row[recTypeStr].ToString());
 			this.addOutProBar();
@@ -405,7 +405,7 @@ public partial class frmDataInOut : Module.FormInnerBase
             + "','" + row[parentIdStr].ToString()
             + "'," + row[cateTypeStr].ToString()
             + "," + row[cateLevelStr].ToString()
-            + ",'" + row[remarkStr].ToString()
+            + ",'" + row[remarkStr].ToString().Replace("\r\n", ". ")
             + "','" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString()
             + "'");
@@ -437,7 +437,7 @@ public partial class frmDataInOut : Module.FormInnerBase
             st.AppendLine("'" + row[perOrgIdStr].ToString()
             + "','" + row[perOrgNameStr].ToString()
             + "'," + row[perOrgTypeStr].ToString()
-            + ",'" + row[remarkStr].ToString()
+            + ",'" + row[remarkStr].ToString().Replace("\r\n", ". ")
             + "','" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString()
             + "'");
