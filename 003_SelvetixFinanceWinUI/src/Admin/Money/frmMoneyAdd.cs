@@ -469,8 +469,8 @@ namespace Selvetix.Finance.WinUI.Admin.Money
         }
 
         /// <summary>
-        /// Checks the three fields in form order and focuses the first blank one. The rate's number
-        /// format is not checked here.
+        /// Checks the three fields in form order and focuses the first blank one. The rate must also
+        /// parse as a number.
         /// </summary>
         private bool validateName(string name, string ab, string rate)
         {
@@ -489,6 +489,13 @@ namespace Selvetix.Finance.WinUI.Admin.Money
             if (rate == string.Empty)
             {
                 Comm.winMsg(this, "请填写汇率！", MessageBoxIcon.Exclamation);
+                this.txtRate.Focus();
+                return false;
+            }
+            decimal parsedRate;
+            if (!decimal.TryParse(rate, out parsedRate))
+            {
+                Comm.winMsg(this, "汇率格式不正确！", MessageBoxIcon.Exclamation);
                 this.txtRate.Focus();
                 return false;
             }
