@@ -367,6 +367,7 @@ namespace Selvetix.Finance.WinUI.Admin.PerOrg{
             // call.
             System.Timers.Timer tm = new System.Timers.Timer(2000);
             tm.AutoReset = false;
+            tm.SynchronizingObject = this;
             tm.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent);
             lblMsg.Text = msg;
             lblMsg.Visible = true;
