@@ -133,8 +133,11 @@ namespace Selvetix.Finance.WinUI.Admin
         {
             try
             {                
-                lblMsg.Text = "";
-                lblMsg.Visible = false;
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    lblMsg.Text = "";
+                    lblMsg.Visible = false;
+                });
             }            
             catch { }  
         }
