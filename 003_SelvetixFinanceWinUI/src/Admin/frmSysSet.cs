@@ -563,7 +563,12 @@ using Selvetix.Finance.BusinessFacade;
                     txtBakPw.Focus();
                     return;
                 }
-                Config.saveBakSet(bakPath, int.Parse(cbxBakSaveSum.Text), rbtnAutoBakOpen.Checked,
+                int bakSaveSum;
+                if (!int.TryParse(cbxBakSaveSum.Text, out bakSaveSum))
+                {
+                    bakSaveSum = Config.BakSaveDay;
+                }
+                Config.saveBakSet(bakPath, bakSaveSum, rbtnAutoBakOpen.Checked,
                      chkBakEntry.Checked, txtBakPw.Text.Trim());
                 LogSys.logAdd("修改数据备份设置。", Config.UserName);
                 Comm.winMsg(this, "保存数据备份设置成功！", MessageBoxIcon.Information);
