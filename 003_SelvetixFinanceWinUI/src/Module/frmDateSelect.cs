@@ -328,6 +328,11 @@ namespace Selvetix.Finance.WinUI.Module
 
 		private void cbxYear_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (this.rbtnGd.Checked || this.rbtnMonth.Checked)
+			{
+				this.cbxMonth_SelectedIndexChanged(sender, e);
+				return;
+			}
 			this.selectDate = Comm.getDateStart_End("nY", DateTime.Parse(this.cbxYear.Text.Substring(0, 4) + "-1-1"));
 			this.setLblDate();
 		}
