@@ -450,6 +450,7 @@ namespace Selvetix.Finance.WinUI.Note {
             // This is a one-shot 2-second timer that hides the message.
             System.Timers.Timer myTimer = new System.Timers.Timer(2000);//设置定时间隔
             myTimer.AutoReset = false;//只执行一次
+            myTimer.SynchronizingObject = this;
             myTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent); //到达时间的时候执行事件；
             lblMsg.Text = msg;
             lblMsg.Visible = true;
