@@ -628,6 +628,14 @@ namespace Selvetix.Finance.WinUI.Plan
             dgvList.SuspendLayout();
             dgvList.Rows.Clear();
             bool isIn = (disType == emCateType.In);
+            if (disType == emCateType.All)
+            {
+                // Expense rows follow the "out" total row in dgvStat.
+                isIn = true;
+                for (int i = 0; i <= dgvStat.SelectedRows[0].Index; i++)
+                    if (dgvStat.Rows[i].Cells["colCateId"].Value.ToString() == "out")
+                        isIn = false;
+            }
             foreach (DataRowView dr in v)
             {
                 Comm.addProBar();
