@@ -406,6 +406,8 @@ namespace Selvetix.Finance.WinUI.Plan
         //单项计划删除
         private void 删除ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            if (dgvUser.SelectedRows.Count < 1)
+                return;
             // Anything other than OK aborts. delPlan aborts only on Cancel.
             if (Comm.myMsgBox(this, "确定删除此选中任务？未执行任务不会被执行", "删除提示", Comm.emMsgIcon.疑问) != DialogResult.OK)
                 return;
@@ -440,6 +442,8 @@ namespace Selvetix.Finance.WinUI.Plan
 
         private void 执行ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dgvUser.SelectedRows.Count < 1)
+                return;
             int n = 0;
             string name = dgvUser.SelectedRows[0].Cells["colName"].Value.ToString();
             Cursor = Cursors.WaitCursor;
@@ -524,12 +528,15 @@ namespace Selvetix.Finance.WinUI.Plan
 
         private void OnMsgTimedEvent(object source, System.Timers.ElapsedEventArgs e)
         {
-            // Any exception while hiding the label is swallowed, for example when the form is
-            // already disposed.
+            // Any exception while posting the hide to the UI thread is swallowed, for example when
+            // the form is already disposed.
             try
             {
-                lblMsg.Text = "";
-                lblMsg.Visible = false;
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    lblMsg.Text = "";
+                    lblMsg.Visible = false;
+                });
             }
             catch(Exception)
             {
