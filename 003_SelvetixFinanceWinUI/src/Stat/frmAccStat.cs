@@ -344,11 +344,15 @@ namespace Selvetix.Finance.WinUI.Stat
             String fileName = @"\账户统计表" + DateTime.Now.ToString("yyyyMMdd-HHmms") + "." + name;
             try
             {
-                // Only an IOException is reported. Any other exception propagates.
+                // An IOException or an UnauthorizedAccessException is reported. Any other exception propagates.
                 File.WriteAllText(fbdOut.SelectedPath + fileName, getHtml(), Encoding.UTF8);
                 disMsg("导出成功");
             }
             catch (IOException e)
+            {
+                disMsg("导出失败：" + e.Message);
+            }
+            catch (UnauthorizedAccessException e)
             {
                 disMsg("导出失败：" + e.Message);
             }
