@@ -380,6 +380,11 @@ namespace Selvetix.Finance.WinUI.Stat
                 disMsg("导出失败：" + er.Message);
 
             }
+            catch (UnauthorizedAccessException er)
+            {
+                disMsg("导出失败：" + er.Message);
+
+            }
 
         }
 
@@ -446,6 +451,11 @@ namespace Selvetix.Finance.WinUI.Stat
             // saved and painting is frozen until the mouse is released.
             _scrY = panMain.AutoScrollPosition.Y;
             Win32API.LockWindowUpdate(panMain.Handle.ToInt32());
+            // Entered without a mouse button held, so no MouseUp will follow; restore once the focus change is done.
+            if (Control.MouseButtons == MouseButtons.None)
+            {
+                this.BeginInvoke((MethodInvoker)delegate { dgvUser_MouseUp(dgvUser, null); });
+            }
         }
 
         private void dgvUser_MouseUp(object sender, MouseEventArgs e)
