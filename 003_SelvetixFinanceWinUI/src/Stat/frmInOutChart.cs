@@ -216,7 +216,8 @@ namespace Selvetix.Finance.WinUI.Stat
                 dv.RowFilter = "cateId='" + escapeFilter(id) + "'";
                 if (dv.Count >= 1)
                 {
-                    decimal d = (decimal)dv[0][_isIn?"inSum":"outSum"];
+                    object o = dv[0][_isIn?"inSum":"outSum"];
+                    decimal d = o.ToString() == string.Empty ? 0 : (decimal)o;
                     dgvUser.Rows.Add("  - " + drv["cateName"].ToString(), d, id);
                 }
             }
