@@ -291,11 +291,12 @@ namespace Selvetix.Finance.WinUI.Stat
         /// </summary>
         private void panTable_Enter(object sender, EventArgs e)
         {
-            // Cleared so that only the first mouse-up after entering restores the scroll and
-            // unlocks painting.
+            // Cleared so that only the first mouse-up, or the posted call below, after entering
+            // restores the scroll and unlocks painting.
             isDvUp = false;
             _scrY = panMain.AutoScrollPosition.Y;
             Win32API.LockWindowUpdate(panMain.Handle.ToInt32());
+            BeginInvoke((MethodInvoker)delegate { dgvUser_MouseUp(dgvUser, null); });
         }
         private bool isDvUp;
         private void dgvUser_MouseUp(object sender, MouseEventArgs e)
@@ -333,6 +334,7 @@ namespace Selvetix.Finance.WinUI.Stat
             System.Timers.Timer timSaveMsg = new System.Timers.Timer(2000D);
             // Fires once, hiding the message after two seconds.
             timSaveMsg.AutoReset = false;
+            timSaveMsg.SynchronizingObject = this;
             timSaveMsg.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent);
             lblMsg.Text = msg;
             lblMsg.Visible = true;
