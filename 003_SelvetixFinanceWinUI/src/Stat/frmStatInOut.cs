@@ -232,7 +232,8 @@ namespace Selvetix.Finance.WinUI.Stat
                     v.RowFilter = "cateId='" + id1 + "'";
                     if (v.Count < 1)
                         continue;
-                    decimal value = (decimal)(isIn ? v[0]["inSum"] : v[0]["outSum"]);
+                    object cellValue = isIn ? v[0]["inSum"] : v[0]["outSum"];
+                    decimal value = cellValue.ToString() == string.Empty ? new decimal(0) : (decimal)cellValue;
                     p1.Nodes.Add("   - " + rv["cateName"].ToString(), value,
                         sum == 0 ? new decimal(0) : (value / sum), id1).Height = 20;
                 }
