@@ -561,6 +561,9 @@ namespace Selvetix.Finance.BusinessFacade
                 if (doDate > endDay)
                     return;
 
+                if (PlanDAL.hasPlanItemByDate(p.PlanID, doDate))
+                    return;
+
                 if (!isCanAddPlanItem(p, doDate, 1))
                     return;
 
@@ -638,6 +641,9 @@ namespace Selvetix.Finance.BusinessFacade
 
                 DateTime doDate = p.DoDate.Value.AddMonths(freqT);
                 if (doDate > endDay)
+                    return;
+
+                if (PlanDAL.hasPlanItemByDate(p.PlanID, doDate))
                     return;
 
                 if (!isCanAddPlanItem(p, doDate, 1))
@@ -750,6 +756,9 @@ namespace Selvetix.Finance.BusinessFacade
 
                 DateTime doDate = p.DoDate.Value.AddYears(freqT);
                 if (doDate > endDay)
+                    return;
+
+                if (PlanDAL.hasPlanItemByDate(p.PlanID, doDate))
                     return;
 
                 if (!isCanAddPlanItem(p, doDate, 1))
