@@ -2159,6 +2159,7 @@ namespace Selvetix.Finance.WinUI.Account {
                 return;
             }
             planTimer.AutoReset = true;
+            planTimer.SynchronizingObject = this;
             planTimer.Elapsed += new ElapsedEventHandler(OnPlanQlintEvent);
             planTimer.Start();
         }

@@ -501,6 +501,7 @@ namespace Selvetix.Finance.WinUI.Plan
             System.Timers.Timer timer = new System.Timers.Timer(2000);
             // Fires once, two seconds after the message is shown.
             timer.AutoReset = false;
+            timer.SynchronizingObject = this;
             timer.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent);
             lblMsg.Text = msg;
             lblMsg.Visible = true;

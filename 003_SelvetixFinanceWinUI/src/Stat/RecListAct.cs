@@ -60,6 +60,7 @@ namespace Selvetix.Finance.WinUI.Stat
             Comm.setStatus(msg);
             System.Timers.Timer b = new System.Timers.Timer(2000);
             b.AutoReset = false;
+            b.SynchronizingObject = lblMsg;
             b.Elapsed += delegate (Object source, System.Timers.ElapsedEventArgs e)
             {
                 try

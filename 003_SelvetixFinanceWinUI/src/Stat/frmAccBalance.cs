@@ -190,6 +190,7 @@ namespace Selvetix.Finance.WinUI.Stat
                 // later.
                 System.Timers.Timer timer = new System.Timers.Timer(2000.0);
                 timer.AutoReset = false;
+                timer.SynchronizingObject = this;
                 timer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnMsgTimedEvent);
                 this.lblMsg.Text = msg;
                 this.lblMsg.Visible = true;

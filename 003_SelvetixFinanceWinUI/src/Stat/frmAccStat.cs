@@ -413,6 +413,7 @@ namespace Selvetix.Finance.WinUI.Stat
             System.Timers.Timer b = new System.Timers.Timer(2000);
             // With AutoReset off, the timer fires once, 2000 ms after Start.
             b.AutoReset = false;
+            b.SynchronizingObject = this;
             b.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent);
             lblMsg.Text = msg;
             lblMsg.Visible = true;

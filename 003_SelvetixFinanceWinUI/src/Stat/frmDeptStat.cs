@@ -511,6 +511,7 @@ namespace Selvetix.Finance.WinUI.Stat
             System.Timers.Timer tm = new System.Timers.Timer(2000);
             // Fires once, two seconds later, to hide the message label.
             tm.AutoReset = false;
+            tm.SynchronizingObject = this;
             tm.Elapsed += new ElapsedEventHandler(OnMsgTimedEvent);
             lblMsg.Text = msg;
             lblMsg.Visible = true;

@@ -580,6 +580,7 @@ namespace Selvetix.Finance.WinUI.Stat
             // Each call starts its own one-shot 2-second timer that hides the message label.
             System.Timers.Timer t = new System.Timers.Timer(2000);
             t.AutoReset = false;
+            t.SynchronizingObject = this;
             t.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent);
             lblMsg.Text = msg;
             lblMsg.Visible = true;

@@ -602,6 +602,7 @@ namespace Selvetix.Finance.WinUI.Stat
             // AutoReset is false, so the label is hidden once, two seconds after the message.
             System.Timers.Timer timer = new System.Timers.Timer(2000);
             timer.AutoReset = false;// 只花费时间一次，默认为true
+            timer.SynchronizingObject = this;
             timer.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent);
             lblMsg.Text = msg;
             lblMsg.Visible = true;

@@ -368,9 +368,10 @@ namespace Selvetix.Finance.WinUI.Admin.CateInOut
             }
             Comm.setStatus(msg);
             // AutoReset is false, so the label hides once after 2 s (2 * 1000 ms). Elapsed runs on
-            // a thread-pool thread because no SynchronizingObject is set.
+            // the UI thread because the form is the SynchronizingObject.
             System.Timers.Timer tm = new System.Timers.Timer(2 * 1000);
             tm.AutoReset = false;
+            tm.SynchronizingObject = this;
             tm.Elapsed += new System.Timers.ElapsedEventHandler(this.OnMsgTimedEvent);
             this.lblMsg.Text = msg;
             this.lblMsg.Visible = true;

@@ -35,6 +35,7 @@ namespace Selvetix.Finance.WinUI.Admin.Money
             // One-shot timer that hides the yellow label two seconds after it is shown.
             Timer ltofTimer = new Timer(2000);//剩余时间计时器
             ltofTimer.AutoReset = false;//只执行一次
+            ltofTimer.SynchronizingObject = this;
             ltofTimer.Elapsed += new ElapsedEventHandler(OnMsgTimedEvent);
             lblMsg.Text = msg;
             lblMsg.Visible = true;
