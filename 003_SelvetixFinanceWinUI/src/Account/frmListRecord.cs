@@ -822,6 +822,10 @@ namespace Selvetix.Finance.WinUI.Account
             {
                 disMsg("导出失败：" + e.Message);
             }
+            catch (System.UnauthorizedAccessException e)
+            {
+                disMsg("导出失败：" + e.Message);
+            }
         }
 
         private string getHtml()

@@ -46,6 +46,10 @@ namespace Selvetix.Finance.WinUI.Stat
             {
                 disMsg(lblMsg, "导出失败：" + e.Message);
             }
+            catch (UnauthorizedAccessException e)
+            {
+                disMsg(lblMsg, "导出失败：" + e.Message);
+            }
         }
 
         /// <summary>

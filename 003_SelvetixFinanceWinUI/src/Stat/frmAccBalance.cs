@@ -655,12 +655,16 @@ namespace Selvetix.Finance.WinUI.Stat
                 string pathTo = @"\账户余额表" + DateTime.Now.ToString("yyyyMMdd-HHmms") + "." + name;
                 try
                 {
-                    // Only IOException is reported in the message label; any other exception
-                    // propagates.
+                    // Only IOException and UnauthorizedAccessException are reported in the message
+                    // label; any other exception propagates.
                     File.WriteAllText(this.fbdOut.SelectedPath + pathTo, this.getHtml(), Encoding.UTF8);
                     this.disMsg("导出成功");
                 }
                 catch (IOException exception)
+                {
+                    this.disMsg("导出失败：" + exception.Message);
+                }
+                catch (UnauthorizedAccessException exception)
                 {
                     this.disMsg("导出失败：" + exception.Message);
                 }

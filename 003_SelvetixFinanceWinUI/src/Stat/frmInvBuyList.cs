@@ -356,6 +356,10 @@ namespace Selvetix.Finance.WinUI.Stat
             {
                 disMsg("导出失败：" + ex.Message);
             }
+            catch (UnauthorizedAccessException ex)
+            {
+                disMsg("导出失败：" + ex.Message);
+            }
         }
 
         /// <summary>

@@ -241,6 +241,10 @@ namespace Selvetix.Finance.WinUI.Stat
             {
                 disMsg("导出失败：" + err.Message);
             }
+            catch (System.UnauthorizedAccessException err)
+            {
+                disMsg("导出失败：" + err.Message);
+            }
         }
 
         private void htmlToolStripMenuItem_Click(object sender, EventArgs e)

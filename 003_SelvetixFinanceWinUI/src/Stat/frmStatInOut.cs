@@ -539,6 +539,10 @@ namespace Selvetix.Finance.WinUI.Stat
             {
                 this.disMsg("导出失败：" + ioe.Message);
             }
+            catch (UnauthorizedAccessException uae)
+            {
+                this.disMsg("导出失败：" + uae.Message);
+            }
         }
         //导出到html
         private void htmlToolStripMenuItem_Click(object sender, EventArgs e)

@@ -100,6 +100,11 @@ public partial class frmDataInOut : Module.FormInnerBase
 			Comm.winMsg(this, "导出文件发生错误！" + e.Message, MessageBoxIcon.Error);
 			return false;
 		}
+		catch (UnauthorizedAccessException e)
+		{
+			Comm.winMsg(this, "导出文件发生错误！" + e.Message, MessageBoxIcon.Error);
+			return false;
+		}
 	}
 
     /// <summary>
