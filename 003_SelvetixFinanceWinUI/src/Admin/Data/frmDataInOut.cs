@@ -284,8 +284,8 @@ public partial class frmDataInOut : Module.FormInnerBase
             + "','" + row[accMainIDStr].ToString()
             + "','" + row[accOutIdStr].ToString()
             + "'," + row[planFlagStr].ToString()
-            + ",'" + row[remarkStr].ToString().Replace("\r\n", ". ")
-            + "','" + row[CREATE_TIME_FIELD].ToString()
+            + ",\"'" + row[remarkStr].ToString().Replace("\r\n", ". ").Replace("\"", "\"\"")
+            + "'\",'" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString()
             + "'," + row[precTypeStr].ToString()
             +",'"+ row[lastBuildTimeStr].ToString() + "'");
@@ -338,8 +338,8 @@ public partial class frmDataInOut : Module.FormInnerBase
             + "','" + row[organIdStr].ToString()
             + "','" + row[moneyNameStr].ToString()
             + "','" + row[beginDateStr].ToString()
-            + "','" + row[remarkStr].ToString().Replace("\r\n", ". ")
-            + "'," + row[accFlagStr].ToString()
+            + "',\"'" + row[remarkStr].ToString().Replace("\r\n", ". ").Replace("\"", "\"\"")
+            + "'\"," + row[accFlagStr].ToString()
             + ",'" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString() + "'");
 			this.addOutProBar();
@@ -410,8 +410,8 @@ public partial class frmDataInOut : Module.FormInnerBase
             + "','" + row[parentIdStr].ToString()
             + "'," + row[cateTypeStr].ToString()
             + "," + row[cateLevelStr].ToString()
-            + ",'" + row[remarkStr].ToString().Replace("\r\n", ". ")
-            + "','" + row[CREATE_TIME_FIELD].ToString()
+            + ",\"'" + row[remarkStr].ToString().Replace("\r\n", ". ").Replace("\"", "\"\"")
+            + "'\",'" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString()
             + "'");
 			this.addOutProBar();
@@ -442,8 +442,8 @@ public partial class frmDataInOut : Module.FormInnerBase
             st.AppendLine("'" + row[perOrgIdStr].ToString()
             + "','" + row[perOrgNameStr].ToString()
             + "'," + row[perOrgTypeStr].ToString()
-            + ",'" + row[remarkStr].ToString().Replace("\r\n", ". ")
-            + "','" + row[CREATE_TIME_FIELD].ToString()
+            + ",\"'" + row[remarkStr].ToString().Replace("\r\n", ". ").Replace("\"", "\"\"")
+            + "'\",'" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString()
             + "'");
 			this.addOutProBar();
