@@ -75,6 +75,29 @@ namespace Selvetix.Finance.Tests {
         }
 
         [Fact]
+        public void PeriodEndAndAfterLastRunPlansAreBuiltOnceOnTheirDay() {
+            string c = cash("现金", "1000");
+            DateTime today = DateTime.Today, monthEnd = today.AddDays(-today.Day), yearEnd = new DateTime(today.Year - 1, 12, 31);
+            // 上次生成在月末、年末的前一天：这次生成要有那个月末、年末的子项
+            string m = plan("31", "M1e", monthEnd.AddMonths(-2), "10", c, "-100", "0", false);
+            string y = plan("31", "Y1e", yearEnd.AddYears(-2), "10", c, "-100", "0", false);
+            PlanDAL.setPlanLastBuildTime(m, monthEnd.AddDays(-1));
+            PlanDAL.setPlanLastBuildTime(y, yearEnd.AddDays(-1));
+            // 按上次执行计：到期的子项未执行时，以后每天的生成不再添加
+            string f = plan("31", "D3f", today.AddDays(-10), "10", c, "-100", "0", false);
+            PlanDAL.setPlanLastBuildTime(f, today.AddDays(-11));
+            PlanSys.compPlanItem();
+            Assert.Equal(monthEnd, items(m)[0]);
+            Assert.Equal(yearEnd, items(y)[0]);
+            Assert.True(PlanSys.doPlanItem(PlanSys.getPlanItemForDo(PlanSys.getPlanItemByPlan(f)[0]["planItemId"].ToString())));
+            for (int day = 0; day < 2; day++) {
+                PlanDAL.setPlanLastBuildTime(f, today.AddDays(-1));
+                PlanSys.compPlanItem();
+            }
+            Assert.Equal(new[] { today.AddDays(-10), today.AddDays(-7) }, items(f));
+        }
+
+        [Fact]
         public void RepeatingAutoPlanStopsAtTimesAndRestarts() {
             string c = cash("现金", "0");
             DateTime begin = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 5).AddMonths(-4);

@@ -162,10 +162,10 @@ namespace Selvetix.Finance.Tests {
             return id;
         }
 
-        private static void spend(string acc, string cateId, string per = "1") {
+        private static void spend(string acc, string cateId, string per = "1", string remark = "r") {
             string msg;
             Assert.True(TallySys.outAcc(nv("outAccID", acc, "moneyName", "人民币", "money", "20", "cateId1", cateId, "cateId2", "",
-                "occuDate", "2024-03-01", "occuPerId", per, "remark", "r", "recType", "0"), out msg), msg);
+                "occuDate", "2024-03-01", "occuPerId", per, "remark", remark, "recType", "0"), out msg), msg);
         }
 
         private static string addCate(string name) {
@@ -190,7 +190,7 @@ namespace Selvetix.Finance.Tests {
         // 现金、餐饮、支出 20、一个支出计划，全部导出（含计划），返回导出目录
         private string exportAll() {
             string acc = cash("现金"), food = addCate("餐饮");
-            spend(acc, food);
+            spend(acc, food, "1", "早餐, 午餐");
             Assert.True(PlanSys.add(new PlanInfo(nv("name", "房租", "type", "31", "freq", "M1.5", "beginDate", "2024-02-05", "doTimes", "3", "money", "100",
                 "accMainId", acc, "cateId", food, "occuPerID", "1", "autoDo", "False", "pRecType", "0", "remark", ""))).Length > 3);
             frmDataInOut p = open<frmDataInOut>("Data.frmDataInOut");
@@ -437,6 +437,7 @@ namespace Selvetix.Finance.Tests {
             Assert.StartsWith("导入前的数据备份", get<Label>(p, "lblBakPath").Text);
             Assert.Single(names(CateInOutSys.getCateAll(), "cateName"), "餐饮");
             Assert.Equal(80m, AccountSys.getByID(AccountSys.getIDByName("现金")).Balance);
+            Assert.Contains("早餐, 午餐", names(TallySys.getRecByAccID(AccountSys.getIDByName("现金"), DateTime.MinValue, DateTime.MaxValue, "all"), "Remark"));
             Assert.Equal(new[] { "房租" }, names(PlanSys.getPlanByType("all"), "PlanName"));
         }
 

@@ -73,6 +73,14 @@ namespace Selvetix.Finance.Tests {
                     ctl<Button>(s, "btnReplaceAll").PerformClick();
                     Assert.Equal("虎和狗，虎和鱼，虎", rtxt.Text);
                     Assert.Equal("共替换 2 处", ctl<Label>(s, "lblMsg").Text);
+
+                    // 替换为含查找内容的文字后，下一次查找从替换文字之后开始
+                    ctl<TextBox>(s, "txtSearch").Text = "鱼";
+                    ctl<TextBox>(s, "txtReplace").Text = "鱼鱼";
+                    ctl<Button>(s, "btnSearch").PerformClick();
+                    ctl<Button>(s, "btnReplace").PerformClick();
+                    Assert.Equal("虎和狗，虎和鱼鱼，虎", rtxt.Text);
+                    Assert.Equal("未找到。已到文件尾，将从头开始查找。", ctl<Label>(s, "lblMsg").Text);
                 } finally {
                     s.Close();
                 }
