@@ -56,13 +56,13 @@ namespace Selvetix.Finance.WinUI.Admin.Money
         private void add()
         {
             string name = Comm.chkStr(this.txtName.Text.Trim());
-            string str2 = Comm.chkStr(this.txtAb.Text.Trim());
-            string str3 = Comm.chkStr(this.txtRate.Text.Trim());
-            if (this.validateName(name, str2, str3))
+            string ab = Comm.chkStr(this.txtAb.Text.Trim());
+            string rate = Comm.chkStr(this.txtRate.Text.Trim());
+            if (this.validateName(name, ab, rate))
             {
                 // Only 0, -2 and -3 count as failures. Any other result is treated as a successful
                 // add.
-                switch (MoneyTypeSys.add(name, str2, decimal.Parse(str3)))
+                switch (MoneyTypeSys.add(name, ab, decimal.Parse(rate)))
                 {
                     case 0:
                         Comm.winMsg(this, "添加失败！请重新添加！", MessageBoxIcon.Hand);
@@ -144,13 +144,13 @@ namespace Selvetix.Finance.WinUI.Admin.Money
         private void edit()
         {
             string name = Comm.chkStr(this.txtName.Text.Trim());
-            string str2 = Comm.chkStr(this.txtAb.Text.Trim());
-            string str3 = Comm.chkStr(this.txtRate.Text.Trim());
-            if (this.validateName(name, str2, str3))
+            string ab = Comm.chkStr(this.txtAb.Text.Trim());
+            string rate = Comm.chkStr(this.txtRate.Text.Trim());
+            if (this.validateName(name, ab, rate))
             {
                 // Only 1 counts as success. -2 and -3 mean duplicates; anything else falls through
                 // to the generic failure message.
-                switch (MoneyTypeSys.edit(this.editName, name, this.oldAb, str2, decimal.Parse(str3)))
+                switch (MoneyTypeSys.edit(this.editName, name, this.oldAb, ab, decimal.Parse(rate)))
                 {
                     case 1:
                         LogSys.logAdd("修改货币：" + name, Config.UserName);
@@ -461,8 +461,7 @@ namespace Selvetix.Finance.WinUI.Admin.Money
             // Only digits, backspace (8), Enter (13) and '.' get through. A second '.' is
             // rejected, so "1.5" cannot become "1.5.".
             e.Handled = (((keyChar < 0x30) || (keyChar > 0x39)) && (keyChar != 8) && (keyChar != 13)) && (keyChar != 0x2e);
-            int num2 = keyChar;
-            if ((num2 == 0x2e) && this.txtRate.Text.Trim().Contains("."))
+            if ((keyChar == 0x2e) && this.txtRate.Text.Trim().Contains("."))
             {
                 e.Handled = true;
             }
