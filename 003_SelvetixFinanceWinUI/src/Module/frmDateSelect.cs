@@ -238,12 +238,12 @@ namespace Selvetix.Finance.WinUI.Module
 		{
 			this.cbxYear.SuspendLayout();
 			// The list holds 201 years, 100 on either side of the current year.
-			int num = DateTime.Now.Year - 100;
-			int num2 = num + 200;
-			while (num <= num2)
+			int year = DateTime.Now.Year - 100;
+			int lastYear = year + 200;
+			while (year <= lastYear)
 			{
-				this.cbxYear.Items.Add(num.ToString() + " 年");
-				num++;
+				this.cbxYear.Items.Add(year.ToString() + " 年");
+				year++;
 			}
 			this.cbxYear.Text = DateTime.Now.Year.ToString() + " 年";
 			this.cbxYear.ResumeLayout();
@@ -270,8 +270,8 @@ namespace Selvetix.Finance.WinUI.Module
 				this.cbxMonth.Items.Add(i.ToString() + " 季度");
 			}
 			// Quarter of the current month, e.g. August: (8 - 1) / 3 + 1 = 3.
-			int num = (DateTime.Now.Month - 1) / 3 + 1;
-			this.cbxMonth.Text = num.ToString() + " 季度";
+			int quarter = (DateTime.Now.Month - 1) / 3 + 1;
+			this.cbxMonth.Text = quarter.ToString() + " 季度";
 			this.cbxMonth.ResumeLayout();
 		}
 
@@ -285,10 +285,10 @@ namespace Selvetix.Finance.WinUI.Module
 			// Runs first so the combos are enabled and refilled before the range is worked out.
 			this.setDis();
 			// The first four characters are the year, e.g. "2024 年" gives "2024".
-			string text = this.cbxYear.Text.Substring(0, 4);
+			string year = this.cbxYear.Text.Substring(0, 4);
 			if (this.rbtnYear.Checked)
 			{
-				this.selectDate = Comm.getDateStart_End("nY", DateTime.Parse(text + "-1-1"));
+				this.selectDate = Comm.getDateStart_End("nY", DateTime.Parse(year + "-1-1"));
 				this.setLblDate();
 			}
 			else if (this.rbtnGd.Checked)
@@ -309,9 +309,9 @@ namespace Selvetix.Finance.WinUI.Module
 
 		private void setDis()
 		{
-			bool @checked = this.rbtnMy.Checked;
-			this.cbxMonth.Enabled = (this.cbxYear.Enabled = !@checked);
-			this.dtpEnd.Enabled = (this.dtpStart.Enabled = @checked);
+			bool isMy = this.rbtnMy.Checked;
+			this.cbxMonth.Enabled = (this.cbxYear.Enabled = !isMy);
+			this.dtpEnd.Enabled = (this.dtpStart.Enabled = isMy);
 			if (this.rbtnYear.Checked)
 			{
 				this.cbxMonth.Enabled = false;
@@ -339,19 +339,19 @@ namespace Selvetix.Finance.WinUI.Module
 
 		private void cbxMonth_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			string text = this.cbxYear.Text.Substring(0, 4);
+			string year = this.cbxYear.Text.Substring(0, 4);
 			if (this.rbtnGd.Checked)
 			{
 				// The quarter's first character times 3 gives the quarter's last month, e.g. "2
 				// 季度" gives 6.
-				int num = int.Parse(this.cbxMonth.Text.Substring(0, 1)) * 3;
-				this.selectDate = Comm.getDateStart_End("nG", DateTime.Parse(text + "-" + num.ToString() + "-1"));
+				int lastMonth = int.Parse(this.cbxMonth.Text.Substring(0, 1)) * 3;
+				this.selectDate = Comm.getDateStart_End("nG", DateTime.Parse(year + "-" + lastMonth.ToString() + "-1"));
 				this.setLblDate();
 			}
 			else
 			{
 				// Drops the two-character " 月" suffix, so "11 月" becomes "11".
-				this.selectDate = Comm.getDateStart_End("nM", DateTime.Parse(text + "-" + this.cbxMonth.Text.Substring(0, this.cbxMonth.Text.Length - 2) + "-1"));
+				this.selectDate = Comm.getDateStart_End("nM", DateTime.Parse(year + "-" + this.cbxMonth.Text.Substring(0, this.cbxMonth.Text.Length - 2) + "-1"));
 				this.setLblDate();
 			}
 		}
