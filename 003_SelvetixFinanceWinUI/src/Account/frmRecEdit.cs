@@ -493,10 +493,10 @@ namespace Selvetix.Finance.WinUI.Account
 
             if (nudSum.Visible)
             {
-                decimal num = nudSum.Value;
+                decimal quantity = nudSum.Value;
                 // The integer test is textual: any quantity whose string form contains '.' is
                 // refused.
-                if (num.ToString().Contains("."))
+                if (quantity.ToString().Contains("."))
                 {
                     this.nudSum.Focus();
                     this.setMsg("数量必须是整数请重新设置！", true);

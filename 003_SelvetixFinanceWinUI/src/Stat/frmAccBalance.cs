@@ -69,21 +69,21 @@ namespace Selvetix.Finance.WinUI.Stat
                 // matching account, and its value cells stay null.
                 int index = this.dgvUser.Rows.Add(new object[] { name, null, null, null, "acc" });
                 this.dgvUser.Rows[index].DefaultCellStyle = this.accRowStyle;
-                foreach (DataRowView v2 in v)
+                foreach (DataRowView drv in v)
                 {
-                    string accId = v2["accId"].ToString();
-                    string toShortDateString = this.dtpDate.Value.ToShortDateString();
-                    decimal[] numArray = RecordDAL.getAccBalanceForRecord(accId, toShortDateString);
-                    // numArray[0] is the balance and numArray[1] is the quantity. Quantity is
+                    string accId = drv["accId"].ToString();
+                    string day = this.dtpDate.Value.ToShortDateString();
+                    decimal[] balanceAndQuantity = RecordDAL.getAccBalanceForRecord(accId, day);
+                    // balanceAndQuantity[0] is the balance and [1] is the quantity. Quantity is
                     // shown only for invest, which this screen labels "投资". Closed accounts
                     // (accFlag other than "0") get a suffix on the name.
-                    int rowIndex = this.dgvUser.Rows.Add(new object[] { "    " + v2["accName"] + ((v2["accFlag"].ToString() == "0") ? "" : "【已注销】"), v2["moneyName"], numArray[0], (t == AccountSys.accType.invest) ? numArray[1].ToString() : "", "" });
+                    int rowIndex = this.dgvUser.Rows.Add(new object[] { "    " + drv["accName"] + ((drv["accFlag"].ToString() == "0") ? "" : "【已注销】"), drv["moneyName"], balanceAndQuantity[0], (t == AccountSys.accType.invest) ? balanceAndQuantity[1].ToString() : "", "" });
                     // Zero is shown in red as well as negatives.
-                    if (numArray[0] <= 0M)
+                    if (balanceAndQuantity[0] <= 0M)
                     {
                         this.setCellRed(rowIndex, 2);
                     }
-                    if ((t == AccountSys.accType.invest) && (numArray[1] <= 0M))
+                    if ((t == AccountSys.accType.invest) && (balanceAndQuantity[1] <= 0M))
                     {
                         this.setCellRed(rowIndex, 3);
                     }
@@ -97,12 +97,12 @@ namespace Selvetix.Finance.WinUI.Stat
         private void bindLogoutAcc()
         {
             DataView view = AccountSys.getLogoutAcc((AccountSys.accType)(-1));
-            foreach (DataRowView view2 in view)
+            foreach (DataRowView drv in view)
             {
-                ToolStripMenuItem item = new ToolStripMenuItem("已注销" + view2["accYear"].ToString() + "年账户");
+                ToolStripMenuItem item = new ToolStripMenuItem("已注销" + drv["accYear"].ToString() + "年账户");
                 // The year string becomes the status tag. getFilterStr treats any tag other than
                 // using, all or logout as a year.
-                item.Tag = view2["accYear"].ToString();
+                item.Tag = drv["accYear"].ToString();
                 item.Click += new EventHandler(this.tsbtnAccItem_Click);
                 this.cmsAccType.Items.Add(item);
             }
@@ -112,19 +112,19 @@ namespace Selvetix.Finance.WinUI.Stat
         private void bindPer()
         {
             DataView view = PerOrgSys.getFamilyPer();
-            foreach (DataRowView view2 in view)
+            foreach (DataRowView drv in view)
             {
-                ToolStripMenuItem item = new ToolStripMenuItem(view2["PerOrgName"].ToString());
-                item.Tag = view2["PerOrgID"].ToString();
+                ToolStripMenuItem item = new ToolStripMenuItem(drv["PerOrgName"].ToString());
+                item.Tag = drv["PerOrgID"].ToString();
                 item.Click += new EventHandler(this.tsmiPer_Click);
                 this.cmsPer.Items.Add(item);
             }
-            ToolStripMenuItem item2 = new ToolStripMenuItem("非特定人");
+            ToolStripMenuItem noPerItem = new ToolStripMenuItem("非特定人");
             // An empty tag filters on ownerID='', which is different from "all", where no owner
             // filter is applied.
-            item2.Tag = "";
-            item2.Click += new EventHandler(this.tsmiPer_Click);
-            this.cmsPer.Items.Add(item2);
+            noPerItem.Tag = "";
+            noPerItem.Click += new EventHandler(this.tsmiPer_Click);
+            this.cmsPer.Items.Add(noPerItem);
             view.Dispose();
         }
 
@@ -246,8 +246,8 @@ namespace Selvetix.Finance.WinUI.Stat
             foreach (DataGridViewRow row in this.dgvUser.Rows)
             {
                 // Header rows are shaded by checking the hidden marker column.
-                string str = row.Cells["colAcc"].Value.ToString();
-                builder.Append("<tr " + ((str == "acc") ? " style='background:#F5F5F5'" : "") + "><td>" + row.Cells[0].Value.ToString());
+                string accMark = row.Cells["colAcc"].Value.ToString();
+                builder.Append("<tr " + ((accMark == "acc") ? " style='background:#F5F5F5'" : "") + "><td>" + row.Cells[0].Value.ToString());
                 builder.Append("</td><td>" + row.Cells[1].FormattedValue.ToString());
                 builder.Append("</td><td align='right'>" + row.Cells[2].FormattedValue.ToString());
                 builder.Append("</td><td align='right'>" + row.Cells[3].FormattedValue.ToString() + "</td></tr>");
@@ -688,9 +688,9 @@ namespace Selvetix.Finance.WinUI.Stat
         {
             // The print file is named per day, so a second print on the same day overwrites it. It
             // opens with the default .htm handler, and printing happens from there.
-            string str = Application.StartupPath + @"\temp\账户余额表" + DateTime.Now.ToString("yyyyMMdd") + ".htm";
-            File.WriteAllText(str, this.getHtml(), Encoding.UTF8);
-            System.Diagnostics.Process.Start(str);
+            string fileName = Application.StartupPath + @"\temp\账户余额表" + DateTime.Now.ToString("yyyyMMdd") + ".htm";
+            File.WriteAllText(fileName, this.getHtml(), Encoding.UTF8);
+            System.Diagnostics.Process.Start(fileName);
         }
 
         private void tsbtnAccItem_Click(object sender, EventArgs e)
