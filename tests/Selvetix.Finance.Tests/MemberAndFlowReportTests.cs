@@ -14,10 +14,10 @@ namespace Selvetix.Finance.Tests {
     /// <summary>
     /// 统计报表：成员收支表、收支明细表、账户资金流动表、资金流动明细表（经窗体，新数据库，记录都在 2024 年 3 月）
     /// </summary>
-    public class ReportTests1 {
+    public class MemberAndFlowReportTests {
         private string a, b;
 
-        public ReportTests1() {
+        public MemberAndFlowReportTests() {
             newDb("rep1");
             // 报表写状态栏和进度条：只给主窗口这两个控件
             if (Program.mainFrm == null) {

@@ -15,10 +15,10 @@ namespace Selvetix.Finance.Tests {
     /// <summary>
     /// 统计报表：年收支对比表、收支预算对比表、投资总览表（经窗体，新数据库）
     /// </summary>
-    public class ReportTests2 {
+    public class YearBudgetAndInvestReportTests {
         private string a;
 
-        public ReportTests2() {
+        public YearBudgetAndInvestReportTests() {
             DAHelper.DbFile = Path.Combine(Path.GetTempPath(), "rep2-" + Guid.NewGuid().ToString("N"), "finbase.dbk");
             AccountSys.reSetAccAll();
             CateInOutSys.setCateAll();
