@@ -2,7 +2,7 @@
  * Stand-in for Windows' user32 library, which Linux does not have. The program's Win32API class
  * calls ReleaseCapture, SendMessage and LockWindowUpdate through [DllImport("user32")]; under
  * Mono these calls land here, do nothing and report success. The build turns this file into
- * libuser32.so next to the program (see the csproj of 003_SelvetixFinanceWinUI).
+ * libuser32.so next to the program (see the csproj of Selvetix.Finance.WinUI).
  */
 #include <stdint.h>
 
