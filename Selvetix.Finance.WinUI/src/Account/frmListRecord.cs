@@ -818,11 +818,7 @@ namespace Selvetix.Finance.WinUI.Account
                 System.IO.File.WriteAllText(htmlName, getHtml(), System.Text.Encoding.UTF8);
                 disMsg("导出成功");
             }
-            catch (System.IO.IOException e)
-            {
-                disMsg("导出失败：" + e.Message);
-            }
-            catch (System.UnauthorizedAccessException e)
+            catch (System.Exception e) when (e is System.IO.IOException || e is System.UnauthorizedAccessException)
             {
                 disMsg("导出失败：" + e.Message);
             }

@@ -42,11 +42,7 @@ namespace Selvetix.Finance.WinUI.Stat
                 File.WriteAllText(fbdOut.SelectedPath + fileName, getHtml(), Encoding.UTF8);
                 disMsg(lblMsg, "导出成功");
             }
-            catch (IOException e)
-            {
-                disMsg(lblMsg, "导出失败：" + e.Message);
-            }
-            catch (UnauthorizedAccessException e)
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
             {
                 disMsg(lblMsg, "导出失败：" + e.Message);
             }

@@ -660,11 +660,7 @@ namespace Selvetix.Finance.WinUI.Stat
                     File.WriteAllText(this.fbdOut.SelectedPath + pathTo, this.getHtml(), Encoding.UTF8);
                     this.disMsg("导出成功");
                 }
-                catch (IOException exception)
-                {
-                    this.disMsg("导出失败：" + exception.Message);
-                }
-                catch (UnauthorizedAccessException exception)
+                catch (Exception exception) when (exception is IOException || exception is UnauthorizedAccessException)
                 {
                     this.disMsg("导出失败：" + exception.Message);
                 }

@@ -375,12 +375,7 @@ namespace Selvetix.Finance.WinUI.Stat
                 disMsg("导出成功");
 
             }
-            catch (IOException er)
-            {
-                disMsg("导出失败：" + er.Message);
-
-            }
-            catch (UnauthorizedAccessException er)
+            catch (Exception er) when (er is IOException || er is UnauthorizedAccessException)
             {
                 disMsg("导出失败：" + er.Message);
 

@@ -352,11 +352,7 @@ namespace Selvetix.Finance.WinUI.Stat
                 System.IO.File.WriteAllText(fbdOut.SelectedPath + fileName, getHtml(), Encoding.UTF8);
                 disMsg("导出成功");
             }
-            catch (IOException ex)
-            {
-                disMsg("导出失败：" + ex.Message);
-            }
-            catch (UnauthorizedAccessException ex)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 disMsg("导出失败：" + ex.Message);
             }

@@ -237,11 +237,7 @@ namespace Selvetix.Finance.WinUI.Stat
                 System.IO.File.WriteAllText(fbdOut.SelectedPath + fileName, getHtml(), System.Text.Encoding.UTF8);
                 disMsg("导出成功");
             }
-            catch (System.IO.IOException err)
-            {
-                disMsg("导出失败：" + err.Message);
-            }
-            catch (System.UnauthorizedAccessException err)
+            catch (System.Exception err) when (err is System.IO.IOException || err is System.UnauthorizedAccessException)
             {
                 disMsg("导出失败：" + err.Message);
             }

@@ -535,13 +535,9 @@ namespace Selvetix.Finance.WinUI.Stat
                 File.WriteAllText(this.fbdOut.SelectedPath + s, this.getHtml(), Encoding.UTF8);
                 this.disMsg("导出成功");
             }
-            catch (IOException ioe)
+            catch (Exception ioe) when (ioe is IOException || ioe is UnauthorizedAccessException)
             {
                 this.disMsg("导出失败：" + ioe.Message);
-            }
-            catch (UnauthorizedAccessException uae)
-            {
-                this.disMsg("导出失败：" + uae.Message);
             }
         }
         //导出到html

@@ -89,14 +89,9 @@ namespace Selvetix.Finance.WinUI.Admin.Data
                 LogSys.logAdd("备份数据：" + bakFileName.Substring(bakFileName.LastIndexOf(@"\") + 1), Config.UserName);
                 Comm.winMsg(this, "备份成功！", MessageBoxIcon.Information);
             }
-            catch (IOException ioe)
+            catch (Exception ioe) when (ioe is IOException || ioe is UnauthorizedAccessException)
             {
                 Comm.winMsg(this, "备份失败！" + ioe.Message, MessageBoxIcon.Error);
-                setMsg("状态：备份失败", true, false);
-            }
-            catch (UnauthorizedAccessException uae)
-            {
-                Comm.winMsg(this, "备份失败！" + uae.Message, MessageBoxIcon.Error);
                 setMsg("状态：备份失败", true, false);
             }
 

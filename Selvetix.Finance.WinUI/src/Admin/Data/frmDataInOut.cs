@@ -95,12 +95,7 @@ public partial class frmDataInOut : Module.FormInnerBase
 			File.WriteAllText(path + "count.txt", countStr,System.Text.Encoding.Default);
 			return true;
 		}
-		catch (IOException e)
-		{
-			Comm.winMsg(this, "导出文件发生错误！" + e.Message, MessageBoxIcon.Error);
-			return false;
-		}
-		catch (UnauthorizedAccessException e)
+		catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
 		{
 			Comm.winMsg(this, "导出文件发生错误！" + e.Message, MessageBoxIcon.Error);
 			return false;
