@@ -122,6 +122,7 @@ namespace Selvetix.Finance.WinUI.Admin
             System.Timers.Timer t = new System.Timers.Timer(2000);//设置间隔时间
             // Fires once, 2000 ms after Start, to hide the message.
             t.AutoReset = false;
+            t.SynchronizingObject = this;
             t.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent);
             lblMsg.Text = msg;
             lblMsg.Visible = true;
@@ -133,11 +134,8 @@ namespace Selvetix.Finance.WinUI.Admin
         {
             try
             {                
-                this.BeginInvoke((MethodInvoker)delegate
-                {
-                    lblMsg.Text = "";
-                    lblMsg.Visible = false;
-                });
+                lblMsg.Text = "";
+                lblMsg.Visible = false;
             }            
             catch { }  
         }

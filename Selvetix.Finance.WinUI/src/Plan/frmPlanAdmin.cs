@@ -515,11 +515,11 @@ namespace Selvetix.Finance.WinUI.Plan
             if (msg == String.Empty)
                 return;
             Comm.setStatus( msg);
-            // System.Timers.Timer raises Elapsed on a thread-pool thread because no
-            // SynchronizingObject is set. It fires once after 2000 ms and then hides the yellow
-            // label.
+            // The form is the timer's SynchronizingObject, so Elapsed runs on the UI thread. It
+            // fires once after 2000 ms and then hides the yellow label.
             System.Timers.Timer t = new System.Timers.Timer(2000);
             t.AutoReset = false;
+            t.SynchronizingObject = this;
             t.Elapsed += new System.Timers.ElapsedEventHandler(OnMsgTimedEvent);//到达时间的时候执行事件
             lblMsg.Text = msg;
             lblMsg.Visible = true;
@@ -528,15 +528,12 @@ namespace Selvetix.Finance.WinUI.Plan
 
         private void OnMsgTimedEvent(object source, System.Timers.ElapsedEventArgs e)
         {
-            // Any exception while posting the hide to the UI thread is swallowed, for example when
-            // the form is already disposed.
+            // Any exception while hiding the label is swallowed, for example when the form is
+            // already disposed.
             try
             {
-                BeginInvoke((MethodInvoker)delegate
-                {
-                    lblMsg.Text = "";
-                    lblMsg.Visible = false;
-                });
+                lblMsg.Text = "";
+                lblMsg.Visible = false;
             }
             catch(Exception)
             {
