@@ -71,12 +71,6 @@ namespace Selvetix.Finance.WinUI.Account
             PlanInfo plan = null;
             if (chkPlan.Checked)
             {
-                if (frmPlan == null)
-                {
-                    // The plan window was closed while the box stayed checked; open it again.
-                    chkPlan_CheckedChanged(chkPlan, EventArgs.Empty);
-                    return "";
-                }
                 plan = frmPlan.getPlan();
                 if (plan == null)
                 {
@@ -225,6 +219,7 @@ namespace Selvetix.Finance.WinUI.Account
                 frmPlan.Close();
                 // Cleared so the next check creates a fresh window.
                 frmPlan = null;
+                chkPlan.Checked = false;
             }
         }
 

@@ -403,13 +403,6 @@ namespace Selvetix.Finance.WinUI.Account
             PlanInfo newPlan = null;
             if (this.chkPlan.Checked)
             {
-                // The plan window may have been closed while the box stayed checked; open it
-                // again so the plan can be filled in.
-                if (this.frmPlan == null)
-                {
-                    chkPlan_CheckedChanged(this, EventArgs.Empty);
-                    return string.Empty;
-                }
                 newPlan = this.frmPlan.getPlan();
                 // If the plan is not ready, the whole create is aborted and no account is made.
                 if (newPlan == null)
@@ -503,6 +496,7 @@ namespace Selvetix.Finance.WinUI.Account
                 this.frmPlan.Close();
                 // Clearing the field lets the next check create a new window.
                 this.frmPlan = null;
+                this.chkPlan.Checked = false;
             }
         }
         private void AccDebtAdd_VisibleChanged(object sender, System.EventArgs e)

@@ -483,13 +483,13 @@ namespace Selvetix.Finance.WinUI.Account
 			{
 				frmPlan.Close();
 				frmPlan=null;
+				chkPlan.Checked = false;
 			}
 		}
 
 		private void AccInsureAdd_VisibleChanged(object sender, System.EventArgs e)
 		{
 			closePlan();
-			chkPlan.Checked = false;
 		}
 
 		private void cbxFinaOther_FinaceSelectChange(object sender, System.EventArgs e)

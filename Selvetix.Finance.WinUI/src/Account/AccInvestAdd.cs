@@ -201,6 +201,7 @@ namespace Selvetix.Finance.WinUI.Account {
                 this.frmPlan.Close();
                 // Clearing the field lets the next tick open a new window.
                 this.frmPlan = null;
+                this.chkPlan.Checked = false;
             }
         }
         /// <summary>
@@ -209,9 +210,6 @@ namespace Selvetix.Finance.WinUI.Account {
         /// </summary>
         private void AccInvestAdd_VisibleChanged(object sender, EventArgs e) {
             this.closePlan();
-            if (this.Visible) {
-                this.chkPlan_CheckedChanged(this.chkPlan, EventArgs.Empty);
-            }
         }
         #endregion
     }
