@@ -446,7 +446,8 @@ namespace Selvetix.Finance.WinUI.Stat
             // saved and painting is frozen until the mouse is released.
             _scrY = panMain.AutoScrollPosition.Y;
             Win32API.LockWindowUpdate(panMain.Handle.ToInt32());
-            // Entered without a mouse button held, so no MouseUp will follow; restore once the focus change is done.
+            // Entered without a mouse button held, so no mouse-up will follow; restore once the
+            // focus change is done.
             if (Control.MouseButtons == MouseButtons.None)
             {
                 this.BeginInvoke((MethodInvoker)delegate { dgvUser_MouseUp(dgvUser, null); });

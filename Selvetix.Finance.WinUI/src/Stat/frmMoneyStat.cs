@@ -296,7 +296,12 @@ namespace Selvetix.Finance.WinUI.Stat
             isDvUp = false;
             _scrY = panMain.AutoScrollPosition.Y;
             Win32API.LockWindowUpdate(panMain.Handle.ToInt32());
-            BeginInvoke((MethodInvoker)delegate { dgvUser_MouseUp(dgvUser, null); });
+            // Entered without a mouse button held, so no mouse-up will follow; restore once the
+            // focus change is done.
+            if (Control.MouseButtons == MouseButtons.None)
+            {
+                BeginInvoke((MethodInvoker)delegate { dgvUser_MouseUp(dgvUser, null); });
+            }
         }
         private bool isDvUp;
         private void dgvUser_MouseUp(object sender, MouseEventArgs e)
