@@ -103,6 +103,14 @@ public partial class frmDataInOut : Module.FormInnerBase
 	}
 
     /// <summary>
+    /// 备注字段：换行改为“. ”，加单引号后整个字段再加双引号（内部双引号成对），备注中的逗号不会分列
+    /// </summary>
+    private static string csvRemark(object remark)
+    {
+        return "\"'" + remark.ToString().Replace("\r\n", ". ").Replace("\"", "\"\"") + "'\"";
+    }
+
+    /// <summary>
     /// 第二步：导出从导出时间到此刻被删除的数据
     /// </summary>
     /// <param name="count">导出的次数</param>
@@ -199,8 +207,8 @@ public partial class frmDataInOut : Module.FormInnerBase
             + "','" + row[doIdStr].ToString()
             + "'," + row[doTypeStr].ToString()
             + "," + row[isMainStr].ToString()
-            + ",\"'" + row[remarkStr].ToString().Replace("\r\n", ". ").Replace("\"", "\"\"")
-            + "'\",'" + row[CREATE_TIME_FIELD].ToString()
+            + "," + csvRemark(row[remarkStr])
+            + ",'" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString()
             + "'," + row[recTypeStr].ToString());
 			this.addOutProBar();
@@ -279,8 +287,8 @@ public partial class frmDataInOut : Module.FormInnerBase
             + "','" + row[accMainIDStr].ToString()
             + "','" + row[accOutIdStr].ToString()
             + "'," + row[planFlagStr].ToString()
-            + ",\"'" + row[remarkStr].ToString().Replace("\r\n", ". ").Replace("\"", "\"\"")
-            + "'\",'" + row[CREATE_TIME_FIELD].ToString()
+            + "," + csvRemark(row[remarkStr])
+            + ",'" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString()
             + "'," + row[precTypeStr].ToString()
             +",'"+ row[lastBuildTimeStr].ToString() + "'");
@@ -333,8 +341,8 @@ public partial class frmDataInOut : Module.FormInnerBase
             + "','" + row[organIdStr].ToString()
             + "','" + row[moneyNameStr].ToString()
             + "','" + row[beginDateStr].ToString()
-            + "',\"'" + row[remarkStr].ToString().Replace("\r\n", ". ").Replace("\"", "\"\"")
-            + "'\"," + row[accFlagStr].ToString()
+            + "'," + csvRemark(row[remarkStr])
+            + "," + row[accFlagStr].ToString()
             + ",'" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString() + "'");
 			this.addOutProBar();
@@ -405,8 +413,8 @@ public partial class frmDataInOut : Module.FormInnerBase
             + "','" + row[parentIdStr].ToString()
             + "'," + row[cateTypeStr].ToString()
             + "," + row[cateLevelStr].ToString()
-            + ",\"'" + row[remarkStr].ToString().Replace("\r\n", ". ").Replace("\"", "\"\"")
-            + "'\",'" + row[CREATE_TIME_FIELD].ToString()
+            + "," + csvRemark(row[remarkStr])
+            + ",'" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString()
             + "'");
 			this.addOutProBar();
@@ -437,8 +445,8 @@ public partial class frmDataInOut : Module.FormInnerBase
             st.AppendLine("'" + row[perOrgIdStr].ToString()
             + "','" + row[perOrgNameStr].ToString()
             + "'," + row[perOrgTypeStr].ToString()
-            + ",\"'" + row[remarkStr].ToString().Replace("\r\n", ". ").Replace("\"", "\"\"")
-            + "'\",'" + row[CREATE_TIME_FIELD].ToString()
+            + "," + csvRemark(row[remarkStr])
+            + ",'" + row[CREATE_TIME_FIELD].ToString()
             + "','" + row[UPDATE_FIELD].ToString()
             + "'");
 			this.addOutProBar();
