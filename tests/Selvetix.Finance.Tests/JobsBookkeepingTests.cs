@@ -561,8 +561,12 @@ namespace Selvetix.Finance.Tests {
             string msg;
             Assert.True(TallySys.inAcc(nv("inAccID", w, "moneyName", "人民币", "money", "70", "cateId1", "-101", "cateId2", "", "occuDate", "2024-03-05",
                 "occuPerId", "1", "remark", "", "recType", "0"), out msg), msg);
+            // 币种不同的同类账户不在合并目标中
+            Assert.Equal(1, MoneyTypeSys.add("美元", "USD", 700));
+            cash("美元户", "10", "美元");
             steps.Enqueue(d => {
                 get<UcAccSelectCombox>(d, "cbxAccOld").setCbxAcc("钱包");
+                Assert.Equal(new[] { "现金" }, get<ComboBox>(d, "cbxAccTo").Items.Cast<DataRowView>().Select(r => r["accName"].ToString()));
                 get<ComboBox>(d, "cbxAccTo").SelectedValue = c;
                 get<Button>(d, "btnOk").PerformClick();
             });
@@ -570,7 +574,7 @@ namespace Selvetix.Finance.Tests {
             Assert.Equal("合并成功", get<Label>(f, "lblMsg").Text);
             Assert.Null(AccountSys.getByID(w));
             Assert.Equal(2670m, bal(c));
-            Assert.Equal(new[] { "现金 现金 人民币 2,670.00", "股票 投资 人民币 1,400.00" }, rows(f, "dvUser"));
+            Assert.Equal(new[] { "现金 现金 人民币 2,670.00", "美元户 现金 美元 10.00", "股票 投资 人民币 1,400.00" }, rows(f, "dvUser"));
             f.Close();
         }
     }

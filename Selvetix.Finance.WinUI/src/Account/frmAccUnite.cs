@@ -6,7 +6,7 @@ namespace Selvetix.Finance.WinUI.Account
 {
 	/// <summary>
 	/// Dialog that merges the account picked in cbxAccOld into a target account from cbxAccTo,
-	/// which lists only accounts of the same type.
+	/// which lists only accounts of the same type and currency.
 	/// </summary>
 	public class frmAccUnite : System.Windows.Forms.Form
 	{
@@ -72,9 +72,9 @@ namespace Selvetix.Finance.WinUI.Account
             }
 			var accInfo = AccountSys.getByID(accId);
 			System.Data.DataView defaultView = Selvetix.Finance.BusinessFacade.AccountSys.getAccAll();
-			// Keeps accounts of the source's type and drops the source itself, so an account can
-			// never be merged into itself. Type 3, id "A1" gives "accType=3 and accID<>'A1'".
-			defaultView.RowFilter = "accType=" + accInfo.Type + " and accID<>'" + accId + "'";
+			// Keeps accounts of the source's type and currency and drops the source itself, so an account can
+			// never be merged into itself. Type 3, 人民币, id "A1" gives "accType=3 and moneyName='人民币' and accID<>'A1'".
+			defaultView.RowFilter = "accType=" + accInfo.Type + " and moneyName='" + accInfo.MoneyName + "' and accID<>'" + accId + "'";
 			this.cbxAccTo.ValueMember = "accID";
 			this.cbxAccTo.DisplayMember = "accName";
 			this.cbxAccTo.DataSource = defaultView;
