@@ -81,6 +81,11 @@ namespace Selvetix.Finance.Tests {
                 ctl<TextBox>(f, "txtLogName").Text = "zs";
                 ctl<TextBox>(f, "txtPw1").Text = ctl<TextBox>(f, "txtPw2").Text = "pw1";
                 ctl<Selvetix.WinControl.CalcEdit>(f, "txtMoney").NumText = "1500";
+                // 备份文件夹不存在：打开选择文件夹，尚未保存
+                ctl<TextBox>(f, "txtPath").Text = Path.Combine(dir, "none");
+                click(f, "btnSave_Click");
+                Assert.Equal(0, Config.AppFlag);
+                ctl<TextBox>(f, "txtPath").Text = dir;
                 click(f, "btnSave_Click");
             }
             Assert.Equal("张三,zs," + Comm.getMD5("pw1"), Config.Users);

@@ -150,6 +150,15 @@ namespace Selvetix.Finance.WinUI.Admin.User
                 return;
             }
             
+            string path = txtPath.Text.Trim();
+            // A missing folder only opens the picker and returns before anything is saved, so the
+            // next click runs the save once.
+            if (!Directory.Exists(path))
+            {
+                openBakPathSelect();
+                return;
+            }
+
             //保存
             if (Users.eidtNameByInitPer(Config.UserName, name, logName, pw1, pw1 != "noEditPw",txtMoney.NumText))
             {
@@ -162,19 +171,7 @@ namespace Selvetix.Finance.WinUI.Admin.User
                 }
                 Config.DefLogonName = logName;
                 Config.AppFlag = 1;
-                string path = txtPath.Text.Trim();
-                // The user record and the Config values are already saved at this point. A missing
-                // folder only opens the picker and returns, so the next click runs the whole save
-                // again.
-                if (!Directory.Exists(path))
-                {
-                    openBakPathSelect();
-                    return;
-                }
-                else
-                {
-                    Config.BakPath = path;
-                }
+                Config.BakPath = path;
 
                 if (Config.setInitDate())
                 {
