@@ -639,6 +639,8 @@ namespace Selvetix.Finance.Tests {
         public void MainWindowHidesMenuMaximisesAndOnExitAsksLogsSavesAndBacksUp() {
             string bak = Directory.CreateDirectory(Path.Combine(dir, "bak")).FullName;
             Config.saveBakSet(bak, 2, true, false, "");
+            // 备份文件夹中的其它文件不是备份，不删除
+            File.WriteAllText(Path.Combine(bak, "notes.txt"), "");
             foreach (string old in new[] { "Finance20240101-0000.bak", "Finance20240102-0000.bak" }) File.WriteAllText(Path.Combine(bak, old), "");
             Thread.Sleep(1100);
             frmMain m = openMain();
@@ -670,7 +672,8 @@ namespace Selvetix.Finance.Tests {
             Assert.Contains("退出系统", log);
             Assert.Contains("自动备份数据", log);
             string[] files = Directory.GetFiles(bak).Select(Path.GetFileName).ToArray();
-            Assert.Equal(2, files.Length);
+            Assert.Equal(3, files.Length);
+            Assert.Contains("notes.txt", files);
             Assert.Contains("Finance" + DateTime.Now.ToString("yyyyMMdd-HH"), string.Join(" ", files));
         }
 

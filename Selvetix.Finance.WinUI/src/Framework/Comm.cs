@@ -388,7 +388,7 @@ namespace Selvetix.Finance.WinUI.Framework
             {
                 return;
             }
-            FileInfo[] infoFiles = d.GetFiles();
+            FileInfo[] infoFiles = d.GetFiles("*.bak");
             int allCount = infoFiles.Length;
             if (allCount <= saveCount)
             {
