@@ -24,8 +24,8 @@ namespace Selvetix.Finance.BusinessFacade
 
 			string claimAccID=createClaimAcc(v,claimAccName,out msg );
 			#region 
-			// Each step returns false on failure without rolling back earlier steps. For example,
-			// a failed transfer leaves the new claim account in place.
+			// Each step returns false on failure. A failed transfer leaves the new claim account in
+			// place; a failed plan deletes the account with its records, the transfer among them.
 			if (claimAccID.Length <3)
 			{
 				return false;
@@ -48,6 +48,8 @@ namespace Selvetix.Finance.BusinessFacade
 			// The plan then spends the claim account down by moneyOne per period, num times.
 			if (addPlanOut(v,claimAccName,claimAccID ).Length <3)
 			{
+				string delMsg;
+				AccountSys.delById(claimAccID,out delMsg);
 				return false;
 			} 
 			#endregion
@@ -213,6 +215,8 @@ namespace Selvetix.Finance.BusinessFacade
 			#region 
 			if (addPlanIn(v,deptAccName,deptAccID ).Length <3)
 			{
+				string delMsg;
+				AccountSys.delById(deptAccID,out delMsg);
 				return false;
 			} 
 			#endregion
